@@ -3,7 +3,7 @@ using EldeRen.Procedure;
 using EldeRen.Utils;
 using EldeRen.Data.NTier;
 
-namespace EldeRen.Security.API {
+namespace GeneXus.Security.API {
 	partial class gamloadrepositorycache : GXProcedure {
 		protected void S131() {
 			/* 'LOADANONYMOUSUSERGUID' Routine */
@@ -33,7 +33,7 @@ namespace EldeRen.Security.API {
 				{
 					AV14Error = new SdtErrorSDT(context);
 					AV14Error.gxTpr_Code = 22;
-					AV14Error.gxTpr_Message = EldeRen.Programs.elderensecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV14Error.gxTpr_Code));
+					AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV14Error.gxTpr_Code));
 					AV15Errors.Add(AV14Error, 0);
 					// Replacing the repository object discards everything loaded so far, so a
 					// caller must not keep references to the previous cache.
@@ -46,7 +46,7 @@ namespace EldeRen.Security.API {
 			{
 				AV14Error = new SdtErrorSDT(context);
 				AV14Error.gxTpr_Code = 22;
-				AV14Error.gxTpr_Message = EldeRen.Programs.elderensecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV14Error.gxTpr_Code));
+				AV14Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)(AV14Error.gxTpr_Code));
 				AV15Errors.Add(AV14Error, 0);
 				AV12CacheRepository = new SdtCacheRepository(context);
 				returnInSub = true;

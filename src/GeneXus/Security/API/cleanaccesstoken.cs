@@ -107,7 +107,7 @@ namespace GeneXus.Security.API{
          {
             AV8Error = new SdtErrorSDT(context);
             AV8Error.gxTpr_Code = 114;
-            AV8Error.gxTpr_Message = genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV8Error.gxTpr_Code) ;
+            AV8Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV8Error.gxTpr_Code) ;
             AV9Errors.Add(AV8Error, 0);
          }
          cleanup();

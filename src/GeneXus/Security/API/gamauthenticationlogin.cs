@@ -198,7 +198,7 @@ public class gamauthenticationlogin : GXProcedure
 		AV221UserAuthTypeName = AV114GAMAuthenticationLoginPar.gxTpr_Userauthtypename;
 		// This validates the requested type name and may rewrite it, since it is passed by ref.
 		// The rewritten name is copied back into the parameter below.
-		new GeneXus.Programs.genexussecuritycommon.gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  AV221UserAuthTypeName, out  AV11AuthenticationType, out  AV83isValidAuthType) ;
+		new gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  AV221UserAuthTypeName, out  AV11AuthenticationType, out  AV83isValidAuthType) ;
 		if ( AV83isValidAuthType )
 		{
 			AV114GAMAuthenticationLoginPar.gxTpr_Userauthtypename = AV221UserAuthTypeName;
@@ -219,7 +219,7 @@ public class gamauthenticationlogin : GXProcedure
 				cleanup();
 				if (true) return;
 			}
-			new GeneXus.Programs.genexussecuritycommon.gamreturncurrenturl(context ).execute( out  AV17CurrentURL) ;
+			new gamreturncurrenturl(context ).execute( out  AV17CurrentURL) ;
 			// The login temp record carries everything a redirecting provider needs to resume the
 			// login on its callback. It is built before dispatch because the providers receive it
 			// by ref.
@@ -242,7 +242,7 @@ public class gamauthenticationlogin : GXProcedure
 			if ( AV191LoginTmpPar.gxTpr_Sessiontype == 3 )
 			{
 				GXt_char1 = "";
-				new GeneXus.Programs.genexussecuritycommon.gamgetredirect_clientloginurl(context ).execute( out  GXt_char1) ;
+				new gamgetredirect_clientloginurl(context ).execute( out  GXt_char1) ;
 				AV191LoginTmpPar.gxTpr_Redirect_clientloginurl = GXt_char1;
 			}
 			if ( AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Enable && AV114GAMAuthenticationLoginPar.gxTpr_Usetwofactorauthentication )
@@ -250,7 +250,7 @@ public class gamauthenticationlogin : GXProcedure
 				// gamloadsession replaces AV22Errors. On failure the errors are dropped and the
 				// session is rebuilt from the database by S121, so a missing in-memory session is
 				// not fatal by itself.
-				new GeneXus.Programs.genexussecuritycommon.gamloadsession(context ).execute( AV14CacheRepository, out  AV53Session, out  AV22Errors) ;
+				new gamloadsession(context ).execute( AV14CacheRepository, out  AV53Session, out  AV22Errors) ;
 				if ( AV22Errors.Count > 0 )
 				{
 					AV22Errors.Clear();
@@ -270,7 +270,7 @@ public class gamauthenticationlogin : GXProcedure
 					if ( AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Forceforallusers || AV53Session.gxTpr_User.gxTpr_Enabletwofactorauthentication )
 					{
 						GXt_char1 = AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Authenticationtypename;
-						new GeneXus.Programs.genexussecuritycommon.gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  GXt_char1, out  AV217AuthenticationType2FA, out  AV218isValidAuthType2FA) ;
+						new gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  GXt_char1, out  AV217AuthenticationType2FA, out  AV218isValidAuthType2FA) ;
 						AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Authenticationtypename = GXt_char1;
 						if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
 						{
@@ -346,7 +346,7 @@ public class gamauthenticationlogin : GXProcedure
 			// report their errors straight into AV22Errors.
 			if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "GAMLocal") == 0 )
 			{
-				new GeneXus.Programs.genexussecuritycommon.gamauthenticationlogingamlocal(context ).execute( AV14CacheRepository, AV114GAMAuthenticationLoginPar.gxTpr_Isfromdeploytool, AV11AuthenticationType, AV66UserName, AV70UserPassword, ref  AV60User, out  AV52SecurityPolicy, out  AV22Errors) ;
+				new gamauthenticationlogingamlocal(context ).execute( AV14CacheRepository, AV114GAMAuthenticationLoginPar.gxTpr_Isfromdeploytool, AV11AuthenticationType, AV66UserName, AV70UserPassword, ref  AV60User, out  AV52SecurityPolicy, out  AV22Errors) ;
 			}
 			else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "APIkey") == 0 )
 			{
@@ -354,7 +354,7 @@ public class gamauthenticationlogin : GXProcedure
 				// is added.
 				if ( AV114GAMAuthenticationLoginPar.gxTpr_Restauthentication )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamauthenticationloginapikey(context ).execute( AV14CacheRepository, AV114GAMAuthenticationLoginPar.gxTpr_Isfromdeploytool, AV11AuthenticationType, AV66UserName, AV114GAMAuthenticationLoginPar.gxTpr_Apikey, ref  AV60User, AV114GAMAuthenticationLoginPar.gxTpr_Application, out  AV224Scope, out  AV22Errors) ;
+					new gamauthenticationloginapikey(context ).execute( AV14CacheRepository, AV114GAMAuthenticationLoginPar.gxTpr_Isfromdeploytool, AV11AuthenticationType, AV66UserName, AV114GAMAuthenticationLoginPar.gxTpr_Apikey, ref  AV60User, AV114GAMAuthenticationLoginPar.gxTpr_Application, out  AV224Scope, out  AV22Errors) ;
 					AV202GAMExternalAuthenticationOutput.gxTpr_Scope = AV224Scope;
 				}
 				else
@@ -391,7 +391,7 @@ public class gamauthenticationlogin : GXProcedure
 				if ( AV22Errors.Count == 0 )
 				{
 					AV197GAMExternalAuthenticatinInputSDT.gxTpr_Application = AV114GAMAuthenticationLoginPar.gxTpr_Application;
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationotp(context ).execute( AV215GAMAuthenticationStep, AV14CacheRepository, AV11AuthenticationType, AV191LoginTmpPar, ref  AV197GAMExternalAuthenticatinInputSDT, ref  AV192ValidRequiredDataPar, ref  AV60User, ref  AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV22Errors) ;
+					new gamexternalauthenticationotp(context ).execute( AV215GAMAuthenticationStep, AV14CacheRepository, AV11AuthenticationType, AV191LoginTmpPar, ref  AV197GAMExternalAuthenticatinInputSDT, ref  AV192ValidRequiredDataPar, ref  AV60User, ref  AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV22Errors) ;
 				}
 			}
 			else
@@ -407,31 +407,31 @@ public class gamauthenticationlogin : GXProcedure
 				// on the provider and is passed as a fixed value.
 				if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "AppleID") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationapple(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationapple(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "ExternalWebService") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationwebservice(context ).execute( 2, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationwebservice(context ).execute( 2, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "Custom") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationcustom(context ).execute( 2, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationcustom(context ).execute( 2, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "Facebook") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationfacebook(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationfacebook(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "Google") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationgoogle(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationgoogle(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "GAMRemote") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationgamremote(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationgamremote(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "GAMRemoteRest") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationgamremoterest(context ).execute( 2, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationgamremoterest(context ).execute( 2, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "Oauth20") == 0 )
 				{
@@ -445,19 +445,19 @@ public class gamauthenticationlogin : GXProcedure
 					{
 						AV215GAMAuthenticationStep = 2;
 					}
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationoauth20(context ).execute( AV215GAMAuthenticationStep, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationoauth20(context ).execute( AV215GAMAuthenticationStep, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "Saml20") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationsaml20(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationsaml20(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "Twitter") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationtwitter(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationtwitter(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "WeChat") == 0 )
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamexternalauthenticationwechat(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
+					new gamexternalauthenticationwechat(context ).execute( 1, AV14CacheRepository, AV11AuthenticationType, ref AV191LoginTmpPar, ref AV197GAMExternalAuthenticatinInputSDT, ref AV192ValidRequiredDataPar, ref AV60User, ref AV53Session, out  AV200RedirIPServerURL, out  AV202GAMExternalAuthenticationOutput, out  AV213AuthErrors) ;
 				}
 				else
 				{
@@ -496,7 +496,7 @@ public class gamauthenticationlogin : GXProcedure
 				}
 				else
 				{
-					new GeneXus.Programs.genexussecuritycommon.gamconcaterrors(context ).execute(  ref AV22Errors,  AV213AuthErrors) ;
+					new gamconcaterrors(context ).execute(  ref AV22Errors,  AV213AuthErrors) ;
 				}
 				if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
 				{
@@ -541,7 +541,7 @@ public class gamauthenticationlogin : GXProcedure
 				{
 					// For device access the OAuth token is saved in the login temp record, so the
 					// callback can be tied back to the same session.
-					new GeneXus.Programs.genexussecuritycommon.gamaccessfromdevice(context ).execute( out  AV206OauthToken, out  AV208AppClientID, out  AV205isFromDevice) ;
+					new gamaccessfromdevice(context ).execute( out  AV206OauthToken, out  AV208AppClientID, out  AV205isFromDevice) ;
 					if ( AV205isFromDevice )
 					{
 						AV191LoginTmpPar.gxTpr_Sessiontoken = AV206OauthToken;
@@ -549,7 +549,7 @@ public class gamauthenticationlogin : GXProcedure
 					// The temp record must be stored before redirecting, because the callback
 					// reads it to resume. If storing fails the output URL is cleared and the call
 					// redirects to an empty link.
-					new GeneXus.Programs.genexussecuritycommon.gamlogintmpapi(context ).execute( "set", ref  AV14CacheRepository, ref  AV191LoginTmpPar, out  AV22Errors) ;
+					new gamlogintmpapi(context ).execute( "set", ref  AV14CacheRepository, ref  AV191LoginTmpPar, out  AV22Errors) ;
 					if ( AV22Errors.Count > 0 )
 					{
 						AV199RedirIPServerOauthURL = "";
@@ -583,7 +583,7 @@ public class gamauthenticationlogin : GXProcedure
 				if ( ! AV114GAMAuthenticationLoginPar.gxTpr_Forceonefactorauthentication && AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Enable && ! AV114GAMAuthenticationLoginPar.gxTpr_Usetwofactorauthentication && ( AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Forceforallusers || AV60User.gxTpr_Enabletwofactorauthentication ) )
 				{
 					GXt_char1 = AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Authenticationtypename;
-					new GeneXus.Programs.genexussecuritycommon.gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  GXt_char1, out  AV217AuthenticationType2FA, out  AV218isValidAuthType2FA) ;
+					new gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  GXt_char1, out  AV217AuthenticationType2FA, out  AV218isValidAuthType2FA) ;
 					AV11AuthenticationType.gxTpr_Twofactorauthentication.gxTpr_Authenticationtypename = GXt_char1;
 					if ( AV218isValidAuthType2FA )
 					{
@@ -608,7 +608,7 @@ public class gamauthenticationlogin : GXProcedure
 							// Step 1 asks gamotpgeneratecode to issue a code. The result object is
 							// handed back to the caller through Onetimepassword.
 							AV219OneTimePasswordSDT.gxTpr_Step = 1;
-							new GeneXus.Programs.genexussecuritycommon.gamotpgeneratecode(context ).execute( AV14CacheRepository, AV217AuthenticationType2FA, AV191LoginTmpPar, AV114GAMAuthenticationLoginPar.gxTpr_Application, ref AV60User, out AV192ValidRequiredDataPar, ref AV219OneTimePasswordSDT, out AV22Errors, out AV216isCodeOK) ;
+							new gamotpgeneratecode(context ).execute( AV14CacheRepository, AV217AuthenticationType2FA, AV191LoginTmpPar, AV114GAMAuthenticationLoginPar.gxTpr_Application, ref AV60User, out AV192ValidRequiredDataPar, ref AV219OneTimePasswordSDT, out AV22Errors, out AV216isCodeOK) ;
 							AV202GAMExternalAuthenticationOutput.gxTpr_Onetimepassword = AV219OneTimePasswordSDT;
 						}
 					}
@@ -626,7 +626,7 @@ public class gamauthenticationlogin : GXProcedure
 		// errors, they replace the collected ones entirely.
 		if ( AV22Errors.Count > 0 )
 		{
-			new GeneXus.Programs.genexussecuritycommon.gamexecuteeventrepositoryloginfailed(context ).execute( AV14CacheRepository, AV66UserName, AV191LoginTmpPar, AV53Session, AV22Errors, out  AV214LoginFailedErrors) ;
+			new gamexecuteeventrepositoryloginfailed(context ).execute( AV14CacheRepository, AV66UserName, AV191LoginTmpPar, AV53Session, AV22Errors, out  AV214LoginFailedErrors) ;
 			if ( AV214LoginFailedErrors.Count > 0 )
 			{
 				AV22Errors.Clear();
@@ -640,7 +640,7 @@ public class gamauthenticationlogin : GXProcedure
 		if ( AV191LoginTmpPar.gxTpr_Twofactorauthentication.gxTpr_Enable && AV191LoginTmpPar.gxTpr_Usetwofactorauthentication )
 		{
 			GXt_char1 = AV191LoginTmpPar.gxTpr_Authenticationtypename;
-			new GeneXus.Programs.genexussecuritycommon.gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  GXt_char1, out  AV11AuthenticationType, out  AV83isValidAuthType) ;
+			new gamvalidrepositoryauthenticationtype(context ).execute(  AV14CacheRepository,  false, out  AV222MasterAuthRepositoryGUID, ref  GXt_char1, out  AV11AuthenticationType, out  AV83isValidAuthType) ;
 			AV191LoginTmpPar.gxTpr_Authenticationtypename = GXt_char1;
 		}
 		if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
@@ -686,11 +686,11 @@ public class gamauthenticationlogin : GXProcedure
 		}
 		if ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "GAMRemoteRest") == 0 )
 		{
-			new GeneXus.Programs.genexussecuritycommon.gamsearchuserbygamremote(context ).execute( AV14CacheRepository, ref  AV60User,  AV11AuthenticationType.gxTpr_Type,  AV191LoginTmpPar.gxTpr_Authenticationtypename,  AV168isImpersonate, ref  AV167AuthenticationTypeName, out  AV91UserGUID, out  AV178UserExist, out  AV220UserIsDlt, out  AV22Errors) ;
+			new gamsearchuserbygamremote(context ).execute( AV14CacheRepository, ref  AV60User,  AV11AuthenticationType.gxTpr_Type,  AV191LoginTmpPar.gxTpr_Authenticationtypename,  AV168isImpersonate, ref  AV167AuthenticationTypeName, out  AV91UserGUID, out  AV178UserExist, out  AV220UserIsDlt, out  AV22Errors) ;
 		}
 		else
 		{
-			new GeneXus.Programs.genexussecuritycommon.gamsearchuserbyexternalidemail(context ).execute( AV14CacheRepository, ref  AV60User,  AV11AuthenticationType.gxTpr_Type,  AV11AuthenticationType.gxTpr_Name,  AV168isImpersonate, ref  AV167AuthenticationTypeName, out  AV91UserGUID, out  AV178UserExist, out  AV22Errors) ;
+			new gamsearchuserbyexternalidemail(context ).execute( AV14CacheRepository, ref  AV60User,  AV11AuthenticationType.gxTpr_Type,  AV11AuthenticationType.gxTpr_Name,  AV168isImpersonate, ref  AV167AuthenticationTypeName, out  AV91UserGUID, out  AV178UserExist, out  AV22Errors) ;
 		}
 		// A user who is not found in a type 3 session may still be matched through device
 		// detection and auto-registration.
@@ -698,10 +698,10 @@ public class gamauthenticationlogin : GXProcedure
 		{
 			AV54SessionPar.gxTpr_Mode = "READ";
 			AV54SessionPar.gxTpr_Type = 3;
-			new GeneXus.Programs.genexussecuritycommon.gamsessionapiread(context ).execute( AV14CacheRepository, AV54SessionPar, out AV53Session, out AV111ErrorsSes) ;
+			new gamsessionapiread(context ).execute( AV14CacheRepository, AV54SessionPar, out AV53Session, out AV111ErrorsSes) ;
 			if ( AV111ErrorsSes.Count == 0 )
 			{
-				new GeneXus.Programs.genexussecuritycommon.gamdetectlogindeviceandautoregister(context ).execute( AV14CacheRepository, AV53Session, ref AV60User, out  AV91UserGUID, out  AV178UserExist) ;
+				new gamdetectlogindeviceandautoregister(context ).execute( AV14CacheRepository, AV53Session, ref AV60User, out  AV91UserGUID, out  AV178UserExist) ;
 			}
 		}
 		// Signing in as the repository's anonymous user is refused with error 118.
@@ -726,13 +726,13 @@ public class gamauthenticationlogin : GXProcedure
 			AV60User.gxTpr_Mustchangepassword = false;
 			AV60User.gxTpr_Passwordneverexpires = true;
 			AV60User.gxTpr_Datelastchangepassword = AV110Now;
-			new GeneXus.Programs.genexussecuritycommon.gamupdateorcreateuseringam(context ).execute( AV14CacheRepository, false, AV66UserName, AV178UserExist, AV220UserIsDlt, AV11AuthenticationType, AV168isImpersonate, AV167AuthenticationTypeName, AV202GAMExternalAuthenticationOutput, ref AV192ValidRequiredDataPar, ref AV91UserGUID, ref AV60User, out AV211isUserOK, out AV97UserDataReqComplete, out AV209GAMAuthenticationUserExecuteEventsSDT, out AV22Errors) ;
+			new gamupdateorcreateuseringam(context ).execute( AV14CacheRepository, false, AV66UserName, AV178UserExist, AV220UserIsDlt, AV11AuthenticationType, AV168isImpersonate, AV167AuthenticationTypeName, AV202GAMExternalAuthenticationOutput, ref AV192ValidRequiredDataPar, ref AV91UserGUID, ref AV60User, out AV211isUserOK, out AV97UserDataReqComplete, out AV209GAMAuthenticationUserExecuteEventsSDT, out AV22Errors) ;
 		}
 		// Tolerated provider errors (codes 23 and 24) are appended after the save, so the caller
 		// still sees them.
 		if ( AV213AuthErrors.Count > 0 )
 		{
-			new GeneXus.Programs.genexussecuritycommon.gamconcaterrors(context ).execute( ref  AV22Errors,  AV213AuthErrors) ;
+			new gamconcaterrors(context ).execute( ref  AV22Errors,  AV213AuthErrors) ;
 		}
 		if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
 		{
@@ -753,7 +753,7 @@ public class gamauthenticationlogin : GXProcedure
 		// An API key login without a user name finds the user through the key instead.
 		if ( ( StringUtil.StrCmp(AV11AuthenticationType.gxTpr_Type, "APIkey") == 0 ) && ( String.IsNullOrEmpty(StringUtil.RTrim( AV66UserName)) && ! String.IsNullOrEmpty(StringUtil.RTrim( AV114GAMAuthenticationLoginPar.gxTpr_Apikey)) ) )
 		{
-			new GeneXus.Programs.genexussecuritycommon.gamgetuserguidgivenapikey(context ).execute( AV14CacheRepository, AV114GAMAuthenticationLoginPar.gxTpr_Apikey, out AV225APIkeyDecrypt, out AV91UserGUID, out AV22Errors) ;
+			new gamgetuserguidgivenapikey(context ).execute( AV14CacheRepository, AV114GAMAuthenticationLoginPar.gxTpr_Apikey, out AV225APIkeyDecrypt, out AV91UserGUID, out AV22Errors) ;
 			if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-GAMAuthenticationLogin 2FA - APIkey - &UserGUID:"+AV91UserGUID);
@@ -803,8 +803,8 @@ public class gamauthenticationlogin : GXProcedure
 			AV228Userlogin_1_cacherepository = AV14CacheRepository;
 			AV229Userlogin_2_auttypename = AV223AuthTypeName;
 			AV230Userlogin_3_username = AV66UserName;
-			AV231Udparg4 = new GeneXus.Programs.genexussecuritycommon.gamisemailregexp(context).executeUdp(  AV230Userlogin_3_username);
-			AV231Udparg4 = new GeneXus.Programs.genexussecuritycommon.gamisemailregexp(context).executeUdp(  AV230Userlogin_3_username);
+			AV231Udparg4 = new gamisemailregexp(context).executeUdp(  AV230Userlogin_3_username);
+			AV231Udparg4 = new gamisemailregexp(context).executeUdp(  AV230Userlogin_3_username);
 			pr_default.dynParam(1, new Object[]{ new Object[]{
 			                                     AV228Userlogin_1_cacherepository.gxTpr_Namespace ,
 			                                     AV228Userlogin_1_cacherepository.gxTpr_Useridentification ,

@@ -8,6 +8,415 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Mail;
 namespace GeneXus.Security.API {
    /// <summary>
+   /// Copies a stored session under a new token: the copy is active from now on, with every other
+   /// column taken from the stored one. The new token is empty when the session is not found or
+   /// the copy cannot be written.
+   /// </summary>
+   public class gamclonesessiontodb : GXProcedure
+   {
+      public gamclonesessiontodb( )
+      {
+         context = new GxContext(  );
+         DataStoreUtil.LoadDataStores( context);
+         dsGAM = context.GetDataStore("GAM");
+         dsDefault = context.GetDataStore("Gam");
+         IsMain = true;
+         context.SetDefaultTheme("Modern", false);
+      }
+
+      public gamclonesessiontodb( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsGAM = context.GetDataStore("GAM");
+         dsDefault = context.GetDataStore("Gam");
+      }
+
+      public void execute( SdtCacheRepository aP0_CacheRepository ,
+                           string aP1_Token ,
+                           out string aP2_NewToken )
+      {
+         this.AV8CacheRepository = aP0_CacheRepository;
+         this.AV9Token = aP1_Token;
+         this.AV10NewToken = "" ;
+         initialize();
+         executePrivate();
+         aP2_NewToken=this.AV10NewToken;
+      }
+
+      public string executeUdp( SdtCacheRepository aP0_CacheRepository ,
+                                string aP1_Token )
+      {
+         execute(aP0_CacheRepository, aP1_Token, out aP2_NewToken);
+         return AV10NewToken ;
+      }
+
+      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
+                                 string aP1_Token ,
+                                 out string aP2_NewToken )
+      {
+         gamclonesessiontodb objgamclonesessiontodb;
+         objgamclonesessiontodb = new gamclonesessiontodb();
+         objgamclonesessiontodb.AV8CacheRepository = aP0_CacheRepository;
+         objgamclonesessiontodb.AV9Token = aP1_Token;
+         objgamclonesessiontodb.AV10NewToken = "" ;
+         objgamclonesessiontodb.context.SetSubmitInitialConfig(context);
+         objgamclonesessiontodb.initialize();
+         Submit( executePrivateCatch,objgamclonesessiontodb);
+         aP2_NewToken=this.AV10NewToken;
+      }
+
+      void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((gamclonesessiontodb)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
+            throw ;
+         }
+      }
+
+      void executePrivate( )
+      {
+         if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
+         {
+            context.StatusMessage( "GAMTrace-==+++GAMCloneSessionToDB ====== START ---");
+            context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Trim( StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Id), 9, 0)));
+         }
+         AV11Now = DateTimeUtil.Now( context);
+         AV33Sessions_1_repositoryid = AV8CacheRepository.gxTpr_Id;
+         AV34Sessions_2_token = AV9Token;
+         /* Using cursor P00PS2 */
+         pr_default.execute(0, new Object[] {AV33Sessions_1_repositoryid, AV34Sessions_2_token});
+         while ( (pr_default.getStatus(0) != 101) )
+         {
+            A892SesAppTokenExp = P00PS2_A892SesAppTokenExp[0];
+            n892SesAppTokenExp = P00PS2_n892SesAppTokenExp[0];
+            A287SesReload = P00PS2_A287SesReload[0];
+            A91SesLogDate = P00PS2_A91SesLogDate[0];
+            A90SesLogAtt = P00PS2_A90SesLogAtt[0];
+            A87SesLastAcc = P00PS2_A87SesLastAcc[0];
+            A82SesSts = P00PS2_A82SesSts[0];
+            A80SesDate = P00PS2_A80SesDate[0];
+            A276SesToken = P00PS2_A276SesToken[0];
+            A1139SesEndedByOtherLogin = P00PS2_A1139SesEndedByOtherLogin[0];
+            n1139SesEndedByOtherLogin = P00PS2_n1139SesEndedByOtherLogin[0];
+            A1152SesOTPExpire = P00PS2_A1152SesOTPExpire[0];
+            n1152SesOTPExpire = P00PS2_n1152SesOTPExpire[0];
+            A1150SesOTP = P00PS2_A1150SesOTP[0];
+            n1150SesOTP = P00PS2_n1150SesOTP[0];
+            A1151SesIdToken = P00PS2_A1151SesIdToken[0];
+            n1151SesIdToken = P00PS2_n1151SesIdToken[0];
+            A1138SesJson = P00PS2_A1138SesJson[0];
+            n1138SesJson = P00PS2_n1138SesJson[0];
+            A1129SesExtTokenRefresh = P00PS2_A1129SesExtTokenRefresh[0];
+            n1129SesExtTokenRefresh = P00PS2_n1129SesExtTokenRefresh[0];
+            A1128SesExtTokenExpires = P00PS2_A1128SesExtTokenExpires[0];
+            n1128SesExtTokenExpires = P00PS2_n1128SesExtTokenExpires[0];
+            A1127SesExtToken3 = P00PS2_A1127SesExtToken3[0];
+            n1127SesExtToken3 = P00PS2_n1127SesExtToken3[0];
+            A1085SesOauthScope = P00PS2_A1085SesOauthScope[0];
+            n1085SesOauthScope = P00PS2_n1085SesOauthScope[0];
+            A1084SesOauthTokenExpires = P00PS2_A1084SesOauthTokenExpires[0];
+            n1084SesOauthTokenExpires = P00PS2_n1084SesOauthTokenExpires[0];
+            A1083SesOauthTokenMaxRenew = P00PS2_A1083SesOauthTokenMaxRenew[0];
+            n1083SesOauthTokenMaxRenew = P00PS2_n1083SesOauthTokenMaxRenew[0];
+            A1093SesAutTypeName = P00PS2_A1093SesAutTypeName[0];
+            n1093SesAutTypeName = P00PS2_n1093SesAutTypeName[0];
+            A1067SesExtToken2 = P00PS2_A1067SesExtToken2[0];
+            n1067SesExtToken2 = P00PS2_n1067SesExtToken2[0];
+            A1043SesDeviceId = P00PS2_A1043SesDeviceId[0];
+            n1043SesDeviceId = P00PS2_n1043SesDeviceId[0];
+            A1031SesAppId = P00PS2_A1031SesAppId[0];
+            n1031SesAppId = P00PS2_n1031SesAppId[0];
+            A1030SesRefreshToken = P00PS2_A1030SesRefreshToken[0];
+            n1030SesRefreshToken = P00PS2_n1030SesRefreshToken[0];
+            A286UserGUID = P00PS2_A286UserGUID[0];
+            n286UserGUID = P00PS2_n286UserGUID[0];
+            A534SesExtToken = P00PS2_A534SesExtToken[0];
+            A502SesLogin = P00PS2_A502SesLogin[0];
+            A339SesLastURL = P00PS2_A339SesLastURL[0];
+            A85BrwId = P00PS2_A85BrwId[0];
+            n85BrwId = P00PS2_n85BrwId[0];
+            A94SesEndDate = P00PS2_A94SesEndDate[0];
+            A93SesSharedData = P00PS2_A93SesSharedData[0];
+            A275SesTimeOut = P00PS2_A275SesTimeOut[0];
+            A86OpeSysId = P00PS2_A86OpeSysId[0];
+            n86OpeSysId = P00PS2_n86OpeSysId[0];
+            A84SesIPAdd = P00PS2_A84SesIPAdd[0];
+            A83SesURL = P00PS2_A83SesURL[0];
+            A259SesType = P00PS2_A259SesType[0];
+            A1RepId = P00PS2_A1RepId[0];
+            AV12Found = true;
+            /* Only the first matching session is read. */
+            if (true) break;
+         }
+         pr_default.close(0);
+         if ( AV12Found )
+         {
+            GXt_char1 = "";
+            new gamgeneratetoken(context ).execute(  AV8CacheRepository,  115, ref  AV11Now, out  GXt_char1) ;
+            AV13CloneToken = GXt_char1;
+            // The copy starts a new active session now: new token, status "A", start and last
+            // access now, no end date and not ended by another login.
+            A276SesToken = AV13CloneToken;
+            A82SesSts = "A";
+            A80SesDate = AV11Now;
+            A87SesLastAcc = AV11Now;
+            A94SesEndDate = DateTime.MinValue;
+            A287SesReload = false;
+            A1139SesEndedByOtherLogin = false;
+            n1139SesEndedByOtherLogin = false;
+            /* Using cursor P00PS3 */
+            pr_default.execute(1, new Object[] {A1RepId, A276SesToken, A80SesDate, A82SesSts, A259SesType, A83SesURL, A84SesIPAdd, n86OpeSysId, A86OpeSysId, A87SesLastAcc, A275SesTimeOut, A90SesLogAtt, A91SesLogDate, A93SesSharedData, A94SesEndDate, A287SesReload, n85BrwId, A85BrwId, A339SesLastURL, A502SesLogin, A534SesExtToken, n286UserGUID, A286UserGUID, n892SesAppTokenExp, A892SesAppTokenExp, n1030SesRefreshToken, A1030SesRefreshToken, n1031SesAppId, A1031SesAppId, n1043SesDeviceId, A1043SesDeviceId, n1067SesExtToken2, A1067SesExtToken2, n1093SesAutTypeName, A1093SesAutTypeName, n1083SesOauthTokenMaxRenew, A1083SesOauthTokenMaxRenew, n1084SesOauthTokenExpires, A1084SesOauthTokenExpires, n1085SesOauthScope, A1085SesOauthScope, n1127SesExtToken3, A1127SesExtToken3, n1128SesExtTokenExpires, A1128SesExtTokenExpires, n1129SesExtTokenRefresh, A1129SesExtTokenRefresh, n1138SesJson, A1138SesJson, n1151SesIdToken, A1151SesIdToken, n1150SesOTP, A1150SesOTP, n1152SesOTPExpire, A1152SesOTPExpire, n1139SesEndedByOtherLogin, A1139SesEndedByOtherLogin});
+            pr_default.close(1);
+            pr_default.SmartCacheProvider.SetUpdated("Session");
+            // Status 1 is a duplicate key: the copy was not written and no token is returned.
+            if ( (pr_default.getStatus(1) != 1) )
+            {
+               context.CommitDataStores("gamclonesessiontodb",pr_default);
+               AV10NewToken = AV13CloneToken;
+            }
+         }
+         if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
+         {
+            context.StatusMessage( "GAMTrace-&NewToken:"+(String.IsNullOrEmpty(StringUtil.RTrim( AV10NewToken)) ? "" : "****"));
+            context.StatusMessage( "GAMTrace-==++-GAMCloneSessionToDB ====== END !!!");
+         }
+         cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         CloseOpenCursors();
+         if ( IsMain )
+         {
+            context.CloseConnections();
+         }
+         ExitApp();
+      }
+
+      protected void CloseOpenCursors( )
+      {
+      }
+
+      public override void initialize( )
+      {
+         AV11Now = (DateTime)(DateTime.MinValue);
+         AV34Sessions_2_token = "";
+         AV13CloneToken = "";
+         GXt_char1 = "";
+         P00PS2_A892SesAppTokenExp = new DateTime[] {DateTime.MinValue} ;
+         P00PS2_n892SesAppTokenExp = new bool[] {false} ;
+         P00PS2_A287SesReload = new bool[] {false} ;
+         P00PS2_A91SesLogDate = new DateTime[] {DateTime.MinValue} ;
+         P00PS2_A90SesLogAtt = new int[1] ;
+         P00PS2_A87SesLastAcc = new DateTime[] {DateTime.MinValue} ;
+         P00PS2_A82SesSts = new string[] {""} ;
+         P00PS2_A80SesDate = new DateTime[] {DateTime.MinValue} ;
+         P00PS2_A276SesToken = new string[] {""} ;
+         P00PS2_A1139SesEndedByOtherLogin = new bool[] {false} ;
+         P00PS2_n1139SesEndedByOtherLogin = new bool[] {false} ;
+         P00PS2_A1152SesOTPExpire = new DateTime[] {DateTime.MinValue} ;
+         P00PS2_n1152SesOTPExpire = new bool[] {false} ;
+         P00PS2_A1150SesOTP = new string[] {""} ;
+         P00PS2_n1150SesOTP = new bool[] {false} ;
+         P00PS2_A1151SesIdToken = new string[] {""} ;
+         P00PS2_n1151SesIdToken = new bool[] {false} ;
+         P00PS2_A1138SesJson = new string[] {""} ;
+         P00PS2_n1138SesJson = new bool[] {false} ;
+         P00PS2_A1129SesExtTokenRefresh = new string[] {""} ;
+         P00PS2_n1129SesExtTokenRefresh = new bool[] {false} ;
+         P00PS2_A1128SesExtTokenExpires = new DateTime[] {DateTime.MinValue} ;
+         P00PS2_n1128SesExtTokenExpires = new bool[] {false} ;
+         P00PS2_A1127SesExtToken3 = new string[] {""} ;
+         P00PS2_n1127SesExtToken3 = new bool[] {false} ;
+         P00PS2_A1085SesOauthScope = new string[] {""} ;
+         P00PS2_n1085SesOauthScope = new bool[] {false} ;
+         P00PS2_A1084SesOauthTokenExpires = new int[1] ;
+         P00PS2_n1084SesOauthTokenExpires = new bool[] {false} ;
+         P00PS2_A1083SesOauthTokenMaxRenew = new short[1] ;
+         P00PS2_n1083SesOauthTokenMaxRenew = new bool[] {false} ;
+         P00PS2_A1093SesAutTypeName = new string[] {""} ;
+         P00PS2_n1093SesAutTypeName = new bool[] {false} ;
+         P00PS2_A1067SesExtToken2 = new string[] {""} ;
+         P00PS2_n1067SesExtToken2 = new bool[] {false} ;
+         P00PS2_A1043SesDeviceId = new string[] {""} ;
+         P00PS2_n1043SesDeviceId = new bool[] {false} ;
+         P00PS2_A1031SesAppId = new long[1] ;
+         P00PS2_n1031SesAppId = new bool[] {false} ;
+         P00PS2_A1030SesRefreshToken = new string[] {""} ;
+         P00PS2_n1030SesRefreshToken = new bool[] {false} ;
+         P00PS2_A286UserGUID = new string[] {""} ;
+         P00PS2_n286UserGUID = new bool[] {false} ;
+         P00PS2_A534SesExtToken = new string[] {""} ;
+         P00PS2_A502SesLogin = new string[] {""} ;
+         P00PS2_A339SesLastURL = new string[] {""} ;
+         P00PS2_A85BrwId = new short[1] ;
+         P00PS2_n85BrwId = new bool[] {false} ;
+         P00PS2_A94SesEndDate = new DateTime[] {DateTime.MinValue} ;
+         P00PS2_A93SesSharedData = new string[] {""} ;
+         P00PS2_A275SesTimeOut = new short[1] ;
+         P00PS2_A86OpeSysId = new short[1] ;
+         P00PS2_n86OpeSysId = new bool[] {false} ;
+         P00PS2_A84SesIPAdd = new string[] {""} ;
+         P00PS2_A83SesURL = new string[] {""} ;
+         P00PS2_A259SesType = new short[1] ;
+         P00PS2_A1RepId = new int[1] ;
+         pr_gam = new DataStoreProvider(context, new gamclonesessiontodb__gam(),
+            new Object[][] {
+            }
+         );
+         pr_default = new DataStoreProvider(context, new gamclonesessiontodb__default(),
+            new Object[][] {
+                new Object[] {
+               P00PS2_A892SesAppTokenExp, P00PS2_n892SesAppTokenExp, P00PS2_A287SesReload, P00PS2_A91SesLogDate, P00PS2_A90SesLogAtt, P00PS2_A87SesLastAcc, P00PS2_A82SesSts, P00PS2_A80SesDate, P00PS2_A276SesToken, P00PS2_A1139SesEndedByOtherLogin,
+               P00PS2_n1139SesEndedByOtherLogin, P00PS2_A1152SesOTPExpire, P00PS2_n1152SesOTPExpire, P00PS2_A1150SesOTP, P00PS2_n1150SesOTP, P00PS2_A1151SesIdToken, P00PS2_n1151SesIdToken, P00PS2_A1138SesJson, P00PS2_n1138SesJson, P00PS2_A1129SesExtTokenRefresh,
+               P00PS2_n1129SesExtTokenRefresh, P00PS2_A1128SesExtTokenExpires, P00PS2_n1128SesExtTokenExpires, P00PS2_A1127SesExtToken3, P00PS2_n1127SesExtToken3, P00PS2_A1085SesOauthScope, P00PS2_n1085SesOauthScope, P00PS2_A1084SesOauthTokenExpires, P00PS2_n1084SesOauthTokenExpires, P00PS2_A1083SesOauthTokenMaxRenew,
+               P00PS2_n1083SesOauthTokenMaxRenew, P00PS2_A1093SesAutTypeName, P00PS2_n1093SesAutTypeName, P00PS2_A1067SesExtToken2, P00PS2_n1067SesExtToken2, P00PS2_A1043SesDeviceId, P00PS2_n1043SesDeviceId, P00PS2_A1031SesAppId, P00PS2_n1031SesAppId, P00PS2_A1030SesRefreshToken,
+               P00PS2_n1030SesRefreshToken, P00PS2_A286UserGUID, P00PS2_n286UserGUID, P00PS2_A534SesExtToken, P00PS2_A502SesLogin, P00PS2_A339SesLastURL, P00PS2_A85BrwId, P00PS2_n85BrwId, P00PS2_A94SesEndDate, P00PS2_A93SesSharedData,
+               P00PS2_A275SesTimeOut, P00PS2_A86OpeSysId, P00PS2_n86OpeSysId, P00PS2_A84SesIPAdd, P00PS2_A83SesURL, P00PS2_A259SesType, P00PS2_A1RepId
+               }
+               , new Object[] {
+               }
+            }
+         );
+      }
+
+      private short A1083SesOauthTokenMaxRenew ;
+      private short A85BrwId ;
+      private short A275SesTimeOut ;
+      private short A86OpeSysId ;
+      private short A259SesType ;
+      private int AV33Sessions_1_repositoryid ;
+      private int A90SesLogAtt ;
+      private int A1084SesOauthTokenExpires ;
+      private int A1RepId ;
+      private long A1031SesAppId ;
+      private string AV9Token ;
+      private string AV10NewToken ;
+      private string aP2_NewToken ;
+      private string AV34Sessions_2_token ;
+      private string AV13CloneToken ;
+      private string GXt_char1 ;
+      private string A82SesSts ;
+      private string A276SesToken ;
+      private string A1150SesOTP ;
+      private string A1151SesIdToken ;
+      private string A1138SesJson ;
+      private string A1129SesExtTokenRefresh ;
+      private string A1127SesExtToken3 ;
+      private string A1085SesOauthScope ;
+      private string A1093SesAutTypeName ;
+      private string A1067SesExtToken2 ;
+      private string A1043SesDeviceId ;
+      private string A1030SesRefreshToken ;
+      private string A286UserGUID ;
+      private string A534SesExtToken ;
+      private string A502SesLogin ;
+      private string A339SesLastURL ;
+      private string A93SesSharedData ;
+      private string A84SesIPAdd ;
+      private string A83SesURL ;
+      private DateTime AV11Now ;
+      private DateTime A892SesAppTokenExp ;
+      private DateTime A91SesLogDate ;
+      private DateTime A87SesLastAcc ;
+      private DateTime A80SesDate ;
+      private DateTime A1152SesOTPExpire ;
+      private DateTime A1128SesExtTokenExpires ;
+      private DateTime A94SesEndDate ;
+      private bool AV12Found ;
+      private bool n892SesAppTokenExp ;
+      private bool A287SesReload ;
+      private bool A1139SesEndedByOtherLogin ;
+      private bool n1139SesEndedByOtherLogin ;
+      private bool n1152SesOTPExpire ;
+      private bool n1150SesOTP ;
+      private bool n1151SesIdToken ;
+      private bool n1138SesJson ;
+      private bool n1129SesExtTokenRefresh ;
+      private bool n1128SesExtTokenExpires ;
+      private bool n1127SesExtToken3 ;
+      private bool n1085SesOauthScope ;
+      private bool n1084SesOauthTokenExpires ;
+      private bool n1083SesOauthTokenMaxRenew ;
+      private bool n1093SesAutTypeName ;
+      private bool n1067SesExtToken2 ;
+      private bool n1043SesDeviceId ;
+      private bool n1031SesAppId ;
+      private bool n1030SesRefreshToken ;
+      private bool n286UserGUID ;
+      private bool n85BrwId ;
+      private bool n86OpeSysId ;
+      private IGxDataStore dsGAM ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_gam ;
+      private IDataStoreProvider pr_default ;
+      private DateTime[] P00PS2_A892SesAppTokenExp ;
+      private bool[] P00PS2_n892SesAppTokenExp ;
+      private bool[] P00PS2_A287SesReload ;
+      private DateTime[] P00PS2_A91SesLogDate ;
+      private int[] P00PS2_A90SesLogAtt ;
+      private DateTime[] P00PS2_A87SesLastAcc ;
+      private string[] P00PS2_A82SesSts ;
+      private DateTime[] P00PS2_A80SesDate ;
+      private string[] P00PS2_A276SesToken ;
+      private bool[] P00PS2_A1139SesEndedByOtherLogin ;
+      private bool[] P00PS2_n1139SesEndedByOtherLogin ;
+      private DateTime[] P00PS2_A1152SesOTPExpire ;
+      private bool[] P00PS2_n1152SesOTPExpire ;
+      private string[] P00PS2_A1150SesOTP ;
+      private bool[] P00PS2_n1150SesOTP ;
+      private string[] P00PS2_A1151SesIdToken ;
+      private bool[] P00PS2_n1151SesIdToken ;
+      private string[] P00PS2_A1138SesJson ;
+      private bool[] P00PS2_n1138SesJson ;
+      private string[] P00PS2_A1129SesExtTokenRefresh ;
+      private bool[] P00PS2_n1129SesExtTokenRefresh ;
+      private DateTime[] P00PS2_A1128SesExtTokenExpires ;
+      private bool[] P00PS2_n1128SesExtTokenExpires ;
+      private string[] P00PS2_A1127SesExtToken3 ;
+      private bool[] P00PS2_n1127SesExtToken3 ;
+      private string[] P00PS2_A1085SesOauthScope ;
+      private bool[] P00PS2_n1085SesOauthScope ;
+      private int[] P00PS2_A1084SesOauthTokenExpires ;
+      private bool[] P00PS2_n1084SesOauthTokenExpires ;
+      private short[] P00PS2_A1083SesOauthTokenMaxRenew ;
+      private bool[] P00PS2_n1083SesOauthTokenMaxRenew ;
+      private string[] P00PS2_A1093SesAutTypeName ;
+      private bool[] P00PS2_n1093SesAutTypeName ;
+      private string[] P00PS2_A1067SesExtToken2 ;
+      private bool[] P00PS2_n1067SesExtToken2 ;
+      private string[] P00PS2_A1043SesDeviceId ;
+      private bool[] P00PS2_n1043SesDeviceId ;
+      private long[] P00PS2_A1031SesAppId ;
+      private bool[] P00PS2_n1031SesAppId ;
+      private string[] P00PS2_A1030SesRefreshToken ;
+      private bool[] P00PS2_n1030SesRefreshToken ;
+      private string[] P00PS2_A286UserGUID ;
+      private bool[] P00PS2_n286UserGUID ;
+      private string[] P00PS2_A534SesExtToken ;
+      private string[] P00PS2_A502SesLogin ;
+      private string[] P00PS2_A339SesLastURL ;
+      private short[] P00PS2_A85BrwId ;
+      private bool[] P00PS2_n85BrwId ;
+      private DateTime[] P00PS2_A94SesEndDate ;
+      private string[] P00PS2_A93SesSharedData ;
+      private short[] P00PS2_A275SesTimeOut ;
+      private short[] P00PS2_A86OpeSysId ;
+      private bool[] P00PS2_n86OpeSysId ;
+      private string[] P00PS2_A84SesIPAdd ;
+      private string[] P00PS2_A83SesURL ;
+      private short[] P00PS2_A259SesType ;
+      private int[] P00PS2_A1RepId ;
+      private SdtCacheRepository AV8CacheRepository ;
+   }
+
+   /// <summary>
    /// Cursor helper for the GAM data store in this procedure; it declares no cursors, so getCursors
    /// returns an empty array and getResults reads nothing.
    /// </summary>

@@ -600,6 +600,7 @@ namespace GeneXus.Security.API{
       private SdtCacheRepository AV9CacheRepository ;
       private SdtCacheRepository_Authentication AV8AuthenticationType ;
       private GXBaseCollection<SdtErrorSDT> AV13Errors ;
+      private GXBaseCollection<SdtErrorSDT> aP10_Errors ;
       private SdtErrorSDT AV12Error ;
       private SdtGAMfacebookErrorSDT AV14facebookError ;
       private GeneXus.Http.Client.GxHttpClient AV19httpClient ;

@@ -1637,6 +1637,7 @@ namespace GeneXus.Security.API
       private GxSimpleCollection<string> AV8aAddParameters ;
       private GxSimpleCollection<string> AV49VarReg ;
       private GXBaseCollection<SdtErrorSDT> AV16Errors ;
+      private GXBaseCollection<SdtErrorSDT> aP10_Errors ;
       private GXBaseCollection<SdtErrorSDT> AV56EmailErrors ;
       private SdtPropertySDT AV62PropertySDT ;
       private SdtCacheRepository AV10CacheRepository ;

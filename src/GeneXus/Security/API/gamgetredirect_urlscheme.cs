@@ -87,7 +87,7 @@ namespace GeneXus.Security.API
       {
          // Only web applications have a request whose headers are read. In other environments the
          // header is never consulted.
-         if ( new GeneXus.Programs.genexussecuritycommon.gamiswebapplication(context).executeUdp( ) )
+         if ( new gamiswebapplication(context).executeUdp( ) )
          {
             // The header name passes through GetMessage, so the actual name looked up can be
             // changed through the message resources.

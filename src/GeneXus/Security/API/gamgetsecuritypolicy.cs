@@ -190,7 +190,7 @@ namespace GeneXus.Security.API{
             // stays the empty one created at the start.
             AV9Error = new SdtErrorSDT(context);
             AV9Error.gxTpr_Code = 208;
-            AV9Error.gxTpr_Message = genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code) ;
+            AV9Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV9Error.gxTpr_Code) ;
             AV18Errors.Add(AV9Error, 0);
          }
          if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )

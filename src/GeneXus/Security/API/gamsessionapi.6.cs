@@ -316,8 +316,8 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// Ends the user's other sessions according to the concurrent-session policy. Value 1
-		/// allows all and returns at once. Value 2 ends the user's sessions that match the initial
-		/// IP address, and value 3 ends those that match the current session token. Any other value
+		/// allows all and returns at once. Value 2 ends the user's sessions from another initial
+		/// IP address, and value 3 ends all but the current session token. Any other value
 		/// does nothing.
 		/// </summary>
 		protected void S331( )
@@ -498,39 +498,17 @@ namespace GeneXus.Security.API
 
 		private short AV12BrowserId ;
 		private short AV29OpeSystemId ;
-		private short AV66SessionType ;
-		private short A259SesType ;
-		private int AV35RepositoryId ;
-		private int AV158Sessions_1_repositoryid ;
-		private int A1RepId ;
 		private string AV20IPAddress ;
 		private string AV78OauthToken ;
 		private string AV71DeviceId ;
 		private string AV49Token ;
-		private string AV159Sessions_2_token ;
-		private string A82SesSts ;
-		private string A276SesToken ;
-		private string A286UserGUID ;
 		private string A84SesIPAdd ;
 		private string AV73RefreshToken ;
-		private string AV46String ;
-		private string AV34RepositoryGUID ;
-		private string GXt_char1 ;
-		private DateTime AV27Now ;
 		private DateTime A94SesEndDate ;
-		private bool AV137isSaveWebSession ;
-		private bool AV136isLoadUserRoles ;
-		private bool AV64doCommit ;
-		private bool returnInSub ;
-		private bool AV74ReadSessionValidated ;
 		private bool A287SesReload ;
 		private bool A1139SesEndedByOtherLogin ;
-		private bool n1139SesEndedByOtherLogin ;
-		private bool n286UserGUID ;
 		private bool GXt_boolean3 ;
 		private bool AV155isValidReloadUserRolesSession ;
-		private string AV8CurrentURL ;
-		private IDataStoreProvider pr_default ;
 		private string[] P000A23_A84SesIPAdd ;
 		private DateTime[] P000A23_A94SesEndDate ;
 		private short[] P000A23_A259SesType ;
@@ -554,20 +532,10 @@ namespace GeneXus.Security.API
 		private string[] P000A27_A82SesSts ;
 		private string[] P000A27_A276SesToken ;
 		private int[] P000A27_A1RepId ;
-		private GeneXus.Http.IGxSession AV59WebSession ;
-		private GXBaseCollection<SdtErrorSDT> AV15Errors ;
-		private GXBaseCollection<SdtErrorSDT> AV16Errors2 ;
-		private GXBaseCollection<SdtRoleSDT> AV37Roles ;
 		private SdtApplicationSDT AV133Application ;
-		private SdtCacheRepository AV13CacheRepository ;
-		private SdtErrorSDT AV14Error ;
-		private SdtGAMGetRememberUser_Out AV94GAMGetRememberUser_Out ;
-		private SdtSessionSDT AV39Session ;
 		private SdtSessionSDT AV107SessionTmp ;
-		private SdtUserSDT AV52User ;
 		private SdtUserSDT GXt_SdtUserSDT5 ;
 		private SdtSecurityPolicySDT AV38SecurityPolicy ;
-		private SdtAPISessionParSDT AV43SessionPar ;
 		private SdtGAMGetSessionFromDBForeach_SDT AV148GAMGetSessionFromDBForeach_SDT ;
 		private SdtGAMGetSessionFromDBValid_SDT AV149GAMGetSessionFromDBValid_SDT ;
 		private SdtGAMGetSessionFromDBOutput_SDT AV150GAMGetSessionFromDBOutput_SDT ;

@@ -16,6 +16,74 @@ namespace GeneXus.Security.API
 {
 	public partial class gamsessionapi : GeneXus.Procedure.GXProcedure
 	{
+		public gamsessionapi( )
+		{
+			context = new GxContext(  );
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+			context.SetDefaultTheme("Modern", false);
+		}
+
+		public gamsessionapi( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public void execute( SdtCacheRepository aP0_CacheRepository ,
+							 SdtAPISessionParSDT aP1_SessionPar ,
+							 ref SdtSessionSDT aP2_Session ,
+							 out GXBaseCollection<SdtErrorSDT> aP3_Errors )
+		{
+			this.AV13CacheRepository = aP0_CacheRepository;
+			this.AV43SessionPar = aP1_SessionPar;
+			this.AV39Session = aP2_Session;
+			this.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
+			initialize();
+			executePrivate();
+			aP2_Session=this.AV39Session;
+			aP3_Errors=this.AV15Errors;
+		}
+
+		public GXBaseCollection<SdtErrorSDT> executeUdp( SdtCacheRepository aP0_CacheRepository ,
+														 SdtAPISessionParSDT aP1_SessionPar ,
+														 ref SdtSessionSDT aP2_Session )
+		{
+			execute(aP0_CacheRepository, aP1_SessionPar, ref aP2_Session, out aP3_Errors);
+			return AV15Errors ;
+		}
+
+		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
+								   SdtAPISessionParSDT aP1_SessionPar ,
+								   ref SdtSessionSDT aP2_Session ,
+								   out GXBaseCollection<SdtErrorSDT> aP3_Errors )
+		{
+			gamsessionapi objgamsessionapi;
+			objgamsessionapi = new gamsessionapi();
+			objgamsessionapi.AV13CacheRepository = aP0_CacheRepository;
+			objgamsessionapi.AV43SessionPar = aP1_SessionPar;
+			objgamsessionapi.AV39Session = aP2_Session;
+			objgamsessionapi.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
+			objgamsessionapi.context.SetSubmitInitialConfig(context);
+			objgamsessionapi.initialize();
+			Submit( executePrivateCatch,objgamsessionapi);
+			aP2_Session=this.AV39Session;
+			aP3_Errors=this.AV15Errors;
+		}
+
+		private void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((gamsessionapi)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog( "GeneXus 18 U6 - Trunk", e);
+				throw;
+			}
+		}
+
 		/// <summary>
 		/// Resets every field to its empty value and builds the result buffers. The two
 		/// DataStoreProvider constructors below take references to these arrays, so each array must
@@ -366,6 +434,213 @@ namespace GeneXus.Security.API
 			AV170Pgmname = "GAMSessionAPI";
 			Gx_date = DateTimeUtil.Today( context) ;
 		}
+
+		private short AV40SessionEnded ;
+		private short AV72CntRefresh ;
+		private short AV162GXLvl745 ;
+		private short AV169GXLvl1119 ;
+		private short GXt_int2 ;
+		private short A275SesTimeOut ;
+		private short A85BrwId ;
+		private short A86OpeSysId ;
+		private short A1083SesOauthTokenMaxRenew ;
+		private short A96SesAttQtyLog ;
+		private short W259SesType ;
+		private short W275SesTimeOut ;
+		private short W85BrwId ;
+		private short W86OpeSysId ;
+		private short W1083SesOauthTokenMaxRenew ;
+		private short W96SesAttQtyLog ;
+		private int AV108SessionRepId ;
+		private int AV138Minutes ;
+		private int AV171GXV1 ;
+		private int GXt_int6 ;
+		private int A90SesLogAtt ;
+		private int A1084SesOauthTokenExpires ;
+		private int W1RepId ;
+		private int W90SesLogAtt ;
+		private int W1084SesOauthTokenExpires ;
+		private long A1031SesAppId ;
+		private long W1031SesAppId ;
+		private string AV47Text ;
+		private string AV75SesRefreshToken ;
+		private string AV98SesSts ;
+		private string AV106ParentToken ;
+		private string AV111SesToken ;
+		private string AV132AppClientID ;
+		private string AV144AccessToken ;
+		private string AV154MasterAuthRepositoryGUID ;
+		private string AV170Pgmname ;
+		private string AV105EventOutput ;
+		private string Gx_emsg ;
+		private string scmdbuf ;
+		private string A1030SesRefreshToken ;
+		private string A1043SesDeviceId ;
+		private string A1067SesExtToken2 ;
+		private string A1085SesOauthScope ;
+		private string A1093SesAutTypeName ;
+		private string A1114SesLogGuid ;
+		private string A1118SesLogType ;
+		private string A1119SesLogDetail ;
+		private string A1127SesExtToken3 ;
+		private string A1129SesExtTokenRefresh ;
+		private string A1150SesOTP ;
+		private string A1151SesIdToken ;
+		private string A339SesLastURL ;
+		private string A502SesLogin ;
+		private string A83SesURL ;
+		private string A95SesAttUserLog ;
+		private string W1030SesRefreshToken ;
+		private string W1043SesDeviceId ;
+		private string W1067SesExtToken2 ;
+		private string W1085SesOauthScope ;
+		private string W1114SesLogGuid ;
+		private string W1118SesLogType ;
+		private string W1119SesLogDetail ;
+		private string W276SesToken ;
+		private string W286UserGUID ;
+		private string W339SesLastURL ;
+		private string W502SesLogin ;
+		private string W534SesExtToken ;
+		private string W82SesSts ;
+		private string W83SesURL ;
+		private string W84SesIPAdd ;
+		private string W95SesAttUserLog ;
+		private DateTime AV100SesLastAcc ;
+		private DateTime AV104PasswordTimeOut ;
+		private DateTime Gx_date ;
+		private DateTime A80SesDate ;
+		private DateTime A87SesLastAcc ;
+		private DateTime A91SesLogDate ;
+		private DateTime A892SesAppTokenExp ;
+		private DateTime A1122SesLogDateTime ;
+		private DateTime A1128SesExtTokenExpires ;
+		private DateTime A1152SesOTPExpire ;
+		private DateTime W80SesDate ;
+		private DateTime W87SesLastAcc ;
+		private DateTime W91SesLogDate ;
+		private DateTime W892SesAppTokenExp ;
+		private DateTime W94SesEndDate ;
+		private DateTime W1122SesLogDateTime ;
+		private bool AV62isTrayLogin ;
+		private bool AV76hasError ;
+		private bool AV79FinishSession ;
+		private bool AV80isFromDevice ;
+		private bool AV96isEventOK ;
+		private bool AV102CompleteUserDataOK ;
+		private bool AV103isMustChangePassword ;
+		private bool AV109isRevokedSession ;
+		private bool AV110isDeleteSession ;
+		private bool AV117isValidAuthType ;
+		private bool AV131isEventLogin ;
+		private bool AV156EndSessionRelated ;
+		private bool W287SesReload ;
+		private bool n1030SesRefreshToken ;
+		private bool n1031SesAppId ;
+		private bool n1043SesDeviceId ;
+		private bool n1067SesExtToken2 ;
+		private bool n1083SesOauthTokenMaxRenew ;
+		private bool n1084SesOauthTokenExpires ;
+		private bool n1085SesOauthScope ;
+		private bool n1093SesAutTypeName ;
+		private bool n1119SesLogDetail ;
+		private bool n1127SesExtToken3 ;
+		private bool n1128SesExtTokenExpires ;
+		private bool n1129SesExtTokenRefresh ;
+		private bool n1138SesJson ;
+		private bool n1150SesOTP ;
+		private bool n1151SesIdToken ;
+		private bool n1152SesOTPExpire ;
+		private bool n85BrwId ;
+		private bool n86OpeSysId ;
+		private bool n892SesAppTokenExp ;
+		private string A1138SesJson ;
+		private string A93SesSharedData ;
+		private string[] P000A4_A1030SesRefreshToken ;
+		private bool[] P000A4_n1030SesRefreshToken ;
+		private DateTime[] P000A4_A892SesAppTokenExp ;
+		private bool[] P000A4_n892SesAppTokenExp ;
+		private string[] P000A4_A339SesLastURL ;
+		private bool[] P000A4_A287SesReload ;
+		private DateTime[] P000A4_A94SesEndDate ;
+		private DateTime[] P000A4_A87SesLastAcc ;
+		private string[] P000A4_A82SesSts ;
+		private string[] P000A4_A276SesToken ;
+		private bool[] P000A4_A1139SesEndedByOtherLogin ;
+		private bool[] P000A4_n1139SesEndedByOtherLogin ;
+		private DateTime[] P000A4_A1152SesOTPExpire ;
+		private bool[] P000A4_n1152SesOTPExpire ;
+		private string[] P000A4_A1150SesOTP ;
+		private bool[] P000A4_n1150SesOTP ;
+		private string[] P000A4_A1151SesIdToken ;
+		private bool[] P000A4_n1151SesIdToken ;
+		private string[] P000A4_A1138SesJson ;
+		private bool[] P000A4_n1138SesJson ;
+		private string[] P000A4_A1129SesExtTokenRefresh ;
+		private bool[] P000A4_n1129SesExtTokenRefresh ;
+		private DateTime[] P000A4_A1128SesExtTokenExpires ;
+		private bool[] P000A4_n1128SesExtTokenExpires ;
+		private string[] P000A4_A1127SesExtToken3 ;
+		private bool[] P000A4_n1127SesExtToken3 ;
+		private string[] P000A4_A1085SesOauthScope ;
+		private bool[] P000A4_n1085SesOauthScope ;
+		private int[] P000A4_A1084SesOauthTokenExpires ;
+		private bool[] P000A4_n1084SesOauthTokenExpires ;
+		private short[] P000A4_A1083SesOauthTokenMaxRenew ;
+		private bool[] P000A4_n1083SesOauthTokenMaxRenew ;
+		private string[] P000A4_A1093SesAutTypeName ;
+		private bool[] P000A4_n1093SesAutTypeName ;
+		private string[] P000A4_A1067SesExtToken2 ;
+		private bool[] P000A4_n1067SesExtToken2 ;
+		private string[] P000A4_A1043SesDeviceId ;
+		private bool[] P000A4_n1043SesDeviceId ;
+		private long[] P000A4_A1031SesAppId ;
+		private bool[] P000A4_n1031SesAppId ;
+		private string[] P000A4_A286UserGUID ;
+		private bool[] P000A4_n286UserGUID ;
+		private string[] P000A4_A534SesExtToken ;
+		private string[] P000A4_A502SesLogin ;
+		private short[] P000A4_A85BrwId ;
+		private bool[] P000A4_n85BrwId ;
+		private string[] P000A4_A93SesSharedData ;
+		private DateTime[] P000A4_A91SesLogDate ;
+		private int[] P000A4_A90SesLogAtt ;
+		private short[] P000A4_A275SesTimeOut ;
+		private short[] P000A4_A86OpeSysId ;
+		private bool[] P000A4_n86OpeSysId ;
+		private string[] P000A4_A84SesIPAdd ;
+		private string[] P000A4_A83SesURL ;
+		private short[] P000A4_A259SesType ;
+		private DateTime[] P000A4_A80SesDate ;
+		private int[] P000A4_A1RepId ;
+		private bool[] P000A4_n94SesEndDate ;
+		private int[] P000A6_A1RepId ;
+		private string[] P000A6_A276SesToken ;
+		private short[] P000A6_A96SesAttQtyLog ;
+		private string[] P000A6_A95SesAttUserLog ;
+		private int[] P000A8_A1RepId ;
+		private string[] P000A8_A276SesToken ;
+		private string[] P000A8_A1119SesLogDetail ;
+		private bool[] P000A8_n1119SesLogDetail ;
+		private string[] P000A8_A1118SesLogType ;
+		private DateTime[] P000A8_A1122SesLogDateTime ;
+		private string[] P000A8_A1114SesLogGuid ;
+		private string[] P000A10_A276SesToken ;
+		private int[] P000A10_A1RepId ;
+		private string[] P000A15_A276SesToken ;
+		private bool[] P000A15_A1040UserIsDevice ;
+		private string[] P000A15_A82SesSts ;
+		private int[] P000A15_A1RepId ;
+		private string[] P000A15_A534SesExtToken ;
+		private string[] P000A15_A286UserGUID ;
+		private bool[] P000A15_n286UserGUID ;
+		private IDataStoreProvider pr_gam ;
+		private GXBaseCollection<SdtErrorSDT> aP3_Errors ;
+		private GeneXus.Core.genexus.client.SdtClientInformation AV70ClientInformation ;
+		private SdtCacheRepository_Authentication AV113AuthenticationType ;
+		private SdtExecuteEventSubscriptions_IN AV95ExecuteEventSubscriptions_IN ;
+		private SdtGAMSessionJSON_SDT AV135GAMSessionJSON_SDT ;
+		private SdtSessionSDT GXt_SdtSessionSDT4 ;
 	}
 
 	/// <summary>

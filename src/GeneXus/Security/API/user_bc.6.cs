@@ -206,7 +206,7 @@ namespace GeneXus.Security.API
                Z1159UserTOTPSecretKey = (String)(obj142.gxTpr_Usertotpsecretkey_Z);
                Z1141UserFailedLoginAttempts = (short)(obj142.gxTpr_Userfailedloginattempts_Z);
                Z1155UserLastFailedLoginAttempt = (DateTime)(obj142.gxTpr_Userlastfailedloginattempt_Z);
-               Z1181UserLngId = (short)(obj142.gxTpr_Userlngid_Z);
+               Z1181UserLngId = (String)(obj142.gxTpr_Userlngid_Z);
                Z940UserCreDate = (DateTime)(obj142.gxTpr_Usercredate_Z);
                Z941UserCreUser = (String)(obj142.gxTpr_Usercreuser_Z);
                Z942UserUpdDate = (DateTime)(obj142.gxTpr_Userupddate_Z);
@@ -306,7 +306,7 @@ namespace GeneXus.Security.API
                n71UserAttVal = false ;
                A70UserAttIsMV = obj145.gxTpr_Userattismv;
                A68UserAttId = obj145.gxTpr_Userattid;
-               Z68UserAttId = (short)(obj145.gxTpr_Userattid_Z);
+               Z68UserAttId = (String)(obj145.gxTpr_Userattid_Z);
                Z1123UserAttToken = (String)(obj145.gxTpr_Useratttoken_Z);
                Z70UserAttIsMV = (bool)(obj145.gxTpr_Userattismv_Z);
                Z71UserAttVal = (String)(obj145.gxTpr_Userattval_Z);
@@ -346,7 +346,7 @@ namespace GeneXus.Security.API
                A73UserAttMVVal = obj146.gxTpr_Userattmvval;
                n73UserAttMVVal = false ;
                A72UserAttMVId = obj146.gxTpr_Userattmvid;
-               Z72UserAttMVId = (short)(obj146.gxTpr_Userattmvid_Z);
+               Z72UserAttMVId = (String)(obj146.gxTpr_Userattmvid_Z);
                Z73UserAttMVVal = (String)(obj146.gxTpr_Userattmvval_Z);
                n73UserAttMVVal = (bool)(Convert.ToBoolean(obj146.gxTpr_Userattmvval_N));
                nIsMod_146 = obj146.gxTpr_Modified;
@@ -733,6 +733,170 @@ namespace GeneXus.Security.API
 			}
 			context.GX_msglist = BackMsgLst;
 			return (AnyError==0) ;
+		}
+
+		/// <summary>
+		/// Runs the same key and mode decisions as a save but only the checks, with IsConfirmed 0.
+		/// The rollback at the end discards anything the checks touched, so Check never writes.
+		/// </summary>
+		public void Check()
+		{
+			BackMsgLst = context.GX_msglist;
+			context.GX_msglist= LclMsgLst;
+			AnyError = 0;
+			context.GX_msglist.removeAllItems();
+			RowToVars142( bcUser, 0) ;
+			nKeyPressed = 3;
+			IsConfirmed = 0;
+			GetKey05142( ) ;
+			if ( RcdFound142 == 1 )
+			{
+				if ( IsIns( ) )
+				{
+					GX_msglist.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
+					AnyError = 1;
+				}
+				else if ( StringUtil.StrCmp(A286UserGUID, Z286UserGUID) != 0 )
+				{
+					A286UserGUID = Z286UserGUID;
+					GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "DuplicatePrimaryKey", 1, "");
+					AnyError = 1;
+				}
+				else if ( IsDlt( ) )
+				{
+					delete_Check( ) ;
+				}
+				else
+				{
+					Gx_mode = "UPD";
+					update_Check( ) ;
+				}
+			}
+			else
+			{
+				if ( StringUtil.StrCmp(A286UserGUID, Z286UserGUID) != 0 )
+				{
+					Gx_mode = "INS";
+					insert_Check( ) ;
+				}
+				else
+				{
+					if ( IsUpd( ) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
+						AnyError = 1;
+					}
+					else
+					{
+						Gx_mode = "INS";
+						insert_Check( ) ;
+					}
+				}
+			}
+			pr_default.close(5);
+			pr_default.close(3);
+			pr_default.close(1);
+			context.RollbackDataStores("user_bc",pr_default);
+			VarsToRow142( bcUser) ;
+			context.GX_msglist = BackMsgLst;
+		}
+
+		public int Errors()
+		{
+			if ( AnyError == 0 )
+			{
+				return 0 ;
+			}
+			return 1 ;
+		}
+
+		public msglist GetMessages()
+		{
+			return LclMsgLst ;
+		}
+
+		public string GetMode( )
+		{
+			Gx_mode = bcUser.gxTpr_Mode;
+			return Gx_mode ;
+		}
+
+		public void SetMode( string lMode )
+		{
+			Gx_mode = lMode;
+			bcUser.gxTpr_Mode = Gx_mode;
+		}
+
+		/// <summary>
+		/// Binds an SDT to this component. sdtToBc 1 copies the working fields into the SDT, any
+		/// other value loads the SDT into the working fields. An empty mode becomes "INS".
+		/// </summary>
+		public void SetSDT( GxSilentTrnSdt sdt ,
+		                    short sdtToBc )
+		{
+			if ( sdt != bcUser )
+			{
+				bcUser = (SdtUser)(sdt);
+				if ( StringUtil.StrCmp(bcUser.gxTpr_Mode, "") == 0 )
+				{
+					bcUser.gxTpr_Mode = "INS";
+				}
+				if ( sdtToBc == 1 )
+				{
+					VarsToRow142( bcUser) ;
+				}
+				else
+				{
+					RowToVars142( bcUser, 1) ;
+				}
+			}
+			else
+			{
+				if ( StringUtil.StrCmp(bcUser.gxTpr_Mode, "") == 0 )
+				{
+					bcUser.gxTpr_Mode = "INS";
+				}
+			}
+		}
+
+		public void ReloadFromSDT( )
+		{
+			RowToVars142( bcUser, 1) ;
+		}
+
+		public override void webExecute( )
+		{
+			createObjects();
+			initialize();
+		}
+
+		protected override void createObjects( )
+		{
+		}
+
+		protected void Process( )
+		{
+		}
+
+		/// <summary>
+		/// Connections are closed only by the instance that created its own context; a shared
+		/// context stays open.
+		/// </summary>
+		public override void cleanup( )
+		{
+			flushBuffer();
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+		}
+
+		protected void CloseOpenCursors( )
+		{
+			pr_default.close(1);
+			pr_default.close(3);
+			pr_default.close(5);
 		}
 	}
 }

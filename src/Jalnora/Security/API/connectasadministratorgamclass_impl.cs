@@ -2,7 +2,7 @@ using System;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
     public /*sealed*/ class userrepository_bc__gam : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
     {

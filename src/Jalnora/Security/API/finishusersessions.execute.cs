@@ -9,7 +9,7 @@ using System.Data;
 using System.Xml.Serialization;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Procedure that closes every session a user has in one repository. Sessions are matched by

@@ -1,6 +1,7 @@
 using System;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Programs.genexussecuritycommon;
 using GeneXus.Reorg;
 using GeneXus.Resources;
 using GeneXus.Application;
@@ -8,9 +9,8 @@ using GeneXus.Metadata;
 using GeneXus.Cryptography;
 using GeneXus.Data.NTier;
 using GeneXus.XML;
-using Jalnora.Security;
 using GeneXus.Search;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Reads or stores a connection challenge in the cache named for "ConectionGAM", keyed by
@@ -121,7 +121,7 @@ namespace Jalnora.Security.API
 		{
 			GXt_char1 = AV10CacheName;
 			// The cache name is looked up on every call rather than kept between calls.
-			new gamgetcachename(context ).execute( "ConectionGAM", out  GXt_char1) ;
+			new gamgetcachename(context ).execute(  AV11CacheRepository,  "ConectionGAM",  "", ref  AV9CacheKey, out  GXt_char1) ;
 			AV10CacheName = GXt_char1;
 			// The key is built before the mode check, so both GET and SET use the same "repository
 			// guid:client name" entry; a blank part yields a key like ":name", which is why each

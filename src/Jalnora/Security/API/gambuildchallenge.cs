@@ -6,7 +6,7 @@ using System;
 using System.Security.Cryptography;
 using System.Threading;
 
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Builds a login challenge string from the connection's repository and name, a timestamp and

@@ -13,7 +13,7 @@ using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.Http.Server;
 using System.Xml.Serialization;
-namespace Jalnora.Security.API {
+namespace GeneXus.Security.API {
    /// <summary>
    /// Builds a permission token from the role collection by listing each role id as "R:&lt;id&gt;,"
    /// in ascending id order.

@@ -6,7 +6,7 @@ using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API {
+namespace GeneXus.Security.API {
    /// <summary>
    /// Removes the cached GAM session from the visitor's web session. Only that key is removed, and
    /// no stored database session is changed.

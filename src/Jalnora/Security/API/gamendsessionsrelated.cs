@@ -13,7 +13,7 @@ using System.Threading;
 using System.Web.UI;
 using IBM.Data.Informix;
 
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
     /// <summary>
     /// Ends a session in the GAM Session table and, in the same run, its parent session (when a

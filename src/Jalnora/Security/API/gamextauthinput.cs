@@ -6,7 +6,7 @@ using GeneXus.Data;
 using GeneXus.Metadata;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	public class gamextauthinput : GXProcedure
 	{
@@ -57,8 +57,8 @@ namespace Jalnora.Security.API
 			{
 				// This first bind creates the component directly, before the queued bind on the
 				// next line.
-				Marshal.BindToMoniker("new:Jalnora.Security.API.agamextauthinputQC");
-				queuedComponent = (IagamextauthinputQC)Marshal.BindToMoniker("queue:/new:Jalnora.Security.API.agamextauthinputQC");
+				Marshal.BindToMoniker("new:GeneXus.Security.API.agamextauthinputQC");
+				queuedComponent = (IagamextauthinputQC)Marshal.BindToMoniker("queue:/new:GeneXus.Security.API.agamextauthinputQC");
 				queuedComponent.execute(aP0_Response);
 			}
 			finally
@@ -77,7 +77,7 @@ namespace Jalnora.Security.API
 		{
 			args = new object[] {AV2Response};
 			string programName = "agamextauthinput";
-			string className = "Jalnora.Security.API.agamextauthinput";
+			string className = "GeneXus.Security.API.agamextauthinput";
 			object[] constructorArgs = new object[] {context};
 			ClassLoader.Execute(programName, className, constructorArgs, "execute", args);
 			// ClassLoader writes the callee's ref output back into args, so the response is copied

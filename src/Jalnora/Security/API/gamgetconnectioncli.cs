@@ -5,10 +5,10 @@ using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
-	/// Jalnora.Security.API.gamgetconnectioncli
+	/// GeneXus.Security.API.gamgetconnectioncli
 	/// </summary>
 	public class gamgetconnectioncli : GXProcedure
 	{
@@ -109,21 +109,21 @@ namespace Jalnora.Security.API
 				else
 				{
 					GXt_boolean1 = AV19isFromDevice;
-					new Jalnora.Security.API.gamaccessfromdevice(context ).execute( out  AV20OauthToken, out  GXt_boolean1) ;
+					new gamaccessfromdevice(context ).execute( out  AV20OauthToken, out  AV24AppClientID, out  GXt_boolean1) ;
 					AV19isFromDevice = GXt_boolean1;
 					if ( AV19isFromDevice )
 					{
 						GXt_char2 = AV21RepositoryGUID;
 						// On the device path only the repository GUID comes from the token; the
 						// connection name stays empty.
-						new Jalnora.Security.API.gamgetrepositoryguidgiventoken(context ).execute(  AV20OauthToken, out  GXt_char2) ;
+						new gamgetrepositoryguidgiventoken(context ).execute(  AV20OauthToken, out  GXt_char2) ;
 						AV21RepositoryGUID = GXt_char2;
 					}
 					else
 					{
 						// Reads the remember-me cookie. Its text starts with the connection name,
 						// which ends at the first ';'.
-						new Jalnora.Security.API.gamcookieapi(context ).execute(  "get",  "GAMRememberUser", ref  AV17Text,  DateTime.MinValue, ref  AV22Errors2) ;
+						new gamcookieapi(context ).execute(  "get",  "GAMRememberUser", ref  AV17Text,  DateTime.MinValue, ref  AV22Errors2) ;
 						if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV17Text)) )
 						{
 							// StringSearch is 1-based and returns 0 when nothing is found. For
@@ -142,7 +142,7 @@ namespace Jalnora.Security.API
 				// call replaces both out values, including any errors collected so far.
 				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV13ConnectionCli.gxTpr_Name)) )
 				{
-					new Jalnora.Security.API.gamgetconnectiongam(context ).execute(  AV12ConName,  AV21RepositoryGUID, out  AV13ConnectionCli, out  AV15Errors) ;
+					new gamgetconnectiongam(context ).execute(  AV12ConName,  AV21RepositoryGUID,  false, out  AV13ConnectionCli, out  AV15Errors) ;
 				}
 			}
 			this.cleanup();
@@ -186,6 +186,7 @@ namespace Jalnora.Security.API
 		private string AV16String ;
 		private string AV21RepositoryGUID ;
 		private string AV20OauthToken ;
+		private string AV24AppClientID ;
 		private string GXt_char2 ;
 		private string AV17Text ;
 		private string AV12ConName ;

@@ -1,11 +1,12 @@
 using GeneXus.Application;
 using GeneXus.Utils;
+using GeneXus.Programs.genexussecuritycommon;
 using System;
 using System.Threading;
 using GeneXus.Data.NTier;
 using GeneXus.Data;
 using GeneXus.Procedure;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Finds the server connection in a cached repository whose name matches the client

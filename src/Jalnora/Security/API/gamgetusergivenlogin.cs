@@ -5,8 +5,9 @@ using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Security;
 using GeneXus.Utils;
+using GeneXus.Programs.genexussecuritycommon;
 
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Looks up one user by name or e-mail within a namespace and authentication type, applies the

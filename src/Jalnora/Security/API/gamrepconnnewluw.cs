@@ -4,7 +4,7 @@ using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Runs gamrepconn for a repository and server connection, passing the client connection

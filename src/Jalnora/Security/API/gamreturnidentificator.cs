@@ -4,7 +4,7 @@ using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Descripci贸n breve de gamreturnidentificator.
@@ -431,7 +431,7 @@ namespace Jalnora.Security.API
 			P0009221_A1RepId = new int[1] ;
 			P0009221_A364RepNumLast = new long[1] ;
 			P0009221_A365RepNumDate = new DateTime[] {DateTime.MinValue} ;
-			pr_default = new DataStoreProvider(context, new Jalnora.Security.API.gamreturnidentificator__default(),
+			pr_default = new DataStoreProvider(context, new gamreturnidentificator__default(),
 				new Object[][] {
 					new Object[] {
 						P00092_A36SysParId, P00092_A37SysParVal
@@ -556,6 +556,72 @@ namespace Jalnora.Security.API
 		{
 			if ( def == null )
 			{
+				Object[] prmP00095;
+				prmP00095 = new Object[] {
+				new ParDef("@SysParVal",GXType.Char,20,0) ,
+				new ParDef("@SysParId",GXType.Char,40,0)
+				} ;
+				Object[] prmP00098;
+				prmP00098 = new Object[] {
+				new ParDef("@SysParId",GXType.Char,40,0) ,
+				new ParDef("@SysParVal",GXType.Char,20,0)
+				} ;
+				Object[] prmP000914;
+				prmP000914 = new Object[] {
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5) ,
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0)
+				} ;
+				Object[] prmP000918;
+				prmP000918 = new Object[] {
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0) ,
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5)
+				} ;
+				Object[] prmP000924;
+				prmP000924 = new Object[] {
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5) ,
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0)
+				} ;
+				Object[] prmP000928;
+				prmP000928 = new Object[] {
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0) ,
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5)
+				} ;
+				Object[] prmP0009214;
+				prmP0009214 = new Object[] {
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5) ,
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0)
+				} ;
+				Object[] prmP0009218;
+				prmP0009218 = new Object[] {
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0) ,
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5)
+				} ;
+				Object[] prmP0009224;
+				prmP0009224 = new Object[] {
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5) ,
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0)
+				} ;
+				Object[] prmP0009228;
+				prmP0009228 = new Object[] {
+				new ParDef("@RepId",GXType.Int32,9,0) ,
+				new ParDef("@RepNumId",GXType.Char,10,0) ,
+				new ParDef("@RepNumLast",GXType.Int64,12,0) ,
+				new ParDef("@RepNumDate",GXType.DateTime,10,5)
+				} ;
 				 def = new CursorDef[] {
 						new ForEachCursorDef("P00092", "SELECT [SysParId], [SysParVal] FROM [SysPar] WITH (UPDLOCK) ORDER BY [SysParId] ",true, GxErrorMask.GX_NOMASK, false, this,0,0,true,false )
 						,new UpdateCursorDef("P00095", "SET NOCOUNT ON;UPDATE [SysPar] SET [SysParVal]=? WHERE [SysParId] = ?", GxErrorMask.GX_NOMASK,prmP00095)

@@ -6,7 +6,7 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API {
+namespace GeneXus.Security.API {
 	/// <summary>
 	/// Revokes every application authorization granted to one user within one repository. It stamps
 	/// each with the same update date, the updating user and the revocation date.

@@ -4,7 +4,7 @@ using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API {
+namespace GeneXus.Security.API {
    public class gamsaverepositoryerror : GXProcedure {
       public gamsaverepositoryerror( )
       {

@@ -5,7 +5,8 @@ using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Resources;
 using GeneXus.Utils;
-namespace Jalnora.Security.API {
+using GeneXus.Programs.genexussecuritycommon;
+namespace GeneXus.Security.API {
    /// <summary>
    /// Checks whether a session has timed out and reports error code 13 when it has.
    /// </summary>

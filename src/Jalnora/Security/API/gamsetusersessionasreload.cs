@@ -7,7 +7,7 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Data;
 using GeneXus.Procedure;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Sets the reload flag on active sessions of one repository, either for a single user or for

@@ -8,7 +8,8 @@ using GeneXus.Http;
 using GeneXus.Http.Client;
 using GeneXus.Procedure;
 using GeneXus.Messaging.Common;
-namespace Jalnora.Security.API
+using GeneXus.Programs.genexussecuritycommon;
+namespace GeneXus.Security.API
 {
    /// <summary>
    /// Checks a user's profile flags against the fields the cache repository marks as required, and

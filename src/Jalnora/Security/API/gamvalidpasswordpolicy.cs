@@ -6,7 +6,7 @@ using GeneXus.Utils;
 using GeneXus.Procedure;
 using System;
 using System.Data;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Validates a new password against a security policy and, when an old password hash is
@@ -127,7 +127,7 @@ namespace Jalnora.Security.API
 			{
 				AV12Error = new SdtErrorSDT(context);
 				AV12Error.gxTpr_Code = 64;
-				AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+				AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 				AV27Errors.Add(AV12Error, 0);
 				cleanup();
 				return  ;
@@ -136,14 +136,14 @@ namespace Jalnora.Security.API
 			// repository and GUID; any other id loads that policy directly.
 			if ( 0 == AV26SecPolId )
 			{
-				new Jalnora.Security.API.gamgetsecuritypolicy(context ).execute( AV13CacheRepository, AV14UserGUID, out  AV19SecurityPolicy, out  AV28Errors2) ;
-				new Jalnora.Security.API.gamconcaterrors(context ).execute(  ref  AV27Errors,  AV28Errors2) ;
+				new gamgetsecuritypolicy(context ).execute( AV13CacheRepository, AV14UserGUID, out  AV19SecurityPolicy, out  AV28Errors2) ;
+				new gamconcaterrors(context ).execute(  ref  AV27Errors,  AV28Errors2) ;
 			}
 			else
 			{
 				AV19SecurityPolicy.gxTpr_Id = AV26SecPolId;
-				new Jalnora.Security.API.securitypolicyapi(context ).execute( "Display",  AV19SecurityPolicy, out  AV28Errors2) ;
-				new Jalnora.Security.API.gamconcaterrors(context ).execute(  ref  AV27Errors,  AV28Errors2) ;
+				new securitypolicyapi(context ).execute( "Display",  AV19SecurityPolicy, out  AV28Errors2) ;
+				new gamconcaterrors(context ).execute(  ref  AV27Errors,  AV28Errors2) ;
 			}
 			// Length counts every character, including leading and trailing spaces. Policy numbers
 			// are formatted to two digits for the message, so values above 99 do not fit that
@@ -152,7 +152,7 @@ namespace Jalnora.Security.API
 			{
 				AV12Error = new SdtErrorSDT(context);
 				AV12Error.gxTpr_Code = 141;
-				AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumlengthpassword), 2, 0)), "", "", "", "", "", "", "", "");
+				AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumlengthpassword), 2, 0)), "", "", "", "", "", "", "", "");
 				AV27Errors.Add(AV12Error, 0);
 			}
 			if ( AV19SecurityPolicy.gxTpr_Minimumnumericcharacterspassword > 0 )
@@ -167,7 +167,7 @@ namespace Jalnora.Security.API
 				{
 					AV12Error = new SdtErrorSDT(context);
 					AV12Error.gxTpr_Code = 142;
-					AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumnumericcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
+					AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumnumericcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
 					AV27Errors.Add(AV12Error, 0);
 				}
 			}
@@ -182,7 +182,7 @@ namespace Jalnora.Security.API
 				{
 					AV12Error = new SdtErrorSDT(context);
 					AV12Error.gxTpr_Code = 143;
-					AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumuppercasecharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
+					AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumuppercasecharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
 					AV27Errors.Add(AV12Error, 0);
 				}
 			}
@@ -198,7 +198,7 @@ namespace Jalnora.Security.API
 				{
 					AV12Error = new SdtErrorSDT(context);
 					AV12Error.gxTpr_Code = 144;
-					AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumspecialcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
+					AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumspecialcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
 					AV27Errors.Add(AV12Error, 0);
 				}
 			}
@@ -215,7 +215,7 @@ namespace Jalnora.Security.API
 					{
 						AV12Error = new SdtErrorSDT(context);
 						AV12Error.gxTpr_Code = 160;
-						AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+						AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 						AV27Errors.Add(AV12Error, 0);
 					}
 				}
@@ -235,13 +235,13 @@ namespace Jalnora.Security.API
 					// The GUID is prefixed to the password before hashing, so the same password
 					// hashes differently for each user; the old hash must have been built the same
 					// way.
-					new Jalnora.Security.API.gamhash(context ).execute( AV36UserPwdEncription, StringUtil.Trim( AV14UserGUID)+StringUtil.Trim( AV21UserPassword), out  GXt_char1) ;
+					new gamhash(context ).execute( AV36UserPwdEncription, StringUtil.Trim( AV14UserGUID)+StringUtil.Trim( AV21UserPassword), out  GXt_char1) ;
 					AV29GAMUsrPwd = GXt_char1;
 					if ( StringUtil.StrCmp(AV29GAMUsrPwd, AV32OldPassword) == 0 )
 					{
 						AV12Error = new SdtErrorSDT(context);
 						AV12Error.gxTpr_Code = 145;
-						AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+						AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 						AV27Errors.Add(AV12Error, 0);
 					}
 					else
@@ -278,7 +278,7 @@ namespace Jalnora.Security.API
 									{
 										AV12Error = new SdtErrorSDT(context);
 										AV12Error.gxTpr_Code = 146;
-										AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+										AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 										AV27Errors.Add(AV12Error, 0);
 										/* Exiting from a For First loop. */
 										if (true) break;

@@ -1,4 +1,5 @@
 using GeneXus.Utils;
+using GeneXus.Programs.genexussecuritycommon;
 using GeneXus.Resources;
 using GeneXus.Procedure;
 using GeneXus.Application;
@@ -9,7 +10,7 @@ using GeneXus.Data.NTier.ADO;
 using IBM.Data.Informix;
 using System;
 using System.Threading;
-namespace Jalnora.Security.API {
+namespace GeneXus.Security.API {
    /// <summary>
    /// Looks up the Application row whose AppGUID matches the web application's GUID within the
    /// given repository, and returns its AppId. When no row matches it logs the repository and GUID
@@ -118,7 +119,7 @@ namespace Jalnora.Security.API {
          else
          {
             GXt_char1 = AV10WebAppGUID;
-            new gamgetwebapplicationguid(context ).execute( out  GXt_char1) ;
+            new gamgetwebapplicationguid(context ).execute(  AV9CacheRepository, out  GXt_char1) ;
             AV10WebAppGUID = GXt_char1;
          }
          // Acts as a found flag. It is set to 1 only when the cursor returns a row, and it decides

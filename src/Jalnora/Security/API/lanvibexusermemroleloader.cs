@@ -8,7 +8,7 @@ using System;
 using System.Data;
 using System.Threading;
 
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Looks up one user-role membership by user GUID, repository id and role id. When a matching

@@ -17,9 +17,8 @@ using GeneXus.Security;
 using GeneXus.Services;
 using GeneXus.Utils;
 using IBM.Data.Informix;
-using Jalnora.Security.API;
 
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Deletes gam.LoginTmp entries more than an hour old. gamlogintmpapi queues it at most about

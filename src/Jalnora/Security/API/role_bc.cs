@@ -17,7 +17,7 @@ using GeneXus.Reorg;
 using GeneXus.Transactions;
 using GeneXus.Utils;
 using GeneXus.Web.Security;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
    /// <summary>
    /// Business component for a role, its per-language rows and its property rows. A fields hold
@@ -507,7 +507,7 @@ namespace Jalnora.Security.API
 				// not from the incoming data.
 				if ( String.IsNullOrEmpty(StringUtil.RTrim( A15RoleName)) || BC00017_n15RoleName[0] )
 				{
-					GX_msglist.addItem(gxdomaingamerrormessages.getDescription(context,(long)176), 1, "");
+					GX_msglist.addItem(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)176), 1, "");
 					AnyError = 1;
 				}
 			}
@@ -2512,6 +2512,31 @@ namespace Jalnora.Security.API
 				AfterTrn( ) ;
 				VarsToRow1( bcRole) ;
 				context.GX_msglist = BackMsgLst;
+			}
+
+			public bool InsertOrUpdate( )
+			{
+				BackMsgLst = context.GX_msglist;
+				context.GX_msglist = LclMsgLst;
+				AnyError = 0;
+				context.GX_msglist.removeAllItems();
+				IsConfirmed = 1;
+				RowToVars1( bcRole, 1) ;
+				GetKey011( ) ;
+				if ( RcdFound1 == 1 )
+				{
+					Gx_mode = "UPD";
+					Update011( ) ;
+				}
+				else
+				{
+					Gx_mode = "INS";
+					Insert011( ) ;
+				}
+				AfterTrn( ) ;
+				VarsToRow1( bcRole) ;
+				context.GX_msglist = BackMsgLst;
+				return (AnyError==0) ;
 			}
 
 			public void Check( )

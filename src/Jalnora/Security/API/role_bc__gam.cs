@@ -4,7 +4,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Utils;
 
 #pragma warning disable CA1050
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Data-store helper for the "GAM" store that defines no cursors, so getCursors always returns

@@ -6,7 +6,7 @@ using GeneXus.Http;
 using GeneXus.Reorg;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
    /// <summary>
    /// Business component for a security policy row with two child collections: translated names
@@ -606,7 +606,7 @@ namespace Jalnora.Security.API
          // comes from cursor BC00037, not from the current A value.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( A35SecPolName)) || BC00037_n35SecPolName[0] )
          {
-            GX_msglist.addItem(gxdomaingamerrormessages.getDescription(context,(long)175), 1, "");
+            GX_msglist.addItem(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)175), 1, "");
             AnyError = 1;
          }
       }
@@ -1353,14 +1353,13 @@ namespace Jalnora.Security.API
       protected void AfterConfirm0386( )
       {
          bool AV12ExternalTable = false;
-         // AV14Now is set in standaloneModal. The same timestamp is passed by reference below, so
-         // the id procedure may change it.
+         // AV14Now is set in standaloneModal.
          A394SecPolUpdDate = AV14Now;
          n394SecPolUpdDate = false;
          if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
          {
             GXt_int2 = A16SecPolId;
-            new gamreturnidentificator(context ).execute(  A1RepId, "SecurityPolicy", ref  AV14Now, out  GXt_int2) ;
+            new gamreturnidentificator(context ).execute(  A1RepId, "SecurityPolicy", out  GXt_int2) ;
             // The procedure returns a long, and the cast to int keeps only the low 32 bits.
             A16SecPolId = (int)(GXt_int2);
          }

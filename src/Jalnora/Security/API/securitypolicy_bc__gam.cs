@@ -1,6 +1,6 @@
 using System;
 
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	public class securitypolicy_bc__gam: GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
 	{

@@ -5,7 +5,7 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;
 using System.Threading;
-namespace Jalnora.Security.API {
+namespace GeneXus.Security.API {
 	/// <summary>
 	/// Procedure that inserts, updates, deletes or displays a security policy of the current
 	/// repository through the securitypolicy business component. It returns the errors from the
@@ -114,11 +114,11 @@ namespace Jalnora.Security.API {
 				}
 				AV15SecurityPolicyBC.gxTpr_Secpolguid = AV14SecurityPolicy.gxTpr_Guid;
 				AV15SecurityPolicyBC.gxTpr_Secpolactsesperuser = AV14SecurityPolicy.gxTpr_Allowmultipleconcurrentwebsessions;
-				AV15SecurityPolicyBC.gxTpr_Secpolsestimeout = AV14SecurityPolicy.gxTpr_Websessiontimeout;
+				AV15SecurityPolicyBC.gxTpr_Secpolsestimeout = (short)(AV14SecurityPolicy.gxTpr_Websessiontimeout);
 				AV15SecurityPolicyBC.gxTpr_Secpoloauthtokenexpire = AV14SecurityPolicy.gxTpr_Oauthtokenexpire;
 				AV15SecurityPolicyBC.gxTpr_Secpoloauthtokenmaxrenew = AV14SecurityPolicy.gxTpr_Oauthtokenmaximumrenovations;
 				AV15SecurityPolicyBC.gxTpr_Secpolperchgpwd = AV14SecurityPolicy.gxTpr_Periodchangepassword;
-				AV15SecurityPolicyBC.gxTpr_Secpolfrecminchangepwd = AV14SecurityPolicy.gxTpr_Minimumtimetochangepasswords;
+				AV15SecurityPolicyBC.gxTpr_Secpolfrecminchangepwd = (short)(AV14SecurityPolicy.gxTpr_Minimumtimetochangepasswords);
 				AV15SecurityPolicyBC.gxTpr_Secpolminlenpwd = AV14SecurityPolicy.gxTpr_Minimumlengthpassword;
 				AV15SecurityPolicyBC.gxTpr_Secpolamocharnumericpwd = AV14SecurityPolicy.gxTpr_Minimumnumericcharacterspassword;
 				AV15SecurityPolicyBC.gxTpr_Secpolamocharuppercasepwd = AV14SecurityPolicy.gxTpr_Minimumuppercasecharacterspassword;
@@ -169,7 +169,7 @@ namespace Jalnora.Security.API {
 				if ( AV13StatusBC )
 				{
 					AV15SecurityPolicyBC.gxTpr_Secpolactsesperuser = AV14SecurityPolicy.gxTpr_Allowmultipleconcurrentwebsessions;
-					AV15SecurityPolicyBC.gxTpr_Secpolsestimeout = AV14SecurityPolicy.gxTpr_Websessiontimeout;
+					AV15SecurityPolicyBC.gxTpr_Secpolsestimeout = (short)(AV14SecurityPolicy.gxTpr_Websessiontimeout);
 					AV15SecurityPolicyBC.gxTpr_Secpoloauthtokenexpire = AV14SecurityPolicy.gxTpr_Oauthtokenexpire;
 					AV15SecurityPolicyBC.gxTpr_Secpoloauthtokenmaxrenew = AV14SecurityPolicy.gxTpr_Oauthtokenmaximumrenovations;
 					AV15SecurityPolicyBC.gxTpr_Secpolperchgpwd = AV14SecurityPolicy.gxTpr_Periodchangepassword;
@@ -177,7 +177,7 @@ namespace Jalnora.Security.API {
 					AV15SecurityPolicyBC.gxTpr_Secpolamocharnumericpwd = AV14SecurityPolicy.gxTpr_Minimumnumericcharacterspassword;
 					AV15SecurityPolicyBC.gxTpr_Secpolamocharuppercasepwd = AV14SecurityPolicy.gxTpr_Minimumuppercasecharacterspassword;
 					AV15SecurityPolicyBC.gxTpr_Secpolamocharspecialpwd = AV14SecurityPolicy.gxTpr_Minimumspecialcharacterspassword;
-					AV15SecurityPolicyBC.gxTpr_Secpolfrecminchangepwd = AV14SecurityPolicy.gxTpr_Minimumtimetochangepasswords;
+					AV15SecurityPolicyBC.gxTpr_Secpolfrecminchangepwd = (short)(AV14SecurityPolicy.gxTpr_Minimumtimetochangepasswords);
 					AV15SecurityPolicyBC.gxTpr_Secpolamohispwd = AV14SecurityPolicy.gxTpr_Maximumpasswordhistoryentries;
 					AV15SecurityPolicyBC.gxTpr_Secpolname = AV14SecurityPolicy.gxTpr_Name;
 					// The languages are cleared so that the descriptions passed in replace the
@@ -285,7 +285,7 @@ namespace Jalnora.Security.API {
 				// Error 48 is reported for any unrecognised mode, and its text comes from the
 				// error-message domain.
 				AV11Error.gxTpr_Code = 48;
-				AV11Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
+				AV11Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV11Error.gxTpr_Code);
 				AV16Errors.Add(AV11Error, 0);
 			}
 			// On any failure, the component's messages are appended after earlier errors such as

@@ -1,7 +1,7 @@
 using GeneXus.Application;
 using GeneXus.Utils;
 
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	using System;
 	using System.Threading;

@@ -7,7 +7,7 @@ using GeneXus.Utils;
 using GeneXus.Data.GXProcedure;
 using GeneXus.Application;
 using GeneXus.Procedure;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	#pragma warning disable 162
 	public class userapi : GXProcedure
@@ -44,22 +44,22 @@ namespace Jalnora.Security.API
 
       public void execute( string aP0_APIMode ,
                            SdtUserSDT aP1_User ,
-                           out GXBaseCollection<Jalnora.Security.SdtErrorSDT> aP2_Errors )
+                           out GXBaseCollection<SdtErrorSDT> aP2_Errors )
       {
          this.AV10APIMode = aP0_APIMode;
          this.AV12User = aP1_User;
-         this.AV47Errors = new GXBaseCollection<Jalnora.Security.SdtErrorSDT>( context, "ErrorSDT", "jalnora.security") ;
+         this.AV47Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "jalnora.security") ;
          initialize();
          executePrivate();
          aP2_Errors=this.AV47Errors;
       }
 
-      public GXBaseCollection<Jalnora.Security.SdtErrorSDT> executeUdp( string aP0_APIMode ,
+      public GXBaseCollection<SdtErrorSDT> executeUdp( string aP0_APIMode ,
                                                                        SdtUserSDT aP1_User )
       {
          this.AV10APIMode = aP0_APIMode;
          this.AV12User = aP1_User;
-         this.AV47Errors = new GXBaseCollection<Jalnora.Security.SdtErrorSDT>( context, "ErrorSDT", "jalnora.security") ;
+         this.AV47Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "jalnora.security") ;
          initialize();
          executePrivate();
          aP2_Errors=this.AV47Errors;
@@ -73,13 +73,13 @@ namespace Jalnora.Security.API
       /// </summary>
       public void executeSubmit( string aP0_APIMode ,
                                  SdtUserSDT aP1_User ,
-                                 out GXBaseCollection<Jalnora.Security.SdtErrorSDT> aP2_Errors )
+                                 out GXBaseCollection<SdtErrorSDT> aP2_Errors )
       {
          userapi objuserapi;
          objuserapi = new userapi();
          objuserapi.AV10APIMode = aP0_APIMode;
          objuserapi.AV12User = aP1_User;
-         objuserapi.AV47Errors = new GXBaseCollection<Jalnora.Security.SdtErrorSDT>( context, "ErrorSDT", "jalnora.security") ;
+         objuserapi.AV47Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "jalnora.security") ;
          objuserapi.context.SetSubmitInitialConfig(context);
          objuserapi.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(GeneXus.Procedure.GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objuserapi);
@@ -183,9 +183,9 @@ namespace Jalnora.Security.API
             }
             else
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 35;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
             if ( AV47Errors.Count == 0 )
@@ -208,9 +208,9 @@ namespace Jalnora.Security.API
                {
                   if ( StringUtil.StrCmp(StringUtil.RTrim( AV12User.gxTpr_Email), "") == 0 )
                   {
-                     AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                     AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 63;
-                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                      cleanup();
                      if (true) return;
@@ -221,9 +221,9 @@ namespace Jalnora.Security.API
                   new gamexistuseremail(context ).execute(  AV14CacheRepository,  AV27AuthenticationType.gxTpr_Name,  AV12User.gxTpr_Email, out  AV35UserGUID, out  AV40Exist) ;
                   if ( AV40Exist )
                   {
-                     AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                     AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 78;
-                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                   }
                }
@@ -231,7 +231,7 @@ namespace Jalnora.Security.API
                // auto-registered record. In that case the insert becomes an update of that record,
                // under the GUID taken from the session.
                GXt_boolean2 = AV80isFromDevice;
-               new gamaccessfromdevice(context ).execute( out  AV81OauthToken, out  GXt_boolean2) ;
+               new gamaccessfromdevice(context ).execute( out  AV81OauthToken, out  GXt_char3, out  GXt_boolean2) ;
                AV80isFromDevice = GXt_boolean2;
                if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
                {
@@ -294,9 +294,9 @@ namespace Jalnora.Security.API
                   AV13UserBC.gxTpr_Userauttypename = GXt_char1;
                   if ( AV61ErrorsLogin.Count == 0 )
                   {
-                     AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                     AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 49;
-                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                   }
                   else
@@ -449,7 +449,7 @@ namespace Jalnora.Security.API
                                  if ( AV47Errors.Count == 0 )
                                  {
                                     /* Fire the user-insert event to execute any registered subscription to event */
-                                    AV85ExecuteEventSubscriptions_IN = new Jalnora.Security.SdtExecuteEventSubscriptions_IN(context);
+                                    AV85ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
                                     AV85ExecuteEventSubscriptions_IN.gxTpr_Event = "user-insert";
                                     AV85ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV12User.ToJSonString(false, true);
                                     new executeeventsubscriptions(context ).execute( AV14CacheRepository,  AV85ExecuteEventSubscriptions_IN, out  AV88EventOutput, out  AV86isEventOK) ;
@@ -459,7 +459,7 @@ namespace Jalnora.Security.API
                                     if ( ( 0 != AV12User.gxTpr_Defaultroleid ) && AV71StatusBCRole )
                                     {
                                        AV87Users.Add(AV12User.gxTpr_Guid, 0);
-                                       AV85ExecuteEventSubscriptions_IN = new Jalnora.Security.SdtExecuteEventSubscriptions_IN(context);
+                                       AV85ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
                                        AV85ExecuteEventSubscriptions_IN.gxTpr_Event = "user-updateroles";
                                        AV85ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV87Users.ToJSonString(false);
                                        new executeeventsubscriptions(context ).execute( AV14CacheRepository,  AV85ExecuteEventSubscriptions_IN, out  AV88EventOutput, out  AV86isEventOK) ;
@@ -478,8 +478,8 @@ namespace Jalnora.Security.API
                         else
                         {
                            AV47Errors.Clear();
-                           AV15Error = new Jalnora.Security.SdtErrorSDT(context);
-                           AV15Error = ((Jalnora.Security.SdtErrorSDT)(AV62ErrorLogin));
+                           AV15Error = new SdtErrorSDT(context);
+                           AV15Error = ((SdtErrorSDT)(AV62ErrorLogin));
                            AV47Errors.Add(AV15Error, 0);
                            if (true) break;
                         }
@@ -511,9 +511,9 @@ namespace Jalnora.Security.API
                      AV13UserBC.gxTpr_Userauttypename = GXt_char3;
                      if ( ( StringUtil.StrCmp(AV13UserBC.gxTpr_Userguid, AV57UserLog.gxTpr_Guid) != 0 ) && ( StringUtil.StrCmp(StringUtil.RTrim( AV57UserLog.gxTpr_Guid), "") != 0 ) )
                      {
-                        AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                        AV15Error = new SdtErrorSDT(context);
                         AV15Error.gxTpr_Code = 49;
-                        AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                        AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                         AV47Errors.Add(AV15Error, 0);
                         cleanup();
                         if (true) return;
@@ -530,9 +530,9 @@ namespace Jalnora.Security.API
                   {
                      if ( StringUtil.StrCmp(StringUtil.RTrim( AV12User.gxTpr_Email), "") == 0 )
                      {
-                        AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                        AV15Error = new SdtErrorSDT(context);
                         AV15Error.gxTpr_Code = 63;
-                        AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                        AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                         AV47Errors.Add(AV15Error, 0);
                         cleanup();
                         if (true) return;
@@ -544,9 +544,9 @@ namespace Jalnora.Security.API
                         new gamexistuseremail(context ).execute(  AV14CacheRepository,  AV13UserBC.gxTpr_Userauttypename,  AV12User.gxTpr_Email, out  AV35UserGUID, out  AV40Exist) ;
                         if ( AV40Exist && ( StringUtil.StrCmp(AV13UserBC.gxTpr_Userguid, AV35UserGUID) != 0 ) )
                         {
-                           AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                           AV15Error = new SdtErrorSDT(context);
                            AV15Error.gxTpr_Code = 78;
-                           AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                           AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                            AV47Errors.Add(AV15Error, 0);
                         }
                      }
@@ -636,7 +636,7 @@ namespace Jalnora.Security.API
                         if ( AV47Errors.Count == 0 )
                         {
                            /* Fire the user-update event to execute any registered subscription to event */
-                           AV85ExecuteEventSubscriptions_IN = new Jalnora.Security.SdtExecuteEventSubscriptions_IN(context);
+                           AV85ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
                            AV85ExecuteEventSubscriptions_IN.gxTpr_Event = "user-update";
                            AV85ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV12User.ToJSonString(false, true);
                            new executeeventsubscriptions(context ).execute( AV14CacheRepository,  AV85ExecuteEventSubscriptions_IN, out  AV88EventOutput, out  AV86isEventOK) ;
@@ -648,7 +648,7 @@ namespace Jalnora.Security.API
                               if ( ( 0 != AV12User.gxTpr_Defaultroleid ) && AV71StatusBCRole )
                               {
                                  AV87Users.Add(AV12User.gxTpr_Guid, 0);
-                                 AV85ExecuteEventSubscriptions_IN = new Jalnora.Security.SdtExecuteEventSubscriptions_IN(context);
+                                 AV85ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
                                  AV85ExecuteEventSubscriptions_IN.gxTpr_Event = "user-updateroles";
                                  AV85ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV87Users.ToJSonString(false);
                                  new executeeventsubscriptions(context ).execute( AV14CacheRepository,  AV85ExecuteEventSubscriptions_IN, out  AV88EventOutput, out  AV86isEventOK) ;
@@ -660,9 +660,9 @@ namespace Jalnora.Security.API
                }
                else
                {
-                  AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                  AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 8;
-                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
             }
@@ -687,7 +687,7 @@ namespace Jalnora.Security.API
                      if ( AV47Errors.Count == 0 )
                      {
                         /* Fire the user-delete event to execute any registered subscription to event */
-                        AV85ExecuteEventSubscriptions_IN = new Jalnora.Security.SdtExecuteEventSubscriptions_IN(context);
+                        AV85ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
                         AV85ExecuteEventSubscriptions_IN.gxTpr_Event = "user-delete";
                         AV85ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV12User.ToJSonString(false, true);
                         new executeeventsubscriptions(context ).execute( AV14CacheRepository,  AV85ExecuteEventSubscriptions_IN, out  AV88EventOutput, out  AV86isEventOK) ;
@@ -704,9 +704,9 @@ namespace Jalnora.Security.API
                }
                else
                {
-                  AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                  AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 8;
-                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
             }
@@ -812,18 +812,18 @@ namespace Jalnora.Security.API
                }
                else
                {
-                  AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                  AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 8;
-                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
             }
          }
          else
          {
-            AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+            AV15Error = new SdtErrorSDT(context);
             AV15Error.gxTpr_Code = 48;
-            AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+            AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
             AV47Errors.Add(AV15Error, 0);
          }
          // AV9StatusBC is false whenever the last business-component call failed or none
@@ -859,20 +859,20 @@ namespace Jalnora.Security.API
             AV13UserBC.gxTpr_Username = StringUtil.Trim( StringUtil.Lower( AV12User.gxTpr_Name));
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Username), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 118;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
             else
             {
                if ( StringUtil.Len( AV13UserBC.gxTpr_Username) < AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin )
                {
-                  AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                  AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 27;
                   // The minimum length goes into the message as a number with the padding removed.
                   // For example, a minimum of 6 is formatted as "6".
-                  AV15Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
+                  AV15Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
                   AV47Errors.Add(AV15Error, 0);
                }
             }
@@ -899,14 +899,14 @@ namespace Jalnora.Security.API
             else if ( StringUtil.StrCmp(AV14CacheRepository.gxTpr_Useractivationmethod, "U") == 0 )
             {
                GXt_char3 = "";
-               new gamgenerateuserkey(context ).execute( out  GXt_char3) ;
+               new gamgenerateuserkey(context ).execute( AV14CacheRepository, out  GXt_char3) ;
                AV13UserBC.gxTpr_Useractkey = GXt_char3;
             }
             else
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 84;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
             if ( ! AV12User.gxTpr_Isblocked )
@@ -923,9 +923,9 @@ namespace Jalnora.Security.API
                new gamexistuserexternalid(context ).execute(  AV14CacheRepository,  AV13UserBC.gxTpr_Userauttypename,  AV12User.gxTpr_Externalid, out  AV35UserGUID, out  AV40Exist) ;
                if ( AV40Exist )
                {
-                  AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                  AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 125;
-                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
                else
@@ -972,9 +972,9 @@ namespace Jalnora.Security.API
             // On update, the minimum login length is enforced only for local users.
             if ( ( StringUtil.StrCmp(StringUtil.Trim( AV13UserBC.gxTpr_Userauttypename), "local") == 0 ) && ( StringUtil.Len( AV13UserBC.gxTpr_Username) < AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin ) )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 27;
-               AV15Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
+               AV15Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
                AV47Errors.Add(AV15Error, 0);
             }
             /* Check external ID */
@@ -986,9 +986,9 @@ namespace Jalnora.Security.API
                   new gamexistuserexternalid(context ).execute(  AV14CacheRepository,  AV13UserBC.gxTpr_Userauttypename,  AV12User.gxTpr_Externalid, out  AV35UserGUID, out  AV40Exist) ;
                   if ( AV40Exist && ( StringUtil.StrCmp(AV13UserBC.gxTpr_Userguid, AV35UserGUID) != 0 ) )
                   {
-                     AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+                     AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 125;
-                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                   }
                   else
@@ -1015,9 +1015,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Userfirstname), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 65;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1026,9 +1026,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Userlastname), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 66;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1037,9 +1037,9 @@ namespace Jalnora.Security.API
          {
             if ( DateTime.MinValue == AV13UserBC.gxTpr_Userbirthday )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 67;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1050,9 +1050,9 @@ namespace Jalnora.Security.API
             // required, a blank gender is stored as "N".
             if ( ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Usergender), "") == 0 ) || ( StringUtil.StrCmp(AV13UserBC.gxTpr_Usergender, "N") == 0 ) )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
-               AV15Error.gxTpr_Code = 67;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error = new SdtErrorSDT(context);
+               AV15Error.gxTpr_Code = 68;
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1069,9 +1069,9 @@ namespace Jalnora.Security.API
             // copied from the input.
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Userphoto), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 77;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1082,9 +1082,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Userphone), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 69;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1093,9 +1093,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Useraddress), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 70;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1105,9 +1105,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Usercity), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 71;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1116,9 +1116,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Userstate), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 72;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1127,9 +1127,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Userpostcode), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 74;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1138,9 +1138,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Userlng), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 75;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1149,9 +1149,9 @@ namespace Jalnora.Security.API
          {
             if ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Usertimezone), "") == 0 )
             {
-               AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+               AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 76;
-               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1269,25 +1269,25 @@ namespace Jalnora.Security.API
          AV13UserBC = new SdtUser(context);
          AV46RepAuthenticationType = new SdtCacheRepository_Authentication(context);
          AV27AuthenticationType = new SdtCacheRepository_Authentication(context);
-         AV15Error = new Jalnora.Security.SdtErrorSDT(context);
+         AV15Error = new SdtErrorSDT(context);
          AV35UserGUID = "";
          AV81OauthToken = "";
          AV70SessionPar = new SdtAPISessionParSDT(context);
          AV69Session = new SdtSessionSDT(context);
-         AV72ErrorsSes = new GXBaseCollection<Jalnora.Security.SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
+         AV72ErrorsSes = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
          AV8Messages = new GXBaseCollection<GeneXus.Utils.SdtMessages_Message>( context, "Message", "GeneXus");
          AV28CacheAuthenticationType = new SdtCacheRepository_Authentication(context);
          AV57UserLog = new SdtUserSDT(context);
-         AV61ErrorsLogin = new GXBaseCollection<Jalnora.Security.SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
-         AV62ErrorLogin = new Jalnora.Security.SdtErrorSDT(context);
+         AV61ErrorsLogin = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
+         AV62ErrorLogin = new SdtErrorSDT(context);
          AV65Now = (DateTime)(DateTime.MinValue);
          A52UserDateLastChgPwd = (DateTime)(DateTime.MinValue);
-         AV58ErrorsSecPol = new GXBaseCollection<Jalnora.Security.SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
+         AV58ErrorsSecPol = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
          A51UserPwd = "";
          GXt_char1 = "";
          AV16UserRepBC = new SdtUserRepository(context);
          AV34UserMemRoleBC = new SdtUserMemRole(context);
-         AV85ExecuteEventSubscriptions_IN = new Jalnora.Security.SdtExecuteEventSubscriptions_IN(context);
+         AV85ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
          AV88EventOutput = "";
          AV87Users = new GxSimpleCollection<string>();
          scmdbuf = "";
@@ -1308,7 +1308,7 @@ namespace Jalnora.Security.API
          A546UserBlkLastDate = (DateTime)(DateTime.MinValue);
          A42UserExtId = "";
          GXt_char3 = "";
-         AV79Errors2 = new GXBaseCollection<Jalnora.Security.SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
+         AV79Errors2 = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "jalnora.security");
          AV89String = "";
          AV78WebSession = context.GetSession();
          AV90DateNull = (DateTime)(DateTime.MinValue);
@@ -1377,13 +1377,13 @@ namespace Jalnora.Security.API
       private bool[] P002B2_n60UserRepSecPolId ;
       private long[] P002B2_A503UserRepMainRoleId ;
       private bool[] P002B2_n503UserRepMainRoleId ;
-      private GXBaseCollection<Jalnora.Security.SdtErrorSDT> aP2_Errors ;
+      private GXBaseCollection<SdtErrorSDT> aP2_Errors ;
       private GxSimpleCollection<string> AV87Users ;
-      private GXBaseCollection<Jalnora.Security.SdtErrorSDT> AV47Errors ;
-      private GXBaseCollection<Jalnora.Security.SdtErrorSDT> AV72ErrorsSes ;
-      private GXBaseCollection<Jalnora.Security.SdtErrorSDT> AV61ErrorsLogin ;
-      private GXBaseCollection<Jalnora.Security.SdtErrorSDT> AV58ErrorsSecPol ;
-      private GXBaseCollection<Jalnora.Security.SdtErrorSDT> AV79Errors2 ;
+      private GXBaseCollection<SdtErrorSDT> AV47Errors ;
+      private GXBaseCollection<SdtErrorSDT> AV72ErrorsSes ;
+      private GXBaseCollection<SdtErrorSDT> AV61ErrorsLogin ;
+      private GXBaseCollection<SdtErrorSDT> AV58ErrorsSecPol ;
+      private GXBaseCollection<SdtErrorSDT> AV79Errors2 ;
       private GXBaseCollection<GeneXus.Utils.SdtMessages_Message> AV8Messages ;
       private SdtUserAttributeSDT AV19Attribute ;
       private SdtUserAttributeSDT_MultiValue AV60AttributeMV ;
@@ -1392,9 +1392,9 @@ namespace Jalnora.Security.API
       private SdtCacheRepository_Authentication AV27AuthenticationType ;
       private SdtCacheRepository_Authentication AV28CacheAuthenticationType ;
       private SdtCacheConnectionCli AV11CacheConnectionCli ;
-      private Jalnora.Security.SdtErrorSDT AV15Error ;
+      private SdtErrorSDT AV15Error ;
       private SdtErrorSDT AV62ErrorLogin ;
-      private Jalnora.Security.SdtExecuteEventSubscriptions_IN AV85ExecuteEventSubscriptions_IN ;
+      private SdtExecuteEventSubscriptions_IN AV85ExecuteEventSubscriptions_IN ;
       private SdtSessionSDT AV69Session ;
       private SdtUserSDT AV12User ;
       private SdtUserSDT AV57UserLog ;
@@ -1405,56 +1405,5 @@ namespace Jalnora.Security.API
       private SdtUserMemRole AV34UserMemRoleBC ;
       private SdtUserRepository AV16UserRepBC ;
    }
-
-   public class userapi__default : DataStoreHelperBase, IDataStoreHelper
-   {
-      public ICursor[] getCursors( )
-      {
-         cursorDefinitions();
-         return new Cursor[] {
-          new ForEachCursor(def[0])
-       };
-    }
-
-    private static CursorDef[] def;
-    /// <summary>
-    /// The cursor definitions are built once and shared by all instances through the static field.
-    /// The query reads the link row without taking locks.
-    /// </summary>
-    private void cursorDefinitions( )
-    {
-       if ( def == null )
-       {
-          Object[] prmP002B2;
-          prmP002B2 = new Object[] {
-          new ParDef("AV1UserB_gxTpr_Userguid",GXType.VarChar,40,0) ,
-          new ParDef("AV14CachRepo_gxTpr_Id",GXType.Int32,9,0)
-          };
-          def= new CursorDef[] {
-              new CursorDef("P002B2", "SELECT [UserGUID], [RepId], [UserRepSecPolId], [UserRepMainRoleId] FROM [GAMUserRepository] WITH (NOLOCK) WHERE ([UserGUID] = @AV1UserB_gxTpr_Userguid) AND ([RepId] = @AV14CachRepo_gxTpr_Id) ORDER BY [UserGUID], [RepId] ",true, GxErrorMask.GX_NOMASK, false, this,prmP002B2,1, GxCacheFrequency.OFF ,false,false )
-          };
-       }
-    }
-
-    public void getResults( int cursor ,
-                            IFieldGetter rslt ,
-                            Object[] buf )
-    {
-       switch ( cursor )
-       {
-             // The null flags record whether the policy and role columns were NULL. Reading them
-             // does not change how the values are copied.
-             case 0 :
-                ((string[]) buf[0])[0] = rslt.getVarchar(1);
-                ((int[]) buf[1])[0] = rslt.getInt(2);
-                ((int[]) buf[2])[0] = rslt.getInt(3);
-                ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                ((long[]) buf[4])[0] = rslt.getLong(4);
-                ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                return;
-       }
-    }
-
- }
 
 }

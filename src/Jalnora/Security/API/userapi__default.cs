@@ -7,7 +7,7 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Application;
 using GeneXus.Db;
-namespace Jalnora.Security.API {
+namespace GeneXus.Security.API {
    public class userapi__default : DataStoreHelperBase, IDataStoreHelper
    {
       public ICursor[] getCursors( )

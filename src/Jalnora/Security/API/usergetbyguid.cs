@@ -5,7 +5,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Utils;
 using GeneXus.Procedure;
 using System;
-namespace Jalnora.Security.API
+namespace GeneXus.Security.API
 {
 	/// <summary>
 	/// Loads a user by GUID and returns it only if it belongs to the namespace of the current
@@ -92,7 +92,7 @@ namespace Jalnora.Security.API
 		{
 			// If the repository connection fails its errors are returned as they are, and no
 			// tracing or lookup follows.
-			new Jalnora.Security.API.gamgetrepositoryconnection(context ).execute( ref  AV9CacheRepository, out  AV8CacheConnectionCli, out  AV11Errors) ;
+			new gamgetrepositoryconnection(context ).execute( ref  AV9CacheRepository, out  AV8CacheConnectionCli, out  AV11Errors) ;
 			if ( AV11Errors.Count > 0 )
 			{
 				cleanup();
@@ -109,7 +109,7 @@ namespace Jalnora.Security.API
 				AV13User.gxTpr_Guid = AV12GUID;
 				// The errors collection is replaced by the Display call, so earlier connection
 				// errors are not kept.
-				new Jalnora.Security.API.userapi(context ).execute( "Display",  AV13User, out  AV11Errors) ;
+				new userapi(context ).execute( "Display",  AV13User, out  AV11Errors) ;
 				// A user from another namespace is treated the same as a user not found: the
 				// loaded data is discarded and code 200 is returned, so data from other
 				// repositories is never exposed.
@@ -121,7 +121,7 @@ namespace Jalnora.Security.API
 					AV13User = new SdtUserSDT(context);
 					AV10Error = new SdtErrorSDT(context);
 					AV10Error.gxTpr_Code = 200;
-					AV10Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
+					AV10Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
 					AV11Errors.Add(AV10Error, 0);
 				}
 			}
@@ -129,7 +129,7 @@ namespace Jalnora.Security.API
 			{
 				AV10Error = new SdtErrorSDT(context);
 				AV10Error.gxTpr_Code = 200;
-				AV10Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
+				AV10Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
 				AV11Errors.Add(AV10Error, 0);
 			}
 			// The trace at the end writes the returned user as JSON, including whatever fields the

@@ -7,7 +7,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Resources;
 using GeneXus.Utils;
-namespace Jalnora.Security.API.Oracle {
+namespace GeneXus.Security.API {
    /// <summary>
    /// Procedure that returns the type of the enabled authentication type whose name matches, within
    /// the given repository. It returns an empty string when there is no match.

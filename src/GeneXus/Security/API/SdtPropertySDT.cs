@@ -1,0 +1,27 @@
+using System;
+namespace GeneXus.Security.API
+{
+   public class SdtPropertySDT : GxUserType
+   {
+      public SdtPropertySDT( )
+      {
+         initialize( );
+      }
+
+      public SdtPropertySDT( IGxContext context ) : base(context)
+      {
+         initialize( );
+      }
+
+      private void initialize( )
+      {
+         gxTpr_Id = "";
+         gxTpr_Token = "";
+         gxTpr_Value = "";
+      }
+
+      public string gxTpr_Id { get; set; }
+      public string gxTpr_Token { get; set; }
+      public string gxTpr_Value { get; set; }
+   }
+}
