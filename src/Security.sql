@@ -84,6 +84,7 @@ CREATE TABLE [AuthenticationType] (
   [AutTypeCreUser] TEXT COLLATE RTRIM,
   [AutTypeUpdDate] TEXT,
   [AutTypeUpdUser] TEXT COLLATE RTRIM,
+  [rownum] TEXT COLLATE RTRIM,
   PRIMARY KEY ([RepId], [AutTypeName])
 );
 CREATE TABLE [AuthenticationTypeLng] (
@@ -124,10 +125,21 @@ CREATE TABLE [LoginTmp] (
   [LoginTmpData] TEXT COLLATE RTRIM,
   PRIMARY KEY ([LoginTmpTokenState])
 );
+CREATE TABLE [OauthClientApp] (
+  [CltId] TEXT COLLATE RTRIM,
+  [CltAppId] TEXT COLLATE RTRIM,
+  [RepId] INTEGER
+);
 CREATE TABLE [OauthGrantUserApp] (
   [RepId] INTEGER,
   [OGUserAppCode] TEXT COLLATE RTRIM,
-  [UserGUID] TEXT COLLATE RTRIM
+  [UserGUID] TEXT COLLATE RTRIM,
+  [OGUserAppUpdDate] TEXT,
+  [OGUserAppUpdUser] TEXT COLLATE RTRIM,
+  [OGUserAppRevokedDate] TEXT,
+  [EXISTS] TEXT COLLATE RTRIM,
+  [CltId] TEXT COLLATE RTRIM,
+  [CltAppId] TEXT COLLATE RTRIM
 );
 CREATE TABLE [QuestionUser] (
   [RepId] INTEGER,
@@ -197,6 +209,13 @@ CREATE TABLE [RepositoryConnection] (
   [RepConChaSrv] TEXT COLLATE RTRIM,
   [RepConCha] TEXT COLLATE RTRIM,
   PRIMARY KEY ([RepId], [RepConName])
+);
+CREATE TABLE [RepositoryNum] (
+  [RepNumId] TEXT COLLATE RTRIM,
+  [RepId] INTEGER,
+  [RepNumLast] INTEGER,
+  [RepNumDate] TEXT,
+  [NOCOUNT] TEXT COLLATE RTRIM
 );
 CREATE TABLE [RepositoryProp] (
   [RepId] INTEGER,
@@ -331,6 +350,7 @@ CREATE TABLE [Session] (
   [SesExtToken] TEXT COLLATE RTRIM,
   [SesLastURL] TEXT COLLATE RTRIM,
   [SesSharedData] TEXT COLLATE RTRIM,
+  [FIRST] TEXT COLLATE RTRIM,
   PRIMARY KEY ([RepId], [SesToken])
 );
 CREATE TABLE [SessionHistory] (
@@ -366,6 +386,7 @@ CREATE TABLE [SysConnectionConfig] (
 CREATE TABLE [SysPar] (
   [SysParId] TEXT COLLATE RTRIM,
   [SysParVal] TEXT COLLATE RTRIM,
+  [NOCOUNT] TEXT COLLATE RTRIM,
   PRIMARY KEY ([SysParId])
 );
 CREATE TABLE [TGAMSessions] (

@@ -136,7 +136,7 @@ namespace GeneXus.Data.NTier {
       FieldSetter setter = new FieldSetter(c.Def.Parms, skip, sql);
       helper.setParameters(cursor, setter, parms ?? new object[0]);
       int affected;
-      c.Rows = DataStoreUtil.Run(c.Def.Name, sql, setter.Values, out affected);
+      c.Rows = DataStoreUtil.Run(c.Def.Name, sql, setter, out affected);
       c.Pos = 0;
       if (c.Rows == null)
         c.Status = 1;
@@ -165,6 +165,7 @@ namespace GeneXus.Data.NTier {
     short[] skip;
     string sql;
     internal Dictionary<string, object> Values = new Dictionary<string, object>();
+    internal SortedDictionary<int, object> Positional = new SortedDictionary<int, object>();
     internal FieldSetter(object[] parDefs, short[] skip, string sql) {
       this.parDefs = parDefs ?? new object[0];
       this.skip = skip;
@@ -194,13 +195,17 @@ namespace GeneXus.Data.NTier {
         Bind(i + 1, isNull ? null : value);
       }
     }
+    // A parameter binds to its @name or :name placeholder, or else to the idx-th "?".
     void Bind(int idx, object value) {
-      string name = NameOf(idx - 1);
-      ParDef p = parDefs[idx - 1] as ParDef;
-      if (!name.StartsWith("@") && !name.StartsWith(":"))
+      ParDef p = idx <= parDefs.Length ? parDefs[idx - 1] as ParDef : null;
+      string name = idx <= parDefs.Length ? NameOf(idx - 1) : "";
+      object v = DataStoreUtil.ToDb(value, p != null && p.Type == GXType.Date);
+      if (name.Length > 0 && !name.StartsWith("@") && !name.StartsWith(":"))
         name = sql.Contains(":" + name) ? ":" + name : "@" + name;
-      if (System.Text.RegularExpressions.Regex.IsMatch(sql, System.Text.RegularExpressions.Regex.Escape(name) + @"(?!\w)"))
-        Values[name] = DataStoreUtil.ToDb(value, p != null && p.Type == GXType.Date);
+      if (name.Length > 0 && System.Text.RegularExpressions.Regex.IsMatch(sql, System.Text.RegularExpressions.Regex.Escape(name) + @"(?!\w)"))
+        Values[name] = v;
+      else if (sql.Contains("?"))
+        Positional[idx] = v;
     }
     public void SetParameter(int idx, object value) { Bind(idx, value); }
     public void SetParameterChar(int idx, string value) { Bind(idx, value); }
@@ -221,8 +226,9 @@ namespace GeneXus.Data.NTier {
     object Get(int col) { last = col; return row[col - 1]; }
     public bool wasNull(int col) { return row[col - 1] == null || row[col - 1] is DBNull; }
     public bool wasNull() { return wasNull(last); }
-    // CHAR(n) columns come back blank-padded to their length.
-    public string getString(int col, int length) { return getVarchar(col).PadRight(length); }
+    // Values come back as stored: the schema's text columns ignore trailing blanks when compared, as
+    // SQL Server's CHAR(n) does, and the code compares what it reads exactly (StrCmp), so no padding.
+    public string getString(int col, int length) { return getVarchar(col); }
     public string getVarchar(int col) {
       object v = Get(col);
       return v == null || v is DBNull ? "" : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);

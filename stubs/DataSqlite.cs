@@ -1,5 +1,6 @@
 // Stand-in for the missing runtime: the data stores, on one SQLite file through Mono.Data.Sqlite.
-// The generated SQL is written for SQL Server; Rewrite changes only what SQLite lacks.
+// The generated SQL is written for SQL Server (other versions' code: Oracle, Informix, "?"
+// parameters); Rewrite changes only what SQLite lacks.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -84,7 +85,7 @@ namespace GeneXus.Data.NTier {
     }
 
     // Runs one statement and returns its rows, or null when it broke a primary key or unique index.
-    internal static List<object[]> Run(string name, string sql, Dictionary<string, object> values, out int affected) {
+    internal static List<object[]> Run(string name, string sql, FieldSetter parms, out int affected) {
       lock (sync) {
         Connection();
         string text = Rewrite(sql);
@@ -93,7 +94,8 @@ namespace GeneXus.Data.NTier {
           inTransaction = true;
         }
         using (SqliteCommand cmd = new SqliteCommand(text, conn)) {
-          foreach (KeyValuePair<string, object> v in values) cmd.Parameters.Add(new SqliteParameter(v.Key, v.Value));
+          foreach (KeyValuePair<string, object> v in parms.Values) cmd.Parameters.Add(new SqliteParameter(v.Key, v.Value));
+          foreach (object v in parms.Positional.Values) cmd.Parameters.Add(new SqliteParameter { Value = v });
           try {
             List<object[]> rows = new List<object[]>();
             using (SqliteDataReader r = cmd.ExecuteReader()) {
@@ -116,17 +118,20 @@ namespace GeneXus.Data.NTier {
       }
     }
 
-    // SQL Server forms SQLite lacks. The gam schema is the main database (a second ATTACH of the same
-    // file would lock against the first within one transaction).
+    // The forms SQLite lacks. The gam schema is the main database (a second ATTACH of the same file
+    // would lock against the first within one transaction).
     static string Rewrite(string sql) {
       string s = Regex.Replace(sql, @"\bgam\.(?=[\[""A-Za-z])", "");
+      s = Regex.Replace(s, @"^\s*SET\s+NOCOUNT\s+ON\s*;", "", RegexOptions.IgnoreCase);
       s = Regex.Replace(s, @"\s*WITH\s*\(\s*(NOLOCK|UPDLOCK)\s*\)", "", RegexOptions.IgnoreCase);
       s = Regex.Replace(s, @"\s*OPTION\s*\(\s*FAST\s+\d+\s*\)", "", RegexOptions.IgnoreCase);
       s = Regex.Replace(s, @"\s+FOR\s+UPDATE\b.*$", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
       s = Regex.Replace(s, @"CONVERT\s*\(\s*BIT\s*,\s*(\d+)\s*\)", "$1", RegexOptions.IgnoreCase);
       s = Regex.Replace(s, @"CONVERT\s*\(\s*DATETIME\s*,\s*'17530101'\s*,\s*112\s*\)", "'" + EmptyDate + "'", RegexOptions.IgnoreCase);
-      Match top = Regex.Match(s, @"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
-      if (top.Success) s = "SELECT " + s.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
+      // TOP n (SQL Server), FIRST n (Informix) and the ROWNUM wrapper (Oracle) become LIMIT n.
+      s = Regex.Replace(s, @"^\s*SELECT\s+\*\s+FROM\s+\((.*)\)\s*WHERE\s+rownum\s*<=\s*(\d+)\s*$", "$1 LIMIT $2", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+      Match top = Regex.Match(s, @"^\s*SELECT\s+(TOP|FIRST)\s+(\d+)\s+", RegexOptions.IgnoreCase);
+      if (top.Success) s = "SELECT " + s.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
       return s;
     }
 

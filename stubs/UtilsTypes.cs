@@ -241,8 +241,23 @@ namespace GeneXus.Utils
       {
          PropertyInfo p = typeof(T).GetProperty("gxTpr_" + property, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
          List<T> sorted = this.OrderBy(x => p.GetValue(x, null)).ToList();
-         Clear();
+         base.Clear();
          AddRange(sorted);
+      }
+
+      // Clearing a record's lines keeps the lines read from the database, marked "DLT", so that the
+      // record's Save deletes them; lines not yet saved just go. ClearCollection empties the list.
+      public new void Clear( )
+      {
+         PropertyInfo mode = typeof(T).GetProperty("gxTpr_Mode");
+         if ( mode == null || typeof(T).GetProperty("gxTpr_Modified") == null )
+         {
+            base.Clear();
+            return;
+         }
+         RemoveAll(x => (string)mode.GetValue(x, null) != "UPD");
+         foreach ( T line in this )
+            mode.SetValue(line, "DLT", null);
       }
    }
 

@@ -342,35 +342,35 @@ namespace GeneXus.Security.API
          {
                case 0 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 1 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 2 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[5])[0] = rslt.wasNull(4);
                   ((int[]) buf[6])[0] = rslt.getInt(5);
                   return;
                case 3 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[5])[0] = rslt.wasNull(4);
                   ((int[]) buf[6])[0] = rslt.getInt(5);
                   return;
@@ -380,12 +380,12 @@ namespace GeneXus.Security.API
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
                   ((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
                   ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getString(4, 40);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
                   ((string[]) buf[6])[0] = rslt.getVarchar(5);
                   ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getString(6, 120);
+                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
                   ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((string[]) buf[10])[0] = rslt.getString(7, 254);
+                  ((string[]) buf[10])[0] = rslt.getVarchar(7);
                   ((bool[]) buf[11])[0] = rslt.wasNull(7);
                   ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(8);
                   ((bool[]) buf[13])[0] = rslt.wasNull(8);
@@ -401,12 +401,12 @@ namespace GeneXus.Security.API
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
                   ((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
                   ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getString(4, 40);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
                   ((string[]) buf[6])[0] = rslt.getVarchar(5);
                   ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getString(6, 120);
+                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
                   ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((string[]) buf[10])[0] = rslt.getString(7, 254);
+                  ((string[]) buf[10])[0] = rslt.getVarchar(7);
                   ((bool[]) buf[11])[0] = rslt.wasNull(7);
                   ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(8);
                   ((bool[]) buf[13])[0] = rslt.wasNull(8);
@@ -428,12 +428,12 @@ namespace GeneXus.Security.API
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
                   ((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
                   ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getString(4, 40);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
                   ((string[]) buf[6])[0] = rslt.getVarchar(5);
                   ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getString(6, 120);
+                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
                   ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((string[]) buf[10])[0] = rslt.getString(7, 254);
+                  ((string[]) buf[10])[0] = rslt.getVarchar(7);
                   ((bool[]) buf[11])[0] = rslt.wasNull(7);
                   ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(8);
                   ((bool[]) buf[13])[0] = rslt.wasNull(8);
@@ -460,16 +460,16 @@ namespace GeneXus.Security.API
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
                   ((long[]) buf[2])[0] = rslt.getLong(3);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
-                  ((string[]) buf[4])[0] = rslt.getString(5, 40);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
                   return;
                case 17 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((long[]) buf[2])[0] = rslt.getLong(3);
                   return;
                case 18 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   return;
                case 19 :
@@ -499,12 +499,12 @@ namespace GeneXus.Security.API
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
                   ((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
                   ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getString(4, 40);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
                   ((string[]) buf[6])[0] = rslt.getVarchar(5);
                   ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getString(6, 120);
+                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
                   ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((string[]) buf[10])[0] = rslt.getString(7, 254);
+                  ((string[]) buf[10])[0] = rslt.getVarchar(7);
                   ((bool[]) buf[11])[0] = rslt.wasNull(7);
                   ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(8);
                   ((bool[]) buf[13])[0] = rslt.wasNull(8);
@@ -516,31 +516,31 @@ namespace GeneXus.Security.API
                   return;
                case 24 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[5])[0] = rslt.wasNull(4);
                   ((int[]) buf[6])[0] = rslt.getInt(5);
                   return;
                case 25 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 3);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   return;
                case 29 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[5])[0] = rslt.wasNull(4);
                   ((int[]) buf[6])[0] = rslt.getInt(5);
                   return;
                case 30 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);
@@ -548,13 +548,13 @@ namespace GeneXus.Security.API
                case 31 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 60);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   return;
                case 35 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);

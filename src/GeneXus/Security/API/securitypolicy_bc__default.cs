@@ -304,37 +304,37 @@ namespace GeneXus.Security.API
          {
                case 0 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
                   return;
                case 1 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
                   return;
                case 2 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 3 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 4 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((short[]) buf[2])[0] = rslt.getShort(3);
                   ((short[]) buf[3])[0] = rslt.getShort(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
@@ -347,9 +347,9 @@ namespace GeneXus.Security.API
                   ((short[]) buf[11])[0] = rslt.getShort(12);
                   ((short[]) buf[12])[0] = rslt.getShort(13);
                   ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getString(15, 120);
+                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
                   ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getString(16, 254);
+                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
                   ((bool[]) buf[17])[0] = rslt.wasNull(16);
                   ((DateTime[]) buf[18])[0] = rslt.getGXDateTime(17);
                   ((bool[]) buf[19])[0] = rslt.wasNull(17);
@@ -363,7 +363,7 @@ namespace GeneXus.Security.API
                   return;
                case 5 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((short[]) buf[2])[0] = rslt.getShort(3);
                   ((short[]) buf[3])[0] = rslt.getShort(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
@@ -376,9 +376,9 @@ namespace GeneXus.Security.API
                   ((short[]) buf[11])[0] = rslt.getShort(12);
                   ((short[]) buf[12])[0] = rslt.getShort(13);
                   ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getString(15, 120);
+                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
                   ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getString(16, 254);
+                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
                   ((bool[]) buf[17])[0] = rslt.wasNull(16);
                   ((DateTime[]) buf[18])[0] = rslt.getGXDateTime(17);
                   ((bool[]) buf[19])[0] = rslt.wasNull(17);
@@ -395,7 +395,7 @@ namespace GeneXus.Security.API
                   return;
                case 7 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((short[]) buf[2])[0] = rslt.getShort(3);
                   ((short[]) buf[3])[0] = rslt.getShort(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
@@ -408,9 +408,9 @@ namespace GeneXus.Security.API
                   ((short[]) buf[11])[0] = rslt.getShort(12);
                   ((short[]) buf[12])[0] = rslt.getShort(13);
                   ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getString(15, 120);
+                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
                   ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getString(16, 254);
+                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
                   ((bool[]) buf[17])[0] = rslt.wasNull(16);
                   ((DateTime[]) buf[18])[0] = rslt.getGXDateTime(17);
                   ((bool[]) buf[19])[0] = rslt.wasNull(17);
@@ -430,7 +430,7 @@ namespace GeneXus.Security.API
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   return;
                case 13 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   return;
                case 14 :
@@ -439,7 +439,7 @@ namespace GeneXus.Security.API
                   return;
                case 15 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((short[]) buf[2])[0] = rslt.getShort(3);
                   ((short[]) buf[3])[0] = rslt.getShort(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
@@ -452,9 +452,9 @@ namespace GeneXus.Security.API
                   ((short[]) buf[11])[0] = rslt.getShort(12);
                   ((short[]) buf[12])[0] = rslt.getShort(13);
                   ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getString(15, 120);
+                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
                   ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getString(16, 254);
+                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
                   ((bool[]) buf[17])[0] = rslt.wasNull(16);
                   ((DateTime[]) buf[18])[0] = rslt.getGXDateTime(17);
                   ((bool[]) buf[19])[0] = rslt.wasNull(17);
@@ -468,42 +468,42 @@ namespace GeneXus.Security.API
                   return;
                case 16 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 17 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 3);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   return;
                case 21 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 3);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 254);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 22 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
                   return;
                case 23 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 60);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   return;
                case 27 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((int[]) buf[4])[0] = rslt.getInt(5);
                   return;

@@ -63,17 +63,17 @@ namespace GeneXus.Security.API
                   ((short[]) buf[11])[0] = rslt.getShort(12);
                   ((short[]) buf[12])[0] = rslt.getShort(13);
                   ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getString(15, 120);
+                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
                   ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getString(16, 254);
+                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
                   ((bool[]) buf[17])[0] = rslt.wasNull(16);
                   return;
                case 1 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 3);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 120);
-                  ((string[]) buf[4])[0] = rslt.getString(5, 254);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
                   ((bool[]) buf[5])[0] = rslt.wasNull(5);
                   return;
          }

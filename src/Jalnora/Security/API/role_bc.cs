@@ -2523,18 +2523,30 @@ namespace GeneXus.Security.API
 				IsConfirmed = 1;
 				RowToVars1( bcRole, 1) ;
 				GetKey011( ) ;
-				if ( RcdFound1 == 1 )
-				{
-					Gx_mode = "UPD";
-					Update011( ) ;
-				}
-				else
+				if ( RcdFound1 == 0 )
 				{
 					Gx_mode = "INS";
 					Insert011( ) ;
+					AfterTrn( ) ;
+					VarsToRow1( bcRole) ;
 				}
-				AfterTrn( ) ;
-				VarsToRow1( bcRole) ;
+				else
+				{
+					// An existing role is loaded into a second component, the values set on this
+					// one are applied to it and that one is saved, so the concurrency check
+					// compares with the stored row.
+					SdtRole auxBC = new SdtRole(context);
+					IGxSilentTrn auxTrn = auxBC.getTransaction();
+					auxBC.Load(A1RepId, A2RoleId);
+					if ( auxTrn.Errors() == 0 )
+					{
+						auxBC.UpdateDirties(bcRole);
+						auxBC.Save();
+						bcRole.Copy(auxBC);
+					}
+					LclMsgLst = auxTrn.GetMessages();
+					AnyError = (short)(auxTrn.Errors());
+				}
 				context.GX_msglist = BackMsgLst;
 				return (AnyError==0) ;
 			}

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 namespace GeneXus.Security.API
 {
 	/// <summary>
-	/// Jalnora.Security.API.securitypolicyloader
+	/// GeneXus.Security.API.securitypolicyloader
 	/// </summary>
 	public class securitypolicyloader : GXProcedure
 	{

@@ -1051,7 +1051,7 @@ namespace GeneXus.Security.API
             if ( ( StringUtil.StrCmp(StringUtil.RTrim( AV13UserBC.gxTpr_Usergender), "") == 0 ) || ( StringUtil.StrCmp(AV13UserBC.gxTpr_Usergender, "N") == 0 ) )
             {
                AV15Error = new SdtErrorSDT(context);
-               AV15Error.gxTpr_Code = 68;
+               AV15Error.gxTpr_Code = 67;
                AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
