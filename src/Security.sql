@@ -1,16 +1,16 @@
 -- Schema of the SQLite file that stands in for the SQL Server database: the tables and columns the
 -- program's SQL names (the gam schema is the main database). Text columns compare as SQL Server does,
--- ignoring trailing blanks; booleans are 0/1; dates are text 'yyyy-MM-dd HH:mm:ss', the empty date 1753-01-01.
+-- ignoring case and trailing blanks; booleans are 0/1; dates are text 'yyyy-MM-dd HH:mm:ss', the empty date 1753-01-01.
 CREATE TABLE [Application] (
   [AppId] INTEGER,
   [RepId] INTEGER,
-  [AppCliId] TEXT COLLATE RTRIM,
-  [AppGUID] TEXT COLLATE RTRIM,
-  [AppVer] TEXT COLLATE RTRIM,
-  [AppName] TEXT COLLATE RTRIM,
-  [AppDsc] TEXT COLLATE RTRIM,
-  [AppComName] TEXT COLLATE RTRIM,
-  [AppCopyright] TEXT COLLATE RTRIM,
+  [AppCliId] TEXT COLLATE SQLSERVER,
+  [AppGUID] TEXT COLLATE SQLSERVER,
+  [AppVer] TEXT COLLATE SQLSERVER,
+  [AppName] TEXT COLLATE SQLSERVER,
+  [AppDsc] TEXT COLLATE SQLSERVER,
+  [AppComName] TEXT COLLATE SQLSERVER,
+  [AppCopyright] TEXT COLLATE SQLSERVER,
   [AppParAppId] INTEGER,
   [AppBaseAppId] INTEGER,
   [AppRetMnuOptWithoutPrm] INTEGER,
@@ -21,125 +21,123 @@ CREATE TABLE [Application] (
   [AppCreDate] TEXT,
   [AppUpdDate] TEXT,
   [AppCliAutoRegAnomymousUser] INTEGER,
-  [AppCliSecret] TEXT COLLATE RTRIM,
+  [AppCliSecret] TEXT COLLATE SQLSERVER,
   [AppCliAccessUniqueByUser] INTEGER,
   [AppCliRevoked] TEXT,
   [AppCliAllowRemoteAuth] INTEGER,
   [AppCliAllowGetUserRoles] INTEGER,
   [AppCliAllowGetUserAdditionalDa] INTEGER,
-  [AppCliLocalLoginURL] TEXT COLLATE RTRIM,
-  [AppCliSiteURL] TEXT COLLATE RTRIM,
-  [AppCliImageURL] TEXT COLLATE RTRIM,
-  [AppCliEncKey] TEXT COLLATE RTRIM,
-  [AppCreUser] TEXT COLLATE RTRIM,
-  [AppUpdUser] TEXT COLLATE RTRIM
+  [AppCliLocalLoginURL] TEXT COLLATE SQLSERVER,
+  [AppCliSiteURL] TEXT COLLATE SQLSERVER,
+  [AppCliImageURL] TEXT COLLATE SQLSERVER,
+  [AppCliEncKey] TEXT COLLATE SQLSERVER,
+  [AppCreUser] TEXT COLLATE SQLSERVER,
+  [AppUpdUser] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [ApplicationEnvironment] (
   [AppEnvId] INTEGER,
   [AppId] INTEGER,
   [RepId] INTEGER,
-  [AppEnvGUID] TEXT COLLATE RTRIM,
-  [AppEnvName] TEXT COLLATE RTRIM,
+  [AppEnvGUID] TEXT COLLATE SQLSERVER,
+  [AppEnvName] TEXT COLLATE SQLSERVER,
   [AppEnvSrvHttps] INTEGER,
-  [AppEnvSrvHost] TEXT COLLATE RTRIM,
+  [AppEnvSrvHost] TEXT COLLATE SQLSERVER,
   [AppEnvSrvPort] INTEGER,
-  [AppEnvSrvVirDir] TEXT COLLATE RTRIM,
-  [AppEnvSrvPgmPac] TEXT COLLATE RTRIM,
-  [AppEnvSrvPgmExt] TEXT COLLATE RTRIM
+  [AppEnvSrvVirDir] TEXT COLLATE SQLSERVER,
+  [AppEnvSrvPgmPac] TEXT COLLATE SQLSERVER,
+  [AppEnvSrvPgmExt] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [ApplicationLng] (
   [RepId] INTEGER,
   [AppId] INTEGER,
-  [AppLngId] TEXT COLLATE RTRIM,
-  [AppNameLng] TEXT COLLATE RTRIM,
-  [AppDscLng] TEXT COLLATE RTRIM
+  [AppLngId] TEXT COLLATE SQLSERVER,
+  [AppNameLng] TEXT COLLATE SQLSERVER,
+  [AppDscLng] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [ApplicationProp] (
   [RepId] INTEGER,
   [AppId] INTEGER,
-  [AppPropToken] TEXT COLLATE RTRIM,
-  [AppPropId] TEXT COLLATE RTRIM,
-  [AppPropValue] TEXT COLLATE RTRIM
+  [AppPropToken] TEXT COLLATE SQLSERVER,
+  [AppPropId] TEXT COLLATE SQLSERVER,
+  [AppPropValue] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [ApplicationRole] (
   [RepId] INTEGER,
-  [AppRoleAppId] TEXT COLLATE RTRIM,
+  [AppRoleAppId] TEXT COLLATE SQLSERVER,
   [AppRoleRoleId] INTEGER
 );
 CREATE TABLE [AppPermission] (
   [RepId] INTEGER,
   [AppId] INTEGER,
-  [AppPrmGUID] TEXT COLLATE RTRIM,
-  [AppPrmName] TEXT COLLATE RTRIM,
+  [AppPrmGUID] TEXT COLLATE SQLSERVER,
+  [AppPrmName] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [AppId], [AppPrmGUID])
 );
 CREATE TABLE [AuthenticationType] (
   [RepId] INTEGER,
-  [AutTypeName] TEXT COLLATE RTRIM,
-  [AutTypeType] TEXT COLLATE RTRIM,
-  [AutTypeFunc] TEXT COLLATE RTRIM,
+  [AutTypeName] TEXT COLLATE SQLSERVER,
+  [AutTypeType] TEXT COLLATE SQLSERVER,
+  [AutTypeFunc] TEXT COLLATE SQLSERVER,
   [AutTypeIsEna] INTEGER,
-  [AutTypeDsc] TEXT COLLATE RTRIM,
+  [AutTypeDsc] TEXT COLLATE SQLSERVER,
   [AutTypeCreDate] TEXT,
-  [AutTypeCreUser] TEXT COLLATE RTRIM,
+  [AutTypeCreUser] TEXT COLLATE SQLSERVER,
   [AutTypeUpdDate] TEXT,
-  [AutTypeUpdUser] TEXT COLLATE RTRIM,
-  [rownum] TEXT COLLATE RTRIM,
+  [AutTypeUpdUser] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [AutTypeName])
 );
 CREATE TABLE [AuthenticationTypeLng] (
   [RepId] INTEGER,
-  [AutTypeName] TEXT COLLATE RTRIM,
-  [AutTypeLngId] TEXT COLLATE RTRIM,
-  [AutTypeNameLng] TEXT COLLATE RTRIM,
-  [AutTypeDscLng] TEXT COLLATE RTRIM,
+  [AutTypeName] TEXT COLLATE SQLSERVER,
+  [AutTypeLngId] TEXT COLLATE SQLSERVER,
+  [AutTypeNameLng] TEXT COLLATE SQLSERVER,
+  [AutTypeDscLng] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [AutTypeName], [AutTypeLngId])
 );
 CREATE TABLE [AuthenticationTypeProp] (
   [RepId] INTEGER,
-  [AutTypeName] TEXT COLLATE RTRIM,
-  [AutTypePropId] TEXT COLLATE RTRIM,
-  [AutTypePropToken] TEXT COLLATE RTRIM,
-  [AutTypePropValue] TEXT COLLATE RTRIM,
+  [AutTypeName] TEXT COLLATE SQLSERVER,
+  [AutTypePropId] TEXT COLLATE SQLSERVER,
+  [AutTypePropToken] TEXT COLLATE SQLSERVER,
+  [AutTypePropValue] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [AutTypeName], [AutTypePropId], [AutTypePropToken])
 );
 CREATE TABLE [Country] (
-  [CountryId] TEXT COLLATE RTRIM,
-  [CountryName] TEXT COLLATE RTRIM,
+  [CountryId] TEXT COLLATE SQLSERVER,
+  [CountryName] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([CountryId])
 );
 CREATE TABLE [EventSuscription] (
   [RepId] INTEGER,
-  [EveSusId] TEXT COLLATE RTRIM,
-  [EveSusStatus] TEXT COLLATE RTRIM,
-  [EveSusEntity] TEXT COLLATE RTRIM,
-  [EveSusFileName] TEXT COLLATE RTRIM,
-  [EveSusClassName] TEXT COLLATE RTRIM,
-  [EveSusMethodName] TEXT COLLATE RTRIM,
-  [EveSusDsc] TEXT COLLATE RTRIM,
+  [EveSusId] TEXT COLLATE SQLSERVER,
+  [EveSusStatus] TEXT COLLATE SQLSERVER,
+  [EveSusEntity] TEXT COLLATE SQLSERVER,
+  [EveSusFileName] TEXT COLLATE SQLSERVER,
+  [EveSusClassName] TEXT COLLATE SQLSERVER,
+  [EveSusMethodName] TEXT COLLATE SQLSERVER,
+  [EveSusDsc] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [EveSusId])
 );
 CREATE TABLE [LoginTmp] (
-  [LoginTmpTokenState] TEXT COLLATE RTRIM,
+  [LoginTmpTokenState] TEXT COLLATE SQLSERVER,
   [LoginTmpDateTime] TEXT,
-  [LoginTmpData] TEXT COLLATE RTRIM,
+  [LoginTmpData] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([LoginTmpTokenState])
 );
 CREATE TABLE [OauthClientApp] (
-  [CltId] TEXT COLLATE RTRIM,
-  [CltAppId] TEXT COLLATE RTRIM,
+  [CltId] TEXT COLLATE SQLSERVER,
+  [CltAppId] TEXT COLLATE SQLSERVER,
   [RepId] INTEGER
 );
 CREATE TABLE [OauthGrantUserApp] (
   [RepId] INTEGER,
-  [OGUserAppCode] TEXT COLLATE RTRIM,
-  [UserGUID] TEXT COLLATE RTRIM,
+  [OGUserAppCode] TEXT COLLATE SQLSERVER,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [OGUserAppUpdDate] TEXT,
-  [OGUserAppUpdUser] TEXT COLLATE RTRIM,
+  [OGUserAppUpdUser] TEXT COLLATE SQLSERVER,
   [OGUserAppRevokedDate] TEXT,
-  [EXISTS] TEXT COLLATE RTRIM,
-  [CltId] TEXT COLLATE RTRIM,
-  [CltAppId] TEXT COLLATE RTRIM
+  [CltId] TEXT COLLATE SQLSERVER,
+  [CltAppId] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [QuestionUser] (
   [RepId] INTEGER,
@@ -148,33 +146,33 @@ CREATE TABLE [QuestionUser] (
 );
 CREATE TABLE [Repository] (
   [RepId] INTEGER,
-  [RepDefAutTypeName] TEXT COLLATE RTRIM,
-  [RepGUID] TEXT COLLATE RTRIM,
-  [RepVer] TEXT COLLATE RTRIM,
-  [RepUpg] TEXT COLLATE RTRIM,
-  [RepNameSpace] TEXT COLLATE RTRIM,
-  [RepName] TEXT COLLATE RTRIM,
-  [RepDsc] TEXT COLLATE RTRIM,
-  [RepUserIdentification] TEXT COLLATE RTRIM,
+  [RepDefAutTypeName] TEXT COLLATE SQLSERVER,
+  [RepGUID] TEXT COLLATE SQLSERVER,
+  [RepVer] TEXT COLLATE SQLSERVER,
+  [RepUpg] TEXT COLLATE SQLSERVER,
+  [RepNameSpace] TEXT COLLATE SQLSERVER,
+  [RepName] TEXT COLLATE SQLSERVER,
+  [RepDsc] TEXT COLLATE SQLSERVER,
+  [RepUserIdentification] TEXT COLLATE SQLSERVER,
   [RepUserTimeToUnblock] INTEGER,
   [RepUserEmailUnique] INTEGER,
   [RepAllowOauthAccess] INTEGER,
-  [RepGenAud] TEXT COLLATE RTRIM,
-  [RepGenSesSta] TEXT COLLATE RTRIM,
-  [RepUserActType] TEXT COLLATE RTRIM,
+  [RepGenAud] TEXT COLLATE SQLSERVER,
+  [RepGenSesSta] TEXT COLLATE SQLSERVER,
+  [RepUserActType] TEXT COLLATE SQLSERVER,
   [RepUserActTimeOut] INTEGER,
-  [RepUserRemMeType] TEXT COLLATE RTRIM,
+  [RepUserRemMeType] TEXT COLLATE SQLSERVER,
   [RepUserRemMeTimeOut] INTEGER,
   [RepUserRecPwdKeyTimeOut] INTEGER,
   [RepUserChrMinLog] INTEGER,
   [RepUserAttLogLockUser] INTEGER,
   [RepUserAttLogLockSession] INTEGER,
   [RepUserSessionCacheTimeout] INTEGER,
-  [RepUserEmailSecAdm] TEXT COLLATE RTRIM,
+  [RepUserEmailSecAdm] TEXT COLLATE SQLSERVER,
   [RepCanRegUser] INTEGER,
   [RepGiveAnoSes] INTEGER,
   [RepKeepSesOnlyOriIP] INTEGER,
-  [RepAnoUserGUID] TEXT COLLATE RTRIM,
+  [RepAnoUserGUID] TEXT COLLATE SQLSERVER,
   [RepDefRoleId] INTEGER,
   [RepDefSecPolId] INTEGER,
   [RepUserReqPwd] INTEGER,
@@ -198,65 +196,65 @@ CREATE TABLE [Repository] (
 );
 CREATE TABLE [RepositoryConnection] (
   [RepId] INTEGER,
-  [RepConName] TEXT COLLATE RTRIM,
-  [RepConUser] TEXT COLLATE RTRIM,
-  [RepConKey] TEXT COLLATE RTRIM,
-  [RepConPwd] TEXT COLLATE RTRIM,
-  [RepConLng] TEXT COLLATE RTRIM,
+  [RepConName] TEXT COLLATE SQLSERVER,
+  [RepConUser] TEXT COLLATE SQLSERVER,
+  [RepConKey] TEXT COLLATE SQLSERVER,
+  [RepConPwd] TEXT COLLATE SQLSERVER,
+  [RepConLng] TEXT COLLATE SQLSERVER,
   [RepConSrvSpecify] INTEGER,
   [RepConChaExpire] INTEGER,
   [RepConChaDate] TEXT,
-  [RepConChaSrv] TEXT COLLATE RTRIM,
-  [RepConCha] TEXT COLLATE RTRIM,
+  [RepConChaSrv] TEXT COLLATE SQLSERVER,
+  [RepConCha] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [RepConName])
 );
 CREATE TABLE [RepositoryNum] (
-  [RepNumId] TEXT COLLATE RTRIM,
   [RepId] INTEGER,
+  [RepNumId] TEXT COLLATE SQLSERVER,
   [RepNumLast] INTEGER,
   [RepNumDate] TEXT,
-  [NOCOUNT] TEXT COLLATE RTRIM
+  PRIMARY KEY ([RepId], [RepNumId])
 );
 CREATE TABLE [RepositoryProp] (
   [RepId] INTEGER,
-  [RepPropId] TEXT COLLATE RTRIM,
-  [RepPropToken] TEXT COLLATE RTRIM,
-  [RepPropVal] TEXT COLLATE RTRIM,
+  [RepPropId] TEXT COLLATE SQLSERVER,
+  [RepPropToken] TEXT COLLATE SQLSERVER,
+  [RepPropVal] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [RepPropId], [RepPropToken])
 );
 CREATE TABLE [Role] (
   [RepId] INTEGER,
   [RoleId] INTEGER,
-  [RoleExtId] TEXT COLLATE RTRIM,
+  [RoleExtId] TEXT COLLATE SQLSERVER,
   [RoleSecPolId] INTEGER,
-  [RoleGUID] TEXT COLLATE RTRIM,
-  [RoleName] TEXT COLLATE RTRIM,
+  [RoleGUID] TEXT COLLATE SQLSERVER,
+  [RoleName] TEXT COLLATE SQLSERVER,
   [RoleCreDate] TEXT,
-  [RoleCreUser] TEXT COLLATE RTRIM,
+  [RoleCreUser] TEXT COLLATE SQLSERVER,
   [RoleUpdDate] TEXT,
-  [RoleUpdUser] TEXT COLLATE RTRIM,
-  [RoleDsc] TEXT COLLATE RTRIM,
+  [RoleUpdUser] TEXT COLLATE SQLSERVER,
+  [RoleDsc] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [RoleId])
 );
 CREATE TABLE [RoleAppPermission] (
   [RepId] INTEGER,
   [RoleId] INTEGER,
-  [AppId] TEXT COLLATE RTRIM,
-  [AppPrmGUID] TEXT COLLATE RTRIM,
-  [RoleAppPrmToken] TEXT COLLATE RTRIM
+  [AppId] TEXT COLLATE SQLSERVER,
+  [AppPrmGUID] TEXT COLLATE SQLSERVER,
+  [RoleAppPrmToken] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [RoleAppTypePermission] (
   [RepId] INTEGER,
   [RoleId] INTEGER,
-  [AppTypeId] TEXT COLLATE RTRIM,
-  [AppTypePrmId] TEXT COLLATE RTRIM
+  [AppTypeId] TEXT COLLATE SQLSERVER,
+  [AppTypePrmId] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [RoleLng] (
   [RepId] INTEGER,
   [RoleId] INTEGER,
-  [RoleLngId] TEXT COLLATE RTRIM,
-  [RoleNameLng] TEXT COLLATE RTRIM,
-  [RoleDscLng] TEXT COLLATE RTRIM,
+  [RoleLngId] TEXT COLLATE SQLSERVER,
+  [RoleNameLng] TEXT COLLATE SQLSERVER,
+  [RoleDscLng] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [RoleId], [RoleLngId])
 );
 CREATE TABLE [RoleMemRole] (
@@ -267,16 +265,16 @@ CREATE TABLE [RoleMemRole] (
 CREATE TABLE [RoleProp] (
   [RepId] INTEGER,
   [RoleId] INTEGER,
-  [RolePropId] TEXT COLLATE RTRIM,
-  [RolePropToken] TEXT COLLATE RTRIM,
-  [RolePropValue] TEXT COLLATE RTRIM,
+  [RolePropId] TEXT COLLATE SQLSERVER,
+  [RolePropToken] TEXT COLLATE SQLSERVER,
+  [RolePropValue] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [RoleId], [RolePropId], [RolePropToken])
 );
 CREATE TABLE [SecurityPolicy] (
   [RepId] INTEGER,
   [SecPolId] INTEGER,
-  [SecPolGUID] TEXT COLLATE RTRIM,
-  [SecPolName] TEXT COLLATE RTRIM,
+  [SecPolGUID] TEXT COLLATE SQLSERVER,
+  [SecPolName] TEXT COLLATE SQLSERVER,
   [SecPolActSesPerUser] INTEGER,
   [SecPolSesTimeOut] INTEGER,
   [SecPolOauthTokenExpire] INTEGER,
@@ -289,147 +287,145 @@ CREATE TABLE [SecurityPolicy] (
   [SecPolAmoCharSpecialPwd] INTEGER,
   [SecPolAmoHisPwd] INTEGER,
   [SecPolCreDate] TEXT,
-  [SecPolCreUser] TEXT COLLATE RTRIM,
+  [SecPolCreUser] TEXT COLLATE SQLSERVER,
   [SecPolUpdDate] TEXT,
-  [SecPolUpdUser] TEXT COLLATE RTRIM,
+  [SecPolUpdUser] TEXT COLLATE SQLSERVER,
   [SecPolOauthGrantExpire] INTEGER,
-  [SecPolDsc] TEXT COLLATE RTRIM,
+  [SecPolDsc] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [SecPolId])
 );
 CREATE TABLE [SecurityPolicyLng] (
   [RepId] INTEGER,
   [SecPolId] INTEGER,
-  [SecPolLngId] TEXT COLLATE RTRIM,
-  [SecPolNameLng] TEXT COLLATE RTRIM,
-  [SecPolDscLng] TEXT COLLATE RTRIM,
+  [SecPolLngId] TEXT COLLATE SQLSERVER,
+  [SecPolNameLng] TEXT COLLATE SQLSERVER,
+  [SecPolDscLng] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [SecPolId], [SecPolLngId])
 );
 CREATE TABLE [SecurityPolicyProp] (
   [RepId] INTEGER,
   [SecPolId] INTEGER,
-  [SecPolPropId] TEXT COLLATE RTRIM,
-  [SecPolPropToken] TEXT COLLATE RTRIM,
-  [SecPolPropValue] TEXT COLLATE RTRIM,
+  [SecPolPropId] TEXT COLLATE SQLSERVER,
+  [SecPolPropToken] TEXT COLLATE SQLSERVER,
+  [SecPolPropValue] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [SecPolId], [SecPolPropId], [SecPolPropToken])
 );
 CREATE TABLE [Session] (
   [RepId] INTEGER,
-  [SesToken] TEXT COLLATE RTRIM,
+  [SesToken] TEXT COLLATE SQLSERVER,
   [SesOTPExpire] TEXT,
-  [SesSts] TEXT COLLATE RTRIM,
-  [UserGUID] TEXT COLLATE RTRIM,
-  [SesAutTypeName] TEXT COLLATE RTRIM,
+  [SesSts] TEXT COLLATE SQLSERVER,
+  [UserGUID] TEXT COLLATE SQLSERVER,
+  [SesAutTypeName] TEXT COLLATE SQLSERVER,
   [SesAppId] INTEGER,
   [SesType] INTEGER,
-  [SesURL] TEXT COLLATE RTRIM,
-  [SesIPAdd] TEXT COLLATE RTRIM,
-  [SesDeviceId] TEXT COLLATE RTRIM,
+  [SesURL] TEXT COLLATE SQLSERVER,
+  [SesIPAdd] TEXT COLLATE SQLSERVER,
+  [SesDeviceId] TEXT COLLATE SQLSERVER,
   [BrwId] INTEGER,
   [OpeSysId] INTEGER,
   [SesLogAtt] INTEGER,
   [SesLogDate] TEXT,
   [SesTimeOut] INTEGER,
-  [SesLogin] TEXT COLLATE RTRIM,
-  [SesOauthScope] TEXT COLLATE RTRIM,
+  [SesLogin] TEXT COLLATE SQLSERVER,
+  [SesOauthScope] TEXT COLLATE SQLSERVER,
   [SesAppTokenExp] TEXT,
   [SesOauthTokenMaxRenew] INTEGER,
   [SesOauthTokenExpires] INTEGER,
   [SesEndDate] TEXT,
   [SesDate] TEXT,
-  [SesOTP] TEXT COLLATE RTRIM,
+  [SesOTP] TEXT COLLATE SQLSERVER,
   [SesReload] INTEGER,
   [SesLastAcc] TEXT,
   [SesEndedByOtherLogin] INTEGER,
-  [SesIdToken] TEXT COLLATE RTRIM,
-  [SesJson] TEXT COLLATE RTRIM,
-  [SesExtTokenRefresh] TEXT COLLATE RTRIM,
+  [SesIdToken] TEXT COLLATE SQLSERVER,
+  [SesJson] TEXT COLLATE SQLSERVER,
+  [SesExtTokenRefresh] TEXT COLLATE SQLSERVER,
   [SesExtTokenExpires] TEXT,
-  [SesExtToken3] TEXT COLLATE RTRIM,
-  [SesExtToken2] TEXT COLLATE RTRIM,
-  [SesRefreshToken] TEXT COLLATE RTRIM,
-  [SesExtToken] TEXT COLLATE RTRIM,
-  [SesLastURL] TEXT COLLATE RTRIM,
-  [SesSharedData] TEXT COLLATE RTRIM,
-  [FIRST] TEXT COLLATE RTRIM,
+  [SesExtToken3] TEXT COLLATE SQLSERVER,
+  [SesExtToken2] TEXT COLLATE SQLSERVER,
+  [SesRefreshToken] TEXT COLLATE SQLSERVER,
+  [SesExtToken] TEXT COLLATE SQLSERVER,
+  [SesLastURL] TEXT COLLATE SQLSERVER,
+  [SesSharedData] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [SesToken])
 );
 CREATE TABLE [SessionHistory] (
   [RepId] INTEGER,
-  [SesHisToken] TEXT COLLATE RTRIM,
-  [UserGUID] TEXT COLLATE RTRIM
+  [SesHisToken] TEXT COLLATE SQLSERVER,
+  [UserGUID] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [SessionLog] (
   [RepId] INTEGER,
-  [SesToken] TEXT COLLATE RTRIM,
-  [SesLogGuid] TEXT COLLATE RTRIM,
-  [SesLogDetail] TEXT COLLATE RTRIM,
-  [SesLogType] TEXT COLLATE RTRIM,
+  [SesToken] TEXT COLLATE SQLSERVER,
+  [SesLogGuid] TEXT COLLATE SQLSERVER,
+  [SesLogDetail] TEXT COLLATE SQLSERVER,
+  [SesLogType] TEXT COLLATE SQLSERVER,
   [SesLogDateTime] TEXT,
   PRIMARY KEY ([RepId], [SesToken], [SesLogGuid])
 );
 CREATE TABLE [SessionLogAtt] (
   [RepId] INTEGER,
-  [SesToken] TEXT COLLATE RTRIM,
-  [SesAttUserLog] TEXT COLLATE RTRIM,
+  [SesToken] TEXT COLLATE SQLSERVER,
+  [SesAttUserLog] TEXT COLLATE SQLSERVER,
   [SesAttQtyLog] INTEGER,
   PRIMARY KEY ([RepId], [SesToken], [SesAttUserLog])
 );
 CREATE TABLE [SysConnectionConfig] (
-  [SysConnCfgKey] TEXT COLLATE RTRIM,
-  [SysConnCfgRep] TEXT COLLATE RTRIM,
-  [SysConnCfgName] TEXT COLLATE RTRIM,
-  [SysConnCfgUser] TEXT COLLATE RTRIM,
-  [SysConnCfgPwd] TEXT COLLATE RTRIM,
-  [SysConnCfgJson] TEXT COLLATE RTRIM,
+  [SysConnCfgKey] TEXT COLLATE SQLSERVER,
+  [SysConnCfgRep] TEXT COLLATE SQLSERVER,
+  [SysConnCfgName] TEXT COLLATE SQLSERVER,
+  [SysConnCfgUser] TEXT COLLATE SQLSERVER,
+  [SysConnCfgPwd] TEXT COLLATE SQLSERVER,
+  [SysConnCfgJson] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([SysConnCfgKey], [SysConnCfgRep], [SysConnCfgName])
 );
 CREATE TABLE [SysPar] (
-  [SysParId] TEXT COLLATE RTRIM,
-  [SysParVal] TEXT COLLATE RTRIM,
-  [NOCOUNT] TEXT COLLATE RTRIM,
+  [SysParId] TEXT COLLATE SQLSERVER,
+  [SysParVal] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([SysParId])
 );
 CREATE TABLE [TGAMSessions] (
   [RepId] INTEGER,
-  [SesToken] TEXT COLLATE RTRIM,
-  [SesType] TEXT COLLATE RTRIM,
-  [SesSts] TEXT COLLATE RTRIM,
-  [SesDate] TEXT COLLATE RTRIM,
-  [SesExtToken] TEXT COLLATE RTRIM,
-  [SesLogin] TEXT COLLATE RTRIM,
-  [UserGUID] TEXT COLLATE RTRIM,
-  [SesAutTypeName] TEXT COLLATE RTRIM,
+  [SesToken] TEXT COLLATE SQLSERVER,
+  [SesType] TEXT COLLATE SQLSERVER,
+  [SesSts] TEXT COLLATE SQLSERVER,
+  [SesDate] TEXT COLLATE SQLSERVER,
+  [SesExtToken] TEXT COLLATE SQLSERVER,
+  [SesLogin] TEXT COLLATE SQLSERVER,
+  [UserGUID] TEXT COLLATE SQLSERVER,
+  [SesAutTypeName] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [SesToken])
 );
 CREATE TABLE [User] (
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [UserIsDlt] INTEGER,
-  [UserExtId] TEXT COLLATE RTRIM,
-  [UserAutTypeName] TEXT COLLATE RTRIM,
-  [UserNameSpace] TEXT COLLATE RTRIM,
+  [UserExtId] TEXT COLLATE SQLSERVER,
+  [UserAutTypeName] TEXT COLLATE SQLSERVER,
+  [UserNameSpace] TEXT COLLATE SQLSERVER,
   [UserIsDevice] INTEGER,
-  [UserEMail] TEXT COLLATE RTRIM,
-  [UserName] TEXT COLLATE RTRIM,
+  [UserEMail] TEXT COLLATE SQLSERVER,
+  [UserName] TEXT COLLATE SQLSERVER,
   [UserEnableTwoFactorAuth] INTEGER,
   [UserTOTPEnable] INTEGER,
   [UserIsAct] INTEGER,
   [UserIsBlk] INTEGER,
   [UserBlkLastDate] TEXT,
-  [UserFirstName] TEXT COLLATE RTRIM,
-  [UserLastName] TEXT COLLATE RTRIM,
+  [UserFirstName] TEXT COLLATE SQLSERVER,
+  [UserLastName] TEXT COLLATE SQLSERVER,
   [UserBirthday] TEXT,
-  [UserGender] TEXT COLLATE RTRIM,
-  [UserURLImage] TEXT COLLATE RTRIM,
-  [UserURLProf] TEXT COLLATE RTRIM,
-  [UserPhone] TEXT COLLATE RTRIM,
-  [UserAddress] TEXT COLLATE RTRIM,
-  [UserAddress2] TEXT COLLATE RTRIM,
-  [UserCity] TEXT COLLATE RTRIM,
-  [UserState] TEXT COLLATE RTRIM,
-  [CountryId] TEXT COLLATE RTRIM,
-  [UserPostCode] TEXT COLLATE RTRIM,
-  [UserLngId] TEXT COLLATE RTRIM,
-  [UserTimeZone] TEXT COLLATE RTRIM,
+  [UserGender] TEXT COLLATE SQLSERVER,
+  [UserURLImage] TEXT COLLATE SQLSERVER,
+  [UserURLProf] TEXT COLLATE SQLSERVER,
+  [UserPhone] TEXT COLLATE SQLSERVER,
+  [UserAddress] TEXT COLLATE SQLSERVER,
+  [UserAddress2] TEXT COLLATE SQLSERVER,
+  [UserCity] TEXT COLLATE SQLSERVER,
+  [UserState] TEXT COLLATE SQLSERVER,
+  [CountryId] TEXT COLLATE SQLSERVER,
+  [UserPostCode] TEXT COLLATE SQLSERVER,
+  [UserLngId] TEXT COLLATE SQLSERVER,
+  [UserTimeZone] TEXT COLLATE SQLSERVER,
   [UserNotRcvInf] INTEGER,
   [UserActDate] TEXT,
   [UserNotChgPwd] INTEGER,
@@ -446,118 +442,119 @@ CREATE TABLE [User] (
   [UserOTPLastDateRequestCode] TEXT,
   [UserOTPFailedAttempts] INTEGER,
   [UserCreDate] TEXT,
-  [UserCreUser] TEXT COLLATE RTRIM,
+  [UserCreUser] TEXT COLLATE SQLSERVER,
   [UserUpdDate] TEXT,
-  [UserUpdUser] TEXT COLLATE RTRIM,
-  [UserDataReqCompleteKey] TEXT COLLATE RTRIM,
+  [UserUpdUser] TEXT COLLATE SQLSERVER,
+  [UserDataReqCompleteKey] TEXT COLLATE SQLSERVER,
   [UserDataReqComplete] INTEGER,
-  [UserPwdEncryption] TEXT COLLATE RTRIM,
-  [UserPwd] TEXT COLLATE RTRIM,
-  [UserTOTPSecretKey] TEXT COLLATE RTRIM,
-  [UserPhoto_GXI] TEXT COLLATE RTRIM,
-  [UserLng] TEXT COLLATE RTRIM,
-  [UserActKey] TEXT COLLATE RTRIM,
-  [UserRecPwdKey] TEXT COLLATE RTRIM,
+  [UserPwdEncryption] TEXT COLLATE SQLSERVER,
+  [UserPwd] TEXT COLLATE SQLSERVER,
+  [UserTOTPSecretKey] TEXT COLLATE SQLSERVER,
+  [UserPhoto_GXI] TEXT COLLATE SQLSERVER,
+  [UserLng] TEXT COLLATE SQLSERVER,
+  [UserActKey] TEXT COLLATE SQLSERVER,
+  [UserRecPwdKey] TEXT COLLATE SQLSERVER,
   [UserRecPwdKeyExp] TEXT,
   [UserFailedLoginAttempts] INTEGER,
   [UserLastFailedLoginAttempt] TEXT,
-  [UserPhoto] TEXT COLLATE RTRIM,
+  [UserPhoto] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([UserGUID])
 );
 CREATE TABLE [UserApp] (
   [RepId] INTEGER,
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [UserAppAppId] INTEGER,
-  [UserAppApiKeyStatus] TEXT COLLATE RTRIM,
-  [UserAppApiKey] TEXT COLLATE RTRIM,
-  [UserAppApiKeyExpirationDate] TEXT COLLATE RTRIM,
+  [UserAppApiKeyStatus] TEXT COLLATE SQLSERVER,
+  [UserAppApiKey] TEXT COLLATE SQLSERVER,
+  [UserAppApiKeyExpirationDate] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([RepId], [UserGUID], [UserAppAppId])
 );
 CREATE TABLE [UserAppPermission] (
   [RepId] INTEGER,
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [AppId] INTEGER,
-  [AppPrmGUID] TEXT COLLATE RTRIM,
-  [UserAppPrmToken] TEXT COLLATE RTRIM
+  [AppPrmGUID] TEXT COLLATE SQLSERVER,
+  [UserAppPrmToken] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [UserAppProp] (
-  [UserAppPropToken] TEXT COLLATE RTRIM,
-  [UserAppPropId] TEXT COLLATE RTRIM,
+  [UserAppPropToken] TEXT COLLATE SQLSERVER,
+  [UserAppPropId] TEXT COLLATE SQLSERVER,
   [UserAppAppId] INTEGER,
   [RepId] INTEGER,
-  [UserGUID] TEXT COLLATE RTRIM,
-  [UserAppPropValue] TEXT COLLATE RTRIM
+  [UserGUID] TEXT COLLATE SQLSERVER,
+  [UserAppPropValue] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [UserAtt] (
-  [UserGUID] TEXT COLLATE RTRIM,
-  [UserAttId] TEXT COLLATE RTRIM,
-  [UserAttVal] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
+  [UserAttId] TEXT COLLATE SQLSERVER,
+  [UserAttVal] TEXT COLLATE SQLSERVER,
   [UserAttIsMV] INTEGER,
-  [UserAttToken] TEXT COLLATE RTRIM,
+  [UserAttToken] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([UserGUID], [UserAttId])
 );
 CREATE TABLE [UserAttMultiValue] (
-  [UserGUID] TEXT COLLATE RTRIM,
-  [UserAttId] TEXT COLLATE RTRIM,
-  [UserAttMVId] TEXT COLLATE RTRIM,
-  [UserAttMVVal] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
+  [UserAttId] TEXT COLLATE SQLSERVER,
+  [UserAttMVId] TEXT COLLATE SQLSERVER,
+  [UserAttMVVal] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([UserGUID], [UserAttId], [UserAttMVId])
 );
 CREATE TABLE [UserHisPwd] (
-  [UserGUID] TEXT COLLATE RTRIM,
-  [UserHisPwdDate] TEXT
+  [UserGUID] TEXT COLLATE SQLSERVER,
+  [UserHisPwdDate] TEXT,
+  [UserHisPwdPwd] TEXT COLLATE SQLSERVER
 );
 CREATE TABLE [UserMemAppRole] (
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [RepId] INTEGER,
   [UserMemAppRoleAppId] INTEGER,
   [UserMemAppRoleRoleId] INTEGER
 );
 CREATE TABLE [UserMemRole] (
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [RepId] INTEGER,
   [UserMemRoleRoleId] INTEGER,
   [UserMemRoleCreDate] TEXT,
-  [UserMemRoleCreUser] TEXT COLLATE RTRIM,
+  [UserMemRoleCreUser] TEXT COLLATE SQLSERVER,
   [UserMemRoleUpdDate] TEXT,
-  [UserMemRoleUpdUser] TEXT COLLATE RTRIM,
+  [UserMemRoleUpdUser] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([UserGUID], [RepId], [UserMemRoleRoleId])
 );
 CREATE TABLE [UserMemRoleProp] (
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [RepId] INTEGER,
   [UserMemRoleRoleId] INTEGER,
-  [UserMemRolePropId] TEXT COLLATE RTRIM,
-  [UserMemRolePropToken] TEXT COLLATE RTRIM,
-  [UserMemRolePropValue] TEXT COLLATE RTRIM,
+  [UserMemRolePropId] TEXT COLLATE SQLSERVER,
+  [UserMemRolePropToken] TEXT COLLATE SQLSERVER,
+  [UserMemRolePropValue] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([UserGUID], [RepId], [UserMemRoleRoleId], [UserMemRolePropId], [UserMemRolePropToken])
 );
 CREATE TABLE [UserProp] (
-  [UserGUID] TEXT COLLATE RTRIM,
-  [UserPropID] TEXT COLLATE RTRIM,
-  [UserPropToken] TEXT COLLATE RTRIM,
-  [UserPropValue] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
+  [UserPropID] TEXT COLLATE SQLSERVER,
+  [UserPropToken] TEXT COLLATE SQLSERVER,
+  [UserPropValue] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([UserGUID], [UserPropID], [UserPropToken])
 );
 CREATE TABLE [UserRepository] (
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [RepId] INTEGER,
   [UserRepCreDate] TEXT,
-  [UserRepRecPwdAns] TEXT COLLATE RTRIM,
+  [UserRepRecPwdAns] TEXT COLLATE SQLSERVER,
   [UserRepMainRoleId] INTEGER,
   [UserRepSecPolId] INTEGER,
   [UserRepUpdDate] TEXT,
-  [UserRepUpdUser] TEXT COLLATE RTRIM,
-  [UserRepCreUser] TEXT COLLATE RTRIM,
+  [UserRepUpdUser] TEXT COLLATE SQLSERVER,
+  [UserRepCreUser] TEXT COLLATE SQLSERVER,
   [UserRepQstUserId] INTEGER,
   PRIMARY KEY ([UserGUID], [RepId])
 );
 CREATE TABLE [UserRepositoryProp] (
-  [UserGUID] TEXT COLLATE RTRIM,
+  [UserGUID] TEXT COLLATE SQLSERVER,
   [RepId] INTEGER,
-  [UserRepPropId] TEXT COLLATE RTRIM,
-  [UserRepPropToken] TEXT COLLATE RTRIM,
-  [UserRepPropValue] TEXT COLLATE RTRIM,
+  [UserRepPropId] TEXT COLLATE SQLSERVER,
+  [UserRepPropToken] TEXT COLLATE SQLSERVER,
+  [UserRepPropValue] TEXT COLLATE SQLSERVER,
   PRIMARY KEY ([UserGUID], [RepId], [UserRepPropId], [UserRepPropToken])
 );
 -- The rows the start needs: the administration repository, its local authentication type and
@@ -586,6 +583,8 @@ INSERT INTO [SecurityPolicy] ([RepId], [SecPolId], [SecPolGUID], [SecPolName], [
   [SecPolOauthTokenExpire], [SecPolOauthTokenMaxRenew], [SecPolPerChgPwd], [SecPolFrecMinChangePwd], [SecPolMinLenPwd],
   [SecPolAmoCharNumericPwd], [SecPolAmoCharUpperCasePwd], [SecPolAmoCharSpecialPwd], [SecPolAmoHisPwd])
 VALUES (1, 1, '5c9a4f1e-2d7b-4c3a-9e8f-1a2b3c4d5e6f', 'Default', 0, 1800, 1800, 0, 0, 0, 0, 0, 0, 0, 0);
+-- The last security policy number given out in the repository (gamreturnidentificator numbers on).
+INSERT INTO [RepositoryNum] ([RepId], [RepNumId], [RepNumLast], [RepNumDate]) VALUES (1, 'SecurityPolicy', 1, '1753-01-01 00:00:00');
 INSERT INTO [SysPar] ([SysParId], [SysParVal]) VALUES ('GAMVersion', '4');
 INSERT INTO [User] ([UserGUID], [UserName], [UserNameSpace], [UserAutTypeName], [UserEMail], [UserFirstName], [UserLastName],
   [UserIsDlt], [UserIsDevice], [UserIsAct], [UserIsBlk], [UserPwd], [UserPwdEncryption], [UserChgPwdNexLog], [UserPwdNevExp],

@@ -18,6 +18,15 @@ namespace GeneXus.Data.NTier {
   // GxContext (the "newluw" procedures) never waits on a lock its caller holds: a transaction begins
   // at the first write, and the next Commit from any context commits it, Rollback undoes it, Close
   // commits it (the end of a program ends its unit of work) and closes the connection until next use.
+  // Text columns compare as SQL Server's default collation does: case-insensitive, trailing blanks
+  // ignored.
+  [SqliteFunction(Name = "SQLSERVER", FuncType = FunctionType.Collation)]
+  class SqlServerCollation : SqliteFunction {
+    public override int Compare(string x, string y) {
+      return String.Compare(x.TrimEnd(' '), y.TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
+    }
+  }
+
   public static class DataStoreUtil {
     static readonly object sync = new object();
     static readonly IGxDataStore store = new GxDataStore();
@@ -58,6 +67,9 @@ namespace GeneXus.Data.NTier {
     static string SchemaPath() {
       string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Security.sql");
       return File.Exists(path) ? path : Path.Combine(Path.GetDirectoryName(typeof(DataStoreUtil).Assembly.Location), "Security.sql");
+    }
+    static DataStoreUtil() {
+      SqliteFunction.RegisterFunction(typeof(SqlServerCollation));
     }
     static SqliteConnection Connection() {
       string path = DatabasePath();

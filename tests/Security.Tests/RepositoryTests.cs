@@ -4,6 +4,7 @@ using GeneXus.Application;
 using GeneXus.Encryption;
 using GeneXus.Security.API;
 using GeneXus.Utils;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace Security.Tests
@@ -11,6 +12,13 @@ namespace Security.Tests
    // The repository cache, connection files, scopes, redirects and the COM+ entry.
    public class RepositoryTests : IClassFixture<FreshDatabase>
    {
+      private const string AdminRepository = "92b783a2-2a50-4261-8ba7-684fb780967d";
+      // The web application of the administration repository (the GUID gamgetwebapplication uses).
+      private const string WebApplication = "8d9934db-05db-4d64-adba-5e0466c3a56f";
+      // The connection file lives where the program reads it: in the program's own folder.
+      private static readonly string ConnectionFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "connection.gam");
+      private readonly IGxContext context = new GxContext();
+
       private static string Output(Action action)
       {
          StringWriter output = new StringWriter();
@@ -26,9 +34,6 @@ namespace Security.Tests
          }
          return output.ToString().Trim();
       }
-
-      private const string AdminRepository = "92b783a2-2a50-4261-8ba7-684fb780967d";
-      private readonly IGxContext context = new GxContext();
 
       private int CachedRepositoryError()
       {
@@ -50,9 +55,6 @@ namespace Security.Tests
          new gamclearcacheinternal(context).execute(repository);
          Assert.Equal(2, CachedRepositoryError());
       }
-
-      // The connection file lives where the program reads it: in the program's own folder.
-      private static readonly string ConnectionFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "connection.gam");
 
       [Fact]
       public void ConnectionFileIsWrittenAndItsConnectionReadBackDecrypted()
@@ -89,7 +91,7 @@ namespace Security.Tests
       public void LegacyConnectionFileMovesIntoConnectionRows()
       {
          File.WriteAllText(ConnectionFile, "<ConnectionCollection><Connection><Repository>" + AdminRepository +
-            "</Repository><Name>legacy</Name><UserName>sa</UserName><UserPassword>pw</UserPassword><Type>SQLServer</Type>" +
+            "</Repository><Name>legacy</Name><UserName>sa</UserName><UserPassword>pw</UserPassword><Type>LAN</Type>" +
             "</Connection></ConnectionCollection>");
          try
          {
@@ -100,12 +102,67 @@ namespace Security.Tests
             SdtConnection connection = (SdtConnection)connections.Item(1);
             Assert.Equal(key, connection.gxTpr_Key);
             Assert.Equal("legacy", connection.gxTpr_Name);
-            Assert.Equal("SQLServer", connection.gxTpr_Type);
+            Assert.Equal("LAN", connection.gxTpr_Type);
          }
          finally
          {
             File.Delete(ConnectionFile);
          }
+      }
+
+      // No program class writes applications: the test inserts the administration repository's
+      // web application, its scope properties and its environment with plain SQL, after ending
+      // the program's unit of work so that the file is free.
+      private SdtCacheRepository RepositoryWithWebApplication()
+      {
+         SdtCacheRepository repository;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamloadrepositorycache(context).execute(AdminRepository, false, out repository, out errors);
+         context.CloseConnections();
+         using (SqliteConnection connection = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("SECURITY_DB")))
+         {
+            connection.Open();
+            using (SqliteCommand command = new SqliteCommand("SELECT COUNT(*) FROM [Application] WHERE [AppGUID] = @guid", connection))
+            {
+               command.Parameters.AddWithValue("@guid", WebApplication);
+               if ( (long)command.ExecuteScalar() > 0 )
+                  return repository;
+               command.CommandText = "INSERT INTO [Application] ([AppId], [RepId], [AppGUID], [AppCliId], [AppName], [AppCliAllowRemoteAuth], [AppCliAllowGetUserRoles]) VALUES (2, 1, @guid, 'web-client', 'Web', 1, 0);" +
+                  "INSERT INTO [ApplicationProp] ([RepId], [AppId], [AppPropToken], [AppPropId], [AppPropValue]) VALUES (1, 2, '*', 'ClientAllowGetUserData', '1'), (1, 2, '*', 'ClientAllowAdditionalScope', 'orders+stock');" +
+                  "INSERT INTO [ApplicationEnvironment] ([AppEnvId], [AppId], [RepId], [AppEnvGUID], [AppEnvName], [AppEnvSrvHttps], [AppEnvSrvHost], [AppEnvSrvPort], [AppEnvSrvVirDir]) VALUES (1, 2, 1, @guid, 'main', 1, 'example.com', 8443, 'shop')";
+               command.ExecuteNonQuery();
+            }
+         }
+         return repository;
+      }
+
+      [Fact]
+      public void ScopesAreCheckedAgainstTheApplicationRows()
+      {
+         SdtCacheRepository repository = RepositoryWithWebApplication();
+         SdtApplicationSDT application = new SdtApplicationSDT(context);
+         new gamgetcacheapplicationdata(context).execute(repository, 0, "", "web-client", ref application);
+         string scope = "gam_user_data Stock";
+         SdtGAMApplicationValidScopes_SDT scopes;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamapplicationvalidscopes(context).execute(repository, application, "web", ref scope, out scopes, out errors);
+         Assert.Equal(0, errors.Count);
+         Assert.True(scopes.gxTpr_Gam_user_data);
+         Assert.Equal("stock", ((SdtGAMApplicationValidScopes_SDT_CustomItem)scopes.gxTpr_Custom.Item(1)).gxTpr_Scope);
+         scope = "gam_user_roles";
+         new gamapplicationvalidscopes(context).execute(repository, application, "web", ref scope, out scopes, out errors);
+         Assert.Equal(234, ((SdtErrorSDT)errors.Item(1)).gxTpr_Code);
+      }
+
+      [Fact]
+      public void WebApplicationUrlIsBuiltFromItsEnvironment()
+      {
+         SdtCacheRepository repository = RepositoryWithWebApplication();
+         SdtApplicationSDT application;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamgetwebapplication(context).execute(repository, out application, out errors);
+         Assert.Equal(0, errors.Count);
+         Assert.Equal("https://example.com:8443/shop/", application.gxTpr_Environment.gxTpr_Url);
       }
 
       [Fact]

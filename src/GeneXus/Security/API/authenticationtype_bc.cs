@@ -691,6 +691,8 @@ namespace GeneXus.Security.API {
                            ProcessLevel0X73( ) ;
                            if ( AnyError == 0 )
                            {
+                              // Re-read as after an update, so the originals hold the confirm stamps.
+                              getByPrimaryKey( ) ;
                               endTrnMsgTxt = context.GetMessage( "GXM_sucadded", "");
                               endTrnMsgCod = "SuccessfullyAdded";
                            }

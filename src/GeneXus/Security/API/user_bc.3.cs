@@ -39,6 +39,9 @@ namespace GeneXus.Security.API {
                                     // user.
                                     ProcessLevel05142();
                                     if (AnyError == 0) {
+                                        // Re-reads the row as Update05142 does, so the originals
+                                        // hold the creator and update date stamped on confirm.
+                                        getByPrimaryKey();
                                         endTrnMsgTxt = context.GetMessage("GXM_sucadded", "");
                                         endTrnMsgCod = "SuccessfullyAdded";
                                     }
@@ -59,8 +62,7 @@ namespace GeneXus.Security.API {
             CloseExtendedTableCursors05142();
         }
         /// <summary>
-        /// Same staged chain as Insert05142, except that the row is first updated by UserGUID and
-        /// afterwards re-read by key.
+        /// Same staged chain as Insert05142, except that the row is updated by UserGUID.
         /// </summary>
         protected void Update05142() {
             BeforeValidate05142();

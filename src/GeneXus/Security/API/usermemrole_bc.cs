@@ -561,6 +561,8 @@ namespace GeneXus.Security.API {
                            ProcessLevel08148( ) ;
                            if ( AnyError == 0 )
                            {
+                              // Re-read as after an update, so the originals hold the confirm stamps.
+                              getByPrimaryKey( ) ;
                               endTrnMsgTxt = context.GetMessage( "GXM_sucadded", "");
                               endTrnMsgCod = "SuccessfullyAdded";
                            }
