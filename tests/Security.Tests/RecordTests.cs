@@ -15,7 +15,7 @@ namespace Security.Tests
       private const string AdminGuid = "3e6f1a2b-7c4d-4e5f-8a9b-0c1d2e3f4a5b";
       private readonly IGxContext context = new GxContext();
 
-      private static string Messages(GxSilentTrnSdt record)
+      internal static string Messages(GxSilentTrnSdt record)
       {
          string text = "";
          foreach (SdtMessages_Message message in record.GetMessages())

@@ -10,16 +10,8 @@ namespace Security.Tests
    // The role and security-policy records (role_bc, securitypolicy_bc) and the API procedures on them.
    public class RoleAndPolicyTests : IClassFixture<FreshDatabase>
    {
-      private const string AdminRepository = "92b783a2-2a50-4261-8ba7-684fb780967d";
       private const string AdminGuid = "3e6f1a2b-7c4d-4e5f-8a9b-0c1d2e3f4a5b";
       private readonly IGxContext context = new GxContext();
-
-      private static string Messages(GxSilentTrnSdt record)
-      {
-         string text = "";
-         foreach (SdtMessages_Message m in record.GetMessages()) text += m.gxTpr_Id + ":" + m.gxTpr_Description + "|";
-         return text;
-      }
 
       [Fact]
       public void RoleSavedLoadsBackAndDeletes()
@@ -39,20 +31,20 @@ namespace Security.Tests
          property.gxTpr_Rolepropvalue = "3";
          role.gxTpr_Prop.Add(property, 0);
          role.Save();
-         Assert.True(role.Success(), Messages(role));
+         Assert.True(role.Success(), RecordTests.Messages(role));
          Assert.NotEqual(0, role.gxTpr_Roleid);
          context.CommitDataStores("RoleAndPolicyTests");
 
          SdtRole loaded = new SdtRole(context);
          loaded.Load(1, role.gxTpr_Roleid);
-         Assert.True(loaded.Success(), Messages(loaded));
+         Assert.True(loaded.Success(), RecordTests.Messages(loaded));
          Assert.Equal("Auditors", loaded.gxTpr_Rolename.Trim());
          Assert.Equal("Read only", loaded.gxTpr_Roledsc.Trim());
          Assert.Equal(36, loaded.gxTpr_Roleguid.Trim().Length);
          Assert.Equal("Auditores", ((SdtRole_Language)loaded.gxTpr_Lng.Item(1)).gxTpr_Rolenamelng.Trim());
          Assert.Equal("3", ((SdtRole_Property)loaded.gxTpr_Prop.Item(1)).gxTpr_Rolepropvalue.Trim());
          loaded.Delete();
-         Assert.True(loaded.Success(), Messages(loaded));
+         Assert.True(loaded.Success(), RecordTests.Messages(loaded));
          context.CommitDataStores("RoleAndPolicyTests");
          loaded.Load(1, role.gxTpr_Roleid);
          Assert.False(loaded.Success());
@@ -76,21 +68,21 @@ namespace Security.Tests
          property.gxTpr_Secpolpropvalue = "5";
          policy.gxTpr_Prop.Add(property, 0);
          policy.Save();
-         Assert.True(policy.Success(), Messages(policy));
+         Assert.True(policy.Success(), RecordTests.Messages(policy));
          // The shipped policy 1 is numbered too, so a new one gets the next number.
          Assert.True(policy.gxTpr_Secpolid > 1);
          context.CommitDataStores("RoleAndPolicyTests");
 
          SdtSecurityPolicy loaded = new SdtSecurityPolicy(context);
          loaded.Load(1, policy.gxTpr_Secpolid);
-         Assert.True(loaded.Success(), Messages(loaded));
+         Assert.True(loaded.Success(), RecordTests.Messages(loaded));
          Assert.Equal("Strict", loaded.gxTpr_Secpolname.Trim());
          Assert.Equal(2, loaded.gxTpr_Secpolactsesperuser);
          Assert.Equal(10, loaded.gxTpr_Secpolminlenpwd);
          Assert.Equal("Estricta", ((SdtSecurityPolicy_Language)loaded.gxTpr_Lng.Item(1)).gxTpr_Secpolnamelng.Trim());
          Assert.Equal("5", ((SdtSecurityPolicy_Property)loaded.gxTpr_Prop.Item(1)).gxTpr_Secpolpropvalue.Trim());
          loaded.Delete();
-         Assert.True(loaded.Success(), Messages(loaded));
+         Assert.True(loaded.Success(), RecordTests.Messages(loaded));
          context.CommitDataStores("RoleAndPolicyTests");
          loaded.Load(1, policy.gxTpr_Secpolid);
          Assert.False(loaded.Success());
@@ -103,7 +95,7 @@ namespace Security.Tests
          first.gxTpr_Repid = 1;
          first.gxTpr_Rolename = "Owners";
          first.Save();
-         Assert.True(first.Success(), Messages(first));
+         Assert.True(first.Success(), RecordTests.Messages(first));
          // Check rolls the data stores back, so the first role is committed before.
          context.CommitDataStores("RoleAndPolicyTests");
          SdtRole role = new SdtRole(context);
@@ -112,7 +104,7 @@ namespace Security.Tests
          role.gxTpr_Rolesecpolid = 99;
          role.Check();
          Assert.Equal("ForeignKeyNotFound:There is no matching Role Security Policy.|" +
-            ":A record with the same Repository, GUID already exists.|:The role name is required.|", Messages(role));
+            ":A record with the same Repository, GUID already exists.|:The role name is required.|", RecordTests.Messages(role));
       }
 
       [Fact]
@@ -127,15 +119,15 @@ namespace Security.Tests
          member.gxTpr_Repid = 1;
          member.gxTpr_Usermemroleroleid = role.gxTpr_Roleid;
          member.Save();
-         Assert.True(member.Success(), Messages(member));
+         Assert.True(member.Success(), RecordTests.Messages(member));
          context.CommitDataStores("RoleAndPolicyTests");
 
          SdtRole loaded = new SdtRole(context);
          loaded.Load(1, role.gxTpr_Roleid);
          loaded.Delete();
-         Assert.Equal("CannotDeleteReferencedRecord:The record cannot be deleted: User member role refers to it.|", Messages(loaded));
+         Assert.Equal("CannotDeleteReferencedRecord:The record cannot be deleted: User member role refers to it.|", RecordTests.Messages(loaded));
          loaded.Load(1, role.gxTpr_Roleid);
-         Assert.True(loaded.Success(), Messages(loaded));
+         Assert.True(loaded.Success(), RecordTests.Messages(loaded));
       }
 
       [Fact]
@@ -146,7 +138,7 @@ namespace Security.Tests
          policy.gxTpr_Secpolactsesperuser = 4;
          policy.Check();
          Assert.Equal("ForeignKeyNotFound:There is no matching Repository.|" +
-            "OutOfRange:Allow multiple concurrent session (only web) is out of range.|:The security policy name is required.|", Messages(policy));
+            "OutOfRange:Allow multiple concurrent session (only web) is out of range.|:The security policy name is required.|", RecordTests.Messages(policy));
       }
 
       [Fact]
@@ -156,9 +148,9 @@ namespace Security.Tests
          policy.Load(1, 1);
          policy.Delete();
          Assert.Equal("CannotDeleteReferencedRecord:The record cannot be deleted: Repository refers to it.|" +
-            "CannotDeleteReferencedRecord:The record cannot be deleted: User Repository refers to it.|", Messages(policy));
+            "CannotDeleteReferencedRecord:The record cannot be deleted: User Repository refers to it.|", RecordTests.Messages(policy));
          policy.Load(1, 1);
-         Assert.True(policy.Success(), Messages(policy));
+         Assert.True(policy.Success(), RecordTests.Messages(policy));
       }
 
       [Fact]
@@ -204,7 +196,7 @@ namespace Security.Tests
          role.gxTpr_Repid = 1;
          role.gxTpr_Rolename = "Clerks";
          role.Save();
-         Assert.True(role.Success(), Messages(role));
+         Assert.True(role.Success(), RecordTests.Messages(role));
          context.CommitDataStores("RoleAndPolicyTests");
 
          SdtCacheRepository repository = HostConnection.Connect(context);
@@ -233,7 +225,7 @@ namespace Security.Tests
             Assert.Equal(role.gxTpr_Roleid, shown.gxTpr_Defaultroleid);
             SdtUserMemRole member = new SdtUserMemRole(context);
             member.Load(user.gxTpr_Guid, 1, role.gxTpr_Roleid);
-            Assert.True(member.Success(), Messages(member));
+            Assert.True(member.Success(), RecordTests.Messages(member));
 
             StringWriter output = new StringWriter();
             TextWriter console = Console.Out;
