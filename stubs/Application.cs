@@ -70,10 +70,9 @@ namespace GeneXus.Application {
       { "date_fmt", "MDY" }, { "time_fmt", "12" }, { "Culture", "en-US" },
     };
 
-    // Web session, cookies and theme outside a web request; shared with clones and submitted work.
+    // Web session and cookies outside a web request; shared with clones and submitted work.
     GxMemorySession session = new GxMemorySession();
     Dictionary<string, string> cookies = new Dictionary<string, string>();
-    string theme = "";
     int soapErr;
     string soapErrMsg = "";
 
@@ -186,27 +185,27 @@ namespace GeneXus.Application {
     public string GetSoapErrMsg() { return soapErrMsg; }
     public void SetSoapErr(int code, string message) { soapErr = code; soapErrMsg = message ?? ""; }
 
-    // A new context with its own data stores and messages, sharing the session, cookies and theme.
+    // A new context with its own data stores and messages, sharing the session and cookies.
     public IGxContext UtlClone() {
       GxContext clone = new GxContext();
       clone.ShareSettings(this);
       return clone;
     }
-    public void SetDefaultTheme(string theme) { this.theme = theme; }
-    public void SetDefaultTheme(string theme, bool isDefault) { this.theme = theme; }
+    // No page is drawn here, so the theme has no effect.
+    public void SetDefaultTheme(string theme) { }
+    public void SetDefaultTheme(string theme, bool isDefault) { }
     // Submitted work runs on its own context but sees the submitter's session and cookies.
     public void SetSubmitInitialConfig(IGxContext context) { ShareSettings((GxContext)context); }
 
     void ShareSettings(GxContext other) {
       session = other.session;
       cookies = other.cookies;
-      theme = other.theme;
     }
   }
 
   // Date and time conversions (context.localUtil). Date format codes, as the code passes them and
-  // DateTimeUtil.MapDateFormat/MapDateTimeFormat give them: 1 and 6 month/day/year, 2 and 7
-  // day/month/year, 3 and 8 year/month/day (any other: month/day/year).
+  // DateTimeUtil.MapDateTimeFormat gives them: 1 and 6 month/day/year, 2 and 7 day/month/year,
+  // 3 and 8 year/month/day (any other: month/day/year).
   public class LocalUtil {
     static int Order(int format) {
       int order = format % 5;
@@ -284,7 +283,6 @@ namespace GeneXus.Application {
 
     public msglist() { }
     public void addItem(string text, int type, string attribute) { addItem(text, "", type, attribute); }
-    public void addItem(string text, int type, string attribute, bool display) { addItem(text, "", type, attribute); }
     public void addItem(string text, string id, int type, string attribute, bool display) { addItem(text, id, type, attribute); }
     public void addItem(string text, string id, int type, string attribute) {
       items.Add(new Item { Text = text ?? "", Id = id ?? "", Type = type, Attribute = attribute ?? "" });

@@ -10,12 +10,11 @@ using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Data {
-  public enum GXType { Boolean = 0, Char = 1, Date = 2, DateTime = 3, DateTime2 = 4, Decimal = 5, Int16 = 6, Int32 = 7, Int64 = 8, NChar = 9, NVarChar = 10, Number = 11, Numeric = 12, UniqueIdentifier = 13, VarChar = 14 }
+  public enum GXType { Boolean = 0, Char = 1, Date = 2, DateTime = 3, DateTime2 = 4, Decimal = 5, Int16 = 6, Int32 = 7, Int64 = 8, NChar = 9, NVarChar = 10, Numeric = 12, UniqueIdentifier = 13, VarChar = 14 }
   // Cache frequencies: no cache is kept, the values are only carried.
   public static class GxCacheFrequency {
     public const int OFF = 0;
     public const int TIME_TO_TIME = 1;
-    public const int HARDLY = 2;
     public const int HARDLY_EVER = 2;
   }
   public static class GxErrorMask {
@@ -65,7 +64,6 @@ namespace GeneXus.Data.NTier {
   public interface IFieldSetter {
     void SetParameter(int idx, object value);
     void SetParameterChar(int idx, string value);
-    void SetParameterVChar(int idx, string value);
     void SetParameterDatetime(int idx, DateTime value);
     void setString(int idx, string value, int length);
     void setInt(int idx, int value);
@@ -209,7 +207,6 @@ namespace GeneXus.Data.NTier {
     }
     public void SetParameter(int idx, object value) { Bind(idx, value); }
     public void SetParameterChar(int idx, string value) { Bind(idx, value); }
-    public void SetParameterVChar(int idx, string value) { Bind(idx, value); }
     public void SetParameterDatetime(int idx, DateTime value) { Bind(idx, value); }
     public void setString(int idx, string value, int length) { Bind(idx, value); }
     public void setInt(int idx, int value) { Bind(idx, value); }
@@ -265,8 +262,6 @@ namespace GeneXus.Data.NTier.ADO {
   // arguments (locking, fetch size, cache) mean nothing to the SQLite stand-in.
   public class CursorDef {
     public CursorDef(string name, string sql, bool forUpdate, int errMask, bool hold, IDataStoreHelper helper, object[] parms, int fetchSize, int cacheFrequency, bool b1, bool b2) : this(name, sql, errMask, parms) { }
-    public CursorDef(string name, string sql, bool forUpdate, int errMask, bool hold, IDataStoreHelper helper, int fetchSize, bool b1, bool b2) : this(name, sql, errMask, null) { }
-    public CursorDef(string name, string sql, bool forUpdate, int errMask, bool hold, IDataStoreHelper helper, int fetchSize, int cacheFrequency, bool b1) : this(name, sql, errMask, null) { }
     public CursorDef(string name, string sql, int errMask, object[] parms) {
       Name = name;
       Sql = sql;

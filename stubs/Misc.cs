@@ -1,6 +1,6 @@
-// Stand-in for the missing runtime: encryption and hashing (System.Security.Cryptography),
-// loading a class by name, reading and writing XML files; plus plain stand-ins for the IBM DB2
-// and Informix client enums that other-version code names. Written from the callers in src/.
+// Stand-in for the missing runtime: encryption (System.Security.Cryptography) and a check sum,
+// loading a class by name, reading and writing XML files; plus a plain stand-in for the Informix
+// client enum that other-version code names. Written from the callers in src/.
 using System;
 using System.IO;
 using System.Linq;
@@ -14,11 +14,8 @@ namespace GeneXus.Encryption {
     // turned into a 256-bit key by SHA-256 of its UTF-8 bytes.
     static byte[] KeyBytes(string key) {
       key = key ?? "";
-      if ((key.Length == 32 || key.Length == 48 || key.Length == 64) && key.All(Uri.IsHexDigit)) {
-        byte[] bytes = new byte[key.Length / 2];
-        for (int i = 0; i < bytes.Length; i++) bytes[i] = Convert.ToByte(key.Substring(2 * i, 2), 16);
-        return bytes;
-      }
+      if ((key.Length == 32 || key.Length == 48 || key.Length == 64) && key.All(Uri.IsHexDigit))
+        return GeneXus.Programs.securityapicommons.Hex.ToBytes(key);
       using (SHA256 sha = SHA256.Create()) return sha.ComputeHash(Encoding.UTF8.GetBytes(key));
     }
 
@@ -56,25 +53,6 @@ namespace GeneXus.Encryption {
       foreach (char c in text ?? "") sum += c;
       string hex = sum.ToString("x").PadLeft(length, '0');
       return hex.Substring(hex.Length - length);
-    }
-  }
-}
-namespace GeneXus.Cryptography {
-  public class GXHashing {
-    // MD5, SHA1, SHA256, SHA384 or SHA512.
-    public string Algorithm { get; set; } = "SHA256";
-
-    // Base64 of the hash of the UTF-8 text; with a key, of its HMAC.
-    public string Compute(string text, string key) {
-      byte[] data = Encoding.UTF8.GetBytes(text ?? "");
-      HashAlgorithm hash = string.IsNullOrEmpty(key)
-        ? HashAlgorithm.Create(Algorithm)
-        : (HashAlgorithm)HMAC.Create("HMAC" + Algorithm);
-      if (hash == null) throw new ArgumentException("Unknown hash algorithm: " + Algorithm);
-      using (hash) {
-        if (hash is HMAC) ((HMAC)hash).Key = Encoding.UTF8.GetBytes(key);
-        return Convert.ToBase64String(hash.ComputeHash(data));
-      }
     }
   }
 }
@@ -139,9 +117,6 @@ namespace GeneXus.XML {
 }
 // Named only in an alias (using GxmlResult = GeneXus.XML.Result) that nothing uses.
 namespace GeneXus.XML.Result { }
-namespace IBM.Data.DB2.iSeries {
-  public enum iDB2DbType { iDB2Char = 0, iDB2Decimal = 1, iDB2Integer = 2, iDB2TimeStamp = 3, iDB2VarChar = 4 }
-}
 namespace IBM.Data.Informix {
-  public enum IfxType { Char = 0, DateTime = 1, Integer = 2, VarChar = 3 }
+  public enum IfxType { Char = 0, DateTime = 1, Integer = 2 }
 }

@@ -2,6 +2,7 @@
 // external objects the code calls (hashing, cache, dynamic call, JWT, AES-GCM, TOTP, and the
 // client of the external login web service).
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -19,7 +20,6 @@ namespace GeneXus.Core.genexus.client
    // device id, so Id stays empty unless the host sets it.
    public class SdtClientInformation : GxUserType
    {
-      public SdtClientInformation( ) { gxTpr_Id = ""; }
       public SdtClientInformation( IGxContext context ) : base(context) { gxTpr_Id = ""; }
       public string gxTpr_Id { get; set; }
    }
@@ -94,50 +94,32 @@ namespace GeneXus.Security.API
       }
    }
 
-   // A process-wide store of named caches of string values.
+   // A process-wide store of named caches of string values, apart from CacheAPI's.
    public class SdtGAMCache
    {
-      private static Dictionary<string, Dictionary<string, string>> caches = new Dictionary<string, Dictionary<string, string>>();
+      private static readonly ConcurrentDictionary<string, CacheAPI> caches = new ConcurrentDictionary<string, CacheAPI>();
 
       public SdtGAMCache( IGxContext context ) { }
 
-      private static Dictionary<string, string> Cache( string name )
+      private static CacheAPI Cache( string name )
       {
-         Dictionary<string, string> cache;
-         if (!caches.TryGetValue(name, out cache))
-         {
-            cache = new Dictionary<string, string>();
-            caches[name] = cache;
-         }
-         return cache;
+         return caches.GetOrAdd(name ?? "", n => new CacheAPI());
       }
 
       public void addcache( string name, string key, string value )
       {
-         lock (caches) { Cache(name)[key] = value; }
+         Cache(name).Set(key, value, 0);
       }
 
       // A missing key reads as "".
       public string getcache( string name, string key )
       {
-         string value;
-         lock (caches) { return Cache(name).TryGetValue(key, out value) ? value : ""; }
+         return Cache(name).Get(key);
       }
 
       public void removecache( string name, string key )
       {
-         lock (caches) { Cache(name).Remove(key); }
-      }
-
-      // Removes every key that starts with prefix; an empty prefix empties the cache.
-      public void removecachepattern( string name, string prefix )
-      {
-         lock (caches)
-         {
-            Dictionary<string, string> cache = Cache(name);
-            foreach (string key in cache.Keys.Where(k => k.StartsWith(prefix ?? "", StringComparison.Ordinal)).ToList())
-               cache.Remove(key);
-         }
+         Cache(name).Remove(key);
       }
    }
 

@@ -124,11 +124,6 @@ namespace GeneXus.Utils
          return Str(value, length, decimals).TrimStart();
       }
 
-      public static string NToC( string s)
-      {
-         return s ?? "";
-      }
-
       public static string Upper( string s)
       {
          return (s ?? "").ToUpperInvariant();
@@ -246,13 +241,6 @@ namespace GeneXus.Utils
       public static DateTime ResetTime( DateTime dt)
       {
          return dt.Date;
-      }
-
-      // Date format code of a language's date_fmt for localUtil.CToD/CToT: 6 month/day/year,
-      // 7 day/month/year, 8 year/month/day.
-      public static int MapDateFormat( string dateFormat)
-      {
-         return MapDateTimeFormat(dateFormat) + 5;
       }
 
       // Date format code of a language's date_fmt for localUtil.TToC: 1 month/day/year,
@@ -445,11 +433,5 @@ namespace GeneXus.Utils
       {
          return locations.GetOrAdd(name ?? "", n => new GxLocation());
       }
-   }
-
-   [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property | AttributeTargets.Parameter)]
-   public class ObjectCollectionAttribute : Attribute
-   {
-      public Type ItemType { get; set; }
    }
 }

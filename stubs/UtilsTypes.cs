@@ -129,12 +129,6 @@ namespace GeneXus.Utils
 
    public class SdtMessages_Message : GxUserType
    {
-      public SdtMessages_Message( )
-      {
-         gxTpr_Id = "";
-         gxTpr_Description = "";
-      }
-
       public SdtMessages_Message( IGxContext context ) : base(context)
       {
          gxTpr_Id = "";
@@ -146,16 +140,9 @@ namespace GeneXus.Utils
       public string gxTpr_Description { get; set; }
    }
 
-   // Untyped view of a collection; positions are 1-based.
+   // Marks the collections for the JSON and XML forms.
    public interface IGxCollection
    {
-      int Count { get; }
-      void Add( object item, int index );
-      object Item( int index );
-      string GetString( int index );
-      void RemoveElement( int index );
-      void Clear( );
-      string ToJSonString( bool includeState );
    }
 
    // 1-based collection: Item(1) is the first element; Add(item, 0) appends and Add(item, n)
@@ -202,16 +189,6 @@ namespace GeneXus.Utils
       public bool FromJSonString( string s, GXBaseCollection<SdtMessages_Message> messages)
       {
          return GxSerializer.FromJsonText(this, s, messages);
-      }
-
-      void IGxCollection.Add( object item, int index)
-      {
-         Add((T)item, index);
-      }
-
-      object IGxCollection.Item( int index)
-      {
-         return Item(index);
       }
    }
 
@@ -263,17 +240,6 @@ namespace GeneXus.Utils
 
    public class GxSimpleCollection : GxSimpleCollection<object>
    {
-   }
-
-   public class GxObjectCollection : GxSimpleCollection<object>
-   {
-      public GxObjectCollection( )
-      {
-      }
-
-      public GxObjectCollection( IGxContext context, string itemName, string nameSpace, string typeName, string assemblyName)
-      {
-      }
    }
 
    public class GxUnknownObjectCollection : GxSimpleCollection<object>
