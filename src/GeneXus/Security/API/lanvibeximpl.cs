@@ -288,7 +288,7 @@ namespace GeneXus.Security.API
       }
 
       /// <summary>
-      /// Finds the active session whose stored OTP hash matches this user's code and checks its OTP
+      /// Finds the temporary (T) session whose stored OTP hash matches this user's code and checks its OTP
       /// expiry. When two-factor is in use, it also checks and may renew the application token
       /// expiry.
       /// </summary>
@@ -547,7 +547,7 @@ namespace GeneXus.Security.API
       }
 
       /// <summary>
-      /// Validates a TOTP code against the user's stored secret and then requires an active,
+      /// Validates a TOTP code against the user's stored secret and then requires a temporary (T),
       /// unexpired session, in the same way as the session-code path.
       /// </summary>
       protected void S161( )
@@ -582,7 +582,7 @@ namespace GeneXus.Security.API
          if ( AV18isOTPOK )
          {
             // A correct TOTP code alone does not log the user in. The flag is reset here and is
-            // set to true again only if an active session is found for this repository,
+            // set to true again only if a temporary (T) session is found for this repository,
             // application, authentication type and user, and that session's OTP expiry is still in
             // the future.
             AV18isOTPOK = false;
@@ -631,7 +631,7 @@ namespace GeneXus.Security.API
                if (true) break;
             }
             pr_default.close(8);
-            // A 455 error is added when no active session matches. The same code is used when the
+            // A 455 error is added when no temporary (T) session matches. The same code is used when the
             // TOTP check itself fails, so callers cannot tell the two cases apart.
             if ( AV45GXLvl288 == 0 )
             {
@@ -1032,7 +1032,7 @@ namespace GeneXus.Security.API
           new ParDef("AV29User__Guid",GXType.VarChar,40,0)
           };
           def = new CursorDef[] {
-              new CursorDef("P00P92", "SELECT T1.SesOTP, T1.SesSts, T1.UserGUID, T1.SesAutTypeName, T1.SesAppId, T1.RepId, T1.SesOTPExpire, T1.SesToken, T1.SesType, T1.SesAppTokenExp, T1.SesDate FROM \"Session\" T1 WHERE (T1.RepId = :AV11CacheRepository__Id) AND (T1.SesAppId = :AV8Application__Id) AND (LOWER(RTRIM(T1.SesAutTypeName)) = ( :AV10AuthenticationTypeName)) AND (T1.UserGUID = ( :AV29User__Guid)) AND (T1.SesOTP = ( :AV25SesOTP)) AND (T1.SesSts = 'A') ORDER BY T1.RepId DESC, T1.SesAppId DESC, T1.SesAutTypeName, T1.UserGUID, T1.SesOTP DESC, T1.SesSts ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00P92,1, GxCacheFrequency.OFF ,false,true )
+              new CursorDef("P00P92", "SELECT T1.SesOTP, T1.SesSts, T1.UserGUID, T1.SesAutTypeName, T1.SesAppId, T1.RepId, T1.SesOTPExpire, T1.SesToken, T1.SesType, T1.SesAppTokenExp, T1.SesDate FROM \"Session\" T1 WHERE (T1.RepId = :AV11CacheRepository__Id) AND (T1.SesAppId = :AV8Application__Id) AND (LOWER(RTRIM(T1.SesAutTypeName)) = ( :AV10AuthenticationTypeName)) AND (T1.UserGUID = ( :AV29User__Guid)) AND (T1.SesOTP = ( :AV25SesOTP)) AND (T1.SesSts = 'T') ORDER BY T1.RepId DESC, T1.SesAppId DESC, T1.SesAutTypeName, T1.UserGUID, T1.SesOTP DESC, T1.SesSts ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00P92,1, GxCacheFrequency.OFF ,false,true )
              ,new CursorDef("P00P93", "UPDATE \"Session\" SET SesAppTokenExp=:SesAppTokenExp, SesOTPExpire=:SesOTPExpire, SesLastAcc=:SesLastAcc, SesOTP=''  WHERE RepId = :AV11CacheRepository__Id and SesToken = :AV28Token", GxErrorMask.GX_NOMASK,prmP00P93)
              ,new CursorDef("P00P94", "UPDATE \"Session\" SET SesOTPExpire=:SesOTPExpire, SesOTP=''  WHERE RepId = :AV11CacheRepository__Id and SesToken = :AV28Token", GxErrorMask.GX_NOMASK,prmP00P94)
              ,new CursorDef("P00P95", "UPDATE \"user\" SET UserOTPFailedAttempts=:UserOTPFailedAttempts  WHERE UserGUID = :AV29User__Guid", GxErrorMask.GX_NOMASK,prmP00P95)
@@ -1040,7 +1040,7 @@ namespace GeneXus.Security.API
              ,new CursorDef("P00P97", "UPDATE \"user\" SET UserOTPLastLockedDate=:UserOTPLastLockedDate, UserOTPNumberLocked=:UserOTPNumberLocked, UserOTPFailedAttempts=:UserOTPFailedAttempts  WHERE UserGUID = :AV29User__Guid", GxErrorMask.GX_NOMASK,prmP00P97)
              ,new CursorDef("P00P98", "UPDATE \"user\" SET UserOTPFailedAttempts=:UserOTPFailedAttempts  WHERE UserGUID = :AV29User__Guid", GxErrorMask.GX_NOMASK,prmP00P98)
              ,new CursorDef("P00P99", "SELECT UserGUID, UserTOTPSecretKey FROM \"user\" WHERE UserGUID = ( :AV29User__Guid) ORDER BY UserGUID ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00P99,1, GxCacheFrequency.OFF ,false,true )
-             ,new CursorDef("P00P910", "SELECT SesOTP, SesSts, UserGUID, SesAutTypeName, SesAppId, RepId, SesOTPExpire, SesToken, SesType, SesAppTokenExp, SesDate FROM \"Session\" WHERE (RepId = :AV11CacheRepository__Id) AND (SesAppId = :AV8Application__Id) AND (LOWER(RTRIM(SesAutTypeName)) = ( :AV10AuthenticationTypeName)) AND (UserGUID = ( :AV29User__Guid)) AND (SesSts = 'A') ORDER BY RepId DESC, SesAppId DESC, SesAutTypeName, UserGUID, SesSts ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00P910,1, GxCacheFrequency.OFF ,false,true )
+             ,new CursorDef("P00P910", "SELECT SesOTP, SesSts, UserGUID, SesAutTypeName, SesAppId, RepId, SesOTPExpire, SesToken, SesType, SesAppTokenExp, SesDate FROM \"Session\" WHERE (RepId = :AV11CacheRepository__Id) AND (SesAppId = :AV8Application__Id) AND (LOWER(RTRIM(SesAutTypeName)) = ( :AV10AuthenticationTypeName)) AND (UserGUID = ( :AV29User__Guid)) AND (SesSts = 'T') ORDER BY RepId DESC, SesAppId DESC, SesAutTypeName, UserGUID, SesSts ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00P910,1, GxCacheFrequency.OFF ,false,true )
           };
        }
     }
