@@ -115,10 +115,7 @@ namespace GeneXus.Security.API {
             // The payload is base64url: the URL-safe characters go back to base64 and the padding
             // is restored before decoding.
             AV18Payload = StringUtil.StringReplace( StringUtil.StringReplace( AV17Parts.GetString(2), "-", "+"), "_", "/");
-            while ( ( StringUtil.Len( AV18Payload) % 4 ) != 0 )
-            {
-               AV18Payload = AV18Payload + "=";
-            }
+            new gamcompletestringtousebase64(context ).execute( ref  AV18Payload) ;
             AV18Payload = StringUtil.FromBase64( AV18Payload);
             if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
             {

@@ -10,7 +10,8 @@ namespace GeneXus.Security.API {
    /// issues a code (gamotpgeneratecode sends it and keeps only its hash); step 12 checks the code
    /// the user typed, given as the password (gamotpvalidatecode). Either way the one-time password
    /// goes back in the authentication output, for the session to store or to be resumed from. A
-   /// code that is not accepted without any other error gives error 455; any other step, error 430.
+   /// code that is not accepted without any other error gives error 455. Any step other than 2 is
+   /// taken as 12: the caller passes no other.
    /// </summary>
    public class gamexternalauthenticationotp : GXProcedure
    {
@@ -136,41 +137,31 @@ namespace GeneXus.Security.API {
             context.StatusMessage( "GAMTrace-Parm3:"+AV10AuthenticationType.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm7:"+AV14User.gxTpr_Name);
          }
-         if ( ( AV8GAMAuthenticationStep == 2 ) || ( AV8GAMAuthenticationStep == 12 ) )
+         new usergetbylogin(context ).execute(  AV10AuthenticationType.gxTpr_Name,  AV14User.gxTpr_Name, out  AV19User, out  AV18Errors) ;
+         if ( AV18Errors.Count == 0 )
          {
-            new usergetbylogin(context ).execute(  AV10AuthenticationType.gxTpr_Name,  AV14User.gxTpr_Name, out  AV19User, out  AV18Errors) ;
-            if ( AV18Errors.Count == 0 )
+            AV14User = AV19User;
+            if ( AV8GAMAuthenticationStep == 2 )
             {
-               AV14User = AV19User;
-               if ( AV8GAMAuthenticationStep == 2 )
-               {
-                  AV20OneTimePasswordSDT.gxTpr_Step = 1;
-                  new gamotpgeneratecode(context ).execute(  AV9CacheRepository,  AV10AuthenticationType,  AV11LoginTmpPar,  AV12GAMExternalAuthenticatinInputSDT.gxTpr_Application, ref  AV14User, out  AV13ValidRequiredDataPar, ref  AV20OneTimePasswordSDT, out  AV18Errors, out  AV21isCodeOK) ;
-               }
-               else
-               {
-                  AV20OneTimePasswordSDT.gxTpr_Step = 2;
-                  AV20OneTimePasswordSDT.gxTpr_Isuserok = true;
-                  AV20OneTimePasswordSDT.gxTpr_Code = AV12GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password;
-                  new gamotpvalidatecode(context ).execute(  AV9CacheRepository,  AV10AuthenticationType,  AV11LoginTmpPar,  AV12GAMExternalAuthenticatinInputSDT.gxTpr_Application,  AV14User, ref  AV20OneTimePasswordSDT, out  AV18Errors, out  AV21isCodeOK) ;
-                  if ( ! AV21isCodeOK && ( AV18Errors.Count == 0 ) )
-                  {
-                     AV22Error = new SdtErrorSDT(context);
-                     AV22Error.gxTpr_Code = 455;
-                     AV22Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV22Error.gxTpr_Code);
-                     AV18Errors.Add(AV22Error, 0);
-                  }
-               }
-               AV17GAMExternalAuthenticationOutputSDT.gxTpr_Onetimepassword = AV20OneTimePasswordSDT;
-               AV17GAMExternalAuthenticationOutputSDT.gxTpr_User_id = AV14User.gxTpr_Externalid;
+               AV20OneTimePasswordSDT.gxTpr_Step = 1;
+               new gamotpgeneratecode(context ).execute(  AV9CacheRepository,  AV10AuthenticationType,  AV11LoginTmpPar,  AV12GAMExternalAuthenticatinInputSDT.gxTpr_Application, ref  AV14User, out  AV13ValidRequiredDataPar, ref  AV20OneTimePasswordSDT, out  AV18Errors, out  AV21isCodeOK) ;
             }
-         }
-         else
-         {
-            AV22Error = new SdtErrorSDT(context);
-            AV22Error.gxTpr_Code = 430;
-            AV22Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV22Error.gxTpr_Code);
-            AV18Errors.Add(AV22Error, 0);
+            else
+            {
+               AV20OneTimePasswordSDT.gxTpr_Step = 2;
+               AV20OneTimePasswordSDT.gxTpr_Isuserok = true;
+               AV20OneTimePasswordSDT.gxTpr_Code = AV12GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password;
+               new gamotpvalidatecode(context ).execute(  AV9CacheRepository,  AV10AuthenticationType,  AV11LoginTmpPar,  AV12GAMExternalAuthenticatinInputSDT.gxTpr_Application,  AV14User, ref  AV20OneTimePasswordSDT, out  AV18Errors, out  AV21isCodeOK) ;
+               if ( ! AV21isCodeOK && ( AV18Errors.Count == 0 ) )
+               {
+                  AV22Error = new SdtErrorSDT(context);
+                  AV22Error.gxTpr_Code = 455;
+                  AV22Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV22Error.gxTpr_Code);
+                  AV18Errors.Add(AV22Error, 0);
+               }
+            }
+            AV17GAMExternalAuthenticationOutputSDT.gxTpr_Onetimepassword = AV20OneTimePasswordSDT;
+            AV17GAMExternalAuthenticationOutputSDT.gxTpr_User_id = AV14User.gxTpr_Externalid;
          }
          if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
          {

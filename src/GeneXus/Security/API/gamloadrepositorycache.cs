@@ -7,78 +7,6 @@ namespace GeneXus.Security.API {
    using GeneXus.Programs.genexussecuritycommon;
    public partial class gamloadrepositorycache : GXProcedure
    {
-      public gamloadrepositorycache( )
-      {
-         context = new GxContext();
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         dsDefault = context.GetDataStore("Default");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
-      public gamloadrepositorycache( IGxContext context )
-      {
-         this.context = context;
-         IsMain = false;
-         dsGAM = context.GetDataStore("GAM");
-         dsDefault = context.GetDataStore("Default");
-      }
-
-      public void execute( string aP0_RepositoryGUID ,
-                           bool aP1_SaveCache ,
-                           out SdtCacheRepository aP2_CacheRepository ,
-                           out GXBaseCollection<SdtErrorSDT> aP3_Errors )
-      {
-         this.AV30RepositoryGUID = aP0_RepositoryGUID;
-         this.AV44SaveCache = aP1_SaveCache;
-         this.AV12CacheRepository = new SdtCacheRepository(context) ;
-         this.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         initialize();
-         executePrivate();
-         aP2_CacheRepository=this.AV12CacheRepository;
-         aP3_Errors=this.AV15Errors;
-      }
-
-      public GXBaseCollection<SdtErrorSDT> executeUdp( string aP0_RepositoryGUID ,
-                                                       bool aP1_SaveCache ,
-                                                       out SdtCacheRepository aP2_CacheRepository )
-      {
-         execute(aP0_RepositoryGUID, aP1_SaveCache, out aP2_CacheRepository, out aP3_Errors);
-         return AV15Errors ;
-      }
-
-      public void executeSubmit( string aP0_RepositoryGUID ,
-                                 bool aP1_SaveCache ,
-                                 out SdtCacheRepository aP2_CacheRepository ,
-                                 out GXBaseCollection<SdtErrorSDT> aP3_Errors )
-      {
-         gamloadrepositorycache objgamloadrepositorycache;
-         objgamloadrepositorycache = new gamloadrepositorycache();
-         objgamloadrepositorycache.AV30RepositoryGUID = aP0_RepositoryGUID;
-         objgamloadrepositorycache.AV44SaveCache = aP1_SaveCache;
-         objgamloadrepositorycache.AV12CacheRepository = new SdtCacheRepository(context) ;
-         objgamloadrepositorycache.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamloadrepositorycache.context.SetSubmitInitialConfig(context);
-         objgamloadrepositorycache.initialize();
-         Submit( executePrivateCatch,objgamloadrepositorycache);
-         aP2_CacheRepository=this.AV12CacheRepository;
-         aP3_Errors=this.AV15Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamloadrepositorycache)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
-      }
-
       private void executePrivate( )
       {
          AV50GXLvl1 = 0;
@@ -386,7 +314,7 @@ namespace GeneXus.Security.API {
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A227RepPropVal)) )
                   {
                      // The stored password is decrypted with the repository key taken from the
-                     // first cursor, so the key must be read before this loop; an empty or blank
+                     // first cursor, so line 74 must run before this loop; an empty or blank
                      // stored value is skipped and the password stays unset.
                      AV12CacheRepository.gxTpr_Email.gxTpr_Serverauthenticationuserpassword = StringUtil.Trim( Decrypt64( StringUtil.Trim( A227RepPropVal), AV12CacheRepository.gxTpr_Key));
                   }
@@ -519,6 +447,78 @@ namespace GeneXus.Security.API {
             context.StatusMessage( "GAMTrace-==++-GAMLoadRepositoryCache ====== "+"END"+"  ---");
          }
          cleanup();
+      }
+
+      public gamloadrepositorycache( )
+      {
+         context = new GxContext();
+         DataStoreUtil.LoadDataStores( context);
+         dsGAM = context.GetDataStore("GAM");
+         dsDefault = context.GetDataStore("Default");
+         IsMain = true;
+         context.SetDefaultTheme("Modern", false);
+      }
+
+      public gamloadrepositorycache( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsGAM = context.GetDataStore("GAM");
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      public void execute( string aP0_RepositoryGUID ,
+                           bool aP1_SaveCache ,
+                           out SdtCacheRepository aP2_CacheRepository ,
+                           out GXBaseCollection<SdtErrorSDT> aP3_Errors )
+      {
+         this.AV30RepositoryGUID = aP0_RepositoryGUID;
+         this.AV44SaveCache = aP1_SaveCache;
+         this.AV12CacheRepository = new SdtCacheRepository(context) ;
+         this.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
+         initialize();
+         executePrivate();
+         aP2_CacheRepository=this.AV12CacheRepository;
+         aP3_Errors=this.AV15Errors;
+      }
+
+      public GXBaseCollection<SdtErrorSDT> executeUdp( string aP0_RepositoryGUID ,
+                                                       bool aP1_SaveCache ,
+                                                       out SdtCacheRepository aP2_CacheRepository )
+      {
+         execute(aP0_RepositoryGUID, aP1_SaveCache, out aP2_CacheRepository, out aP3_Errors);
+         return AV15Errors ;
+      }
+
+      public void executeSubmit( string aP0_RepositoryGUID ,
+                                 bool aP1_SaveCache ,
+                                 out SdtCacheRepository aP2_CacheRepository ,
+                                 out GXBaseCollection<SdtErrorSDT> aP3_Errors )
+      {
+         gamloadrepositorycache objgamloadrepositorycache;
+         objgamloadrepositorycache = new gamloadrepositorycache();
+         objgamloadrepositorycache.AV30RepositoryGUID = aP0_RepositoryGUID;
+         objgamloadrepositorycache.AV44SaveCache = aP1_SaveCache;
+         objgamloadrepositorycache.AV12CacheRepository = new SdtCacheRepository(context) ;
+         objgamloadrepositorycache.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
+         objgamloadrepositorycache.context.SetSubmitInitialConfig(context);
+         objgamloadrepositorycache.initialize();
+         Submit( executePrivateCatch,objgamloadrepositorycache);
+         aP2_CacheRepository=this.AV12CacheRepository;
+         aP3_Errors=this.AV15Errors;
+      }
+
+      void executePrivateCatch( object stateInfo )
+      {
+         try
+         {
+            ((gamloadrepositorycache)stateInfo).executePrivate();
+         }
+         catch ( Exception e )
+         {
+            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
+            throw ;
+         }
       }
 
       protected void S111( )

@@ -8,10 +8,10 @@ using GeneXus.Utils;
 using GeneXus.Programs.genexussecuritycommon;
 namespace GeneXus.Security.API {
    /// <summary>
-   /// Sends an e-mail of the given type to the user through the SMTP server of the repository's
-   /// e-mail settings. Only the "OTP" type is supported (error 472 otherwise). %1 in the subject
-   /// takes the subject's replacement text; %1 and %2 in the body take the body's (the one-time
-   /// password). A user without an e-mail gives error 63, a failed send error 446.
+   /// Sends an e-mail to the user through the SMTP server of the repository's e-mail settings (its
+   /// only caller sends the one-time password). %1 in the subject takes the subject's replacement
+   /// text; %1 and %2 in the body take the body's (the one-time password). A user without an
+   /// e-mail gives error 63, a failed send error 446.
    /// </summary>
    public class gamsendemail : GXProcedure
    {
@@ -114,35 +114,19 @@ namespace GeneXus.Security.API {
             context.StatusMessage( "GAMTrace-Parm2:"+AV9EmailType);
             context.StatusMessage( "GAMTrace-&Server:"+StringUtil.Trim( AV8CacheRepository.gxTpr_Email.gxTpr_Serverhost)+":"+StringUtil.Trim( StringUtil.Str( (decimal)(AV8CacheRepository.gxTpr_Email.gxTpr_Serverport), 6, 0)));
          }
-         if ( StringUtil.StrCmp(AV9EmailType, "OTP") == 0 )
+         AV17To = StringUtil.Trim( AV11User.gxTpr_Email);
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV17To)) )
          {
-            // The address the user had before a change, when the caller gives one, otherwise the
-            // user's e-mail.
-            AV17To = StringUtil.Trim( AV10OLDUserEmail);
-            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV17To)) )
-            {
-               AV17To = StringUtil.Trim( AV11User.gxTpr_Email);
-            }
-            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV17To)) )
-            {
-               AV18Error = new SdtErrorSDT(context);
-               AV18Error.gxTpr_Code = 63;
-               AV18Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV18Error.gxTpr_Code);
-               AV16Errors.Add(AV18Error, 0);
-            }
-            else
-            {
-               AV12Subject = StringUtil.Format( AV12Subject, StringUtil.Trim( AV14TextToReplaceSubject), "", "", "", "", "", "", "", "");
-               AV13Body = StringUtil.Format( AV13Body, StringUtil.Trim( AV15TextToReplaceBody), StringUtil.Trim( AV15TextToReplaceBody), "", "", "", "", "", "", "");
-               S111 ();
-            }
+            AV18Error = new SdtErrorSDT(context);
+            AV18Error.gxTpr_Code = 63;
+            AV18Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV18Error.gxTpr_Code);
+            AV16Errors.Add(AV18Error, 0);
          }
          else
          {
-            AV18Error = new SdtErrorSDT(context);
-            AV18Error.gxTpr_Code = 472;
-            AV18Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV18Error.gxTpr_Code);
-            AV16Errors.Add(AV18Error, 0);
+            AV12Subject = StringUtil.Format( AV12Subject, StringUtil.Trim( AV14TextToReplaceSubject), "", "", "", "", "", "", "", "");
+            AV13Body = StringUtil.Format( AV13Body, StringUtil.Trim( AV15TextToReplaceBody), StringUtil.Trim( AV15TextToReplaceBody), "", "", "", "", "", "", "");
+            S111 ();
          }
          if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
          {

@@ -126,7 +126,7 @@ namespace GeneXus.Security.API
 						n1030SesRefreshToken = false;
 						n1085SesOauthScope = false;
 						n892SesAppTokenExp = false;
-						 /* Using cursor P000A3 */
+						 /* Using cursor P004H4 */
 						pr_default.execute(1, new Object[] {n1084SesOauthTokenExpires, AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenexpire, n1083SesOauthTokenMaxRenew, AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenmaximumrenovations, AV39Session.gxTpr_Refreshtoken, n1085SesOauthScope, AV39Session.gxTpr_Scope, n892SesAppTokenExp, AV39Session.gxTpr_Expires, AV39Session.gxTpr_Lastaccess, AV158Sessions_1_repositoryid, AV159Sessions_2_token});
 						pr_default.close(1);
 						// Marks the Session table as changed so cached reads of it are refreshed.

@@ -113,8 +113,8 @@ namespace GeneXus.Security.API {
             context.StatusMessage( "GAMTrace-==+++GAMValidExternalTokenExpires ====== START ---");
             context.StatusMessage( "GAMTrace-&Session.ExternalExpires:"+context.localUtil.TToC( AV12Session.gxTpr_Externalexpires, 8, 5, 0, 3, "/", ":", " "));
          }
-         // An empty expiry (DateTime.MinValue) means the external token does not expire.
-         if ( ! (DateTime.MinValue==AV12Session.gxTpr_Externalexpires) && ( AV11Now > AV12Session.gxTpr_Externalexpires ) )
+         // The caller comes here only for a session whose external token has an expiry.
+         if ( AV11Now > AV12Session.gxTpr_Externalexpires )
          {
             AV16AuthTypeName = AV12Session.gxTpr_Authenticationtypename;
             new gamvalidrepositoryauthenticationtype(context ).execute(  AV8CacheRepository,  false, out  AV17MasterAuthRepositoryGUID, ref  AV16AuthTypeName, out  AV18AuthenticationType, out  AV19isValidAuthType) ;

@@ -25,7 +25,6 @@ namespace GeneXus.Security.API
       private short RcdFound146 ;
       private short nIsMod_145 ;
       private short RcdFound145 ;
-      private short GX_JID ;
       private short Gx_BScreen ;
       private short RcdFound142 ;
       private short nIsDirty_142 ;

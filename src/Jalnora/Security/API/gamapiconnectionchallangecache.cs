@@ -9,6 +9,7 @@ using GeneXus.Metadata;
 using GeneXus.Cryptography;
 using GeneXus.Data.NTier;
 using GeneXus.XML;
+using Jalnora.Security;
 using GeneXus.Search;
 namespace GeneXus.Security.API
 {

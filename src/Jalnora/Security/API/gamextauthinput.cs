@@ -57,8 +57,8 @@ namespace GeneXus.Security.API
 			{
 				// This first bind creates the component directly, before the queued bind on the
 				// next line.
-				Marshal.BindToMoniker("new:GeneXus.Security.API.agamextauthinputQC");
-				queuedComponent = (IagamextauthinputQC)Marshal.BindToMoniker("queue:/new:GeneXus.Security.API.agamextauthinputQC");
+				Marshal.BindToMoniker("new:Jalnora.Security.API.agamextauthinputQC");
+				queuedComponent = (IagamextauthinputQC)Marshal.BindToMoniker("queue:/new:Jalnora.Security.API.agamextauthinputQC");
 				queuedComponent.execute(aP0_Response);
 			}
 			finally
@@ -77,7 +77,7 @@ namespace GeneXus.Security.API
 		{
 			args = new object[] {AV2Response};
 			string programName = "agamextauthinput";
-			string className = "GeneXus.Security.API.agamextauthinput";
+			string className = "Jalnora.Security.API.agamextauthinput";
 			object[] constructorArgs = new object[] {context};
 			ClassLoader.Execute(programName, className, constructorArgs, "execute", args);
 			// ClassLoader writes the callee's ref output back into args, so the response is copied

@@ -6,6 +6,7 @@ using GeneXus.Utils;
 using GeneXus.Procedure;
 using System;
 using System.Data;
+using GeneXus.Programs.genexussecuritycommon;
 namespace GeneXus.Security.API
 {
 	/// <summary>
@@ -127,7 +128,7 @@ namespace GeneXus.Security.API
 			{
 				AV12Error = new SdtErrorSDT(context);
 				AV12Error.gxTpr_Code = 64;
-				AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+				AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 				AV27Errors.Add(AV12Error, 0);
 				cleanup();
 				return  ;
@@ -152,7 +153,7 @@ namespace GeneXus.Security.API
 			{
 				AV12Error = new SdtErrorSDT(context);
 				AV12Error.gxTpr_Code = 141;
-				AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumlengthpassword), 2, 0)), "", "", "", "", "", "", "", "");
+				AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumlengthpassword), 2, 0)), "", "", "", "", "", "", "", "");
 				AV27Errors.Add(AV12Error, 0);
 			}
 			if ( AV19SecurityPolicy.gxTpr_Minimumnumericcharacterspassword > 0 )
@@ -167,7 +168,7 @@ namespace GeneXus.Security.API
 				{
 					AV12Error = new SdtErrorSDT(context);
 					AV12Error.gxTpr_Code = 142;
-					AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumnumericcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
+					AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumnumericcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
 					AV27Errors.Add(AV12Error, 0);
 				}
 			}
@@ -182,7 +183,7 @@ namespace GeneXus.Security.API
 				{
 					AV12Error = new SdtErrorSDT(context);
 					AV12Error.gxTpr_Code = 143;
-					AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumuppercasecharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
+					AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumuppercasecharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
 					AV27Errors.Add(AV12Error, 0);
 				}
 			}
@@ -198,7 +199,7 @@ namespace GeneXus.Security.API
 				{
 					AV12Error = new SdtErrorSDT(context);
 					AV12Error.gxTpr_Code = 144;
-					AV12Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumspecialcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
+					AV12Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV19SecurityPolicy.gxTpr_Minimumspecialcharacterspassword), 2, 0)), "", "", "", "", "", "", "", "");
 					AV27Errors.Add(AV12Error, 0);
 				}
 			}
@@ -215,7 +216,7 @@ namespace GeneXus.Security.API
 					{
 						AV12Error = new SdtErrorSDT(context);
 						AV12Error.gxTpr_Code = 160;
-						AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+						AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 						AV27Errors.Add(AV12Error, 0);
 					}
 				}
@@ -241,7 +242,7 @@ namespace GeneXus.Security.API
 					{
 						AV12Error = new SdtErrorSDT(context);
 						AV12Error.gxTpr_Code = 145;
-						AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+						AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 						AV27Errors.Add(AV12Error, 0);
 					}
 					else
@@ -278,7 +279,7 @@ namespace GeneXus.Security.API
 									{
 										AV12Error = new SdtErrorSDT(context);
 										AV12Error.gxTpr_Code = 146;
-										AV12Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
+										AV12Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV12Error.gxTpr_Code);
 										AV27Errors.Add(AV12Error, 0);
 										/* Exiting from a For First loop. */
 										if (true) break;

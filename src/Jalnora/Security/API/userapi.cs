@@ -7,6 +7,7 @@ using GeneXus.Utils;
 using GeneXus.Data.GXProcedure;
 using GeneXus.Application;
 using GeneXus.Procedure;
+using GeneXus.Programs.genexussecuritycommon;
 namespace GeneXus.Security.API
 {
 	#pragma warning disable 162
@@ -185,7 +186,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 35;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
             if ( AV47Errors.Count == 0 )
@@ -210,7 +211,7 @@ namespace GeneXus.Security.API
                   {
                      AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 63;
-                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                      cleanup();
                      if (true) return;
@@ -223,7 +224,7 @@ namespace GeneXus.Security.API
                   {
                      AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 78;
-                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                   }
                }
@@ -296,7 +297,7 @@ namespace GeneXus.Security.API
                   {
                      AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 49;
-                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                   }
                   else
@@ -513,7 +514,7 @@ namespace GeneXus.Security.API
                      {
                         AV15Error = new SdtErrorSDT(context);
                         AV15Error.gxTpr_Code = 49;
-                        AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                        AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                         AV47Errors.Add(AV15Error, 0);
                         cleanup();
                         if (true) return;
@@ -532,7 +533,7 @@ namespace GeneXus.Security.API
                      {
                         AV15Error = new SdtErrorSDT(context);
                         AV15Error.gxTpr_Code = 63;
-                        AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                        AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                         AV47Errors.Add(AV15Error, 0);
                         cleanup();
                         if (true) return;
@@ -546,7 +547,7 @@ namespace GeneXus.Security.API
                         {
                            AV15Error = new SdtErrorSDT(context);
                            AV15Error.gxTpr_Code = 78;
-                           AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                           AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                            AV47Errors.Add(AV15Error, 0);
                         }
                      }
@@ -662,7 +663,7 @@ namespace GeneXus.Security.API
                {
                   AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 8;
-                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
             }
@@ -706,7 +707,7 @@ namespace GeneXus.Security.API
                {
                   AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 8;
-                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
             }
@@ -814,7 +815,7 @@ namespace GeneXus.Security.API
                {
                   AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 8;
-                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
             }
@@ -823,7 +824,7 @@ namespace GeneXus.Security.API
          {
             AV15Error = new SdtErrorSDT(context);
             AV15Error.gxTpr_Code = 48;
-            AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+            AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
             AV47Errors.Add(AV15Error, 0);
          }
          // AV9StatusBC is false whenever the last business-component call failed or none
@@ -861,7 +862,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 118;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
             else
@@ -872,7 +873,7 @@ namespace GeneXus.Security.API
                   AV15Error.gxTpr_Code = 27;
                   // The minimum length goes into the message as a number with the padding removed.
                   // For example, a minimum of 6 is formatted as "6".
-                  AV15Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
+                  AV15Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
                   AV47Errors.Add(AV15Error, 0);
                }
             }
@@ -906,7 +907,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 84;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
             if ( ! AV12User.gxTpr_Isblocked )
@@ -925,7 +926,7 @@ namespace GeneXus.Security.API
                {
                   AV15Error = new SdtErrorSDT(context);
                   AV15Error.gxTpr_Code = 125;
-                  AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                  AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                   AV47Errors.Add(AV15Error, 0);
                }
                else
@@ -974,7 +975,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 27;
-               AV15Error.gxTpr_Message = StringUtil.Format( GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
+               AV15Error.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code), StringUtil.LTrim( StringUtil.Str( (decimal)(AV14CacheRepository.gxTpr_Minimumamountcharactersinlogin), 2, 0)), "", "", "", "", "", "", "", "");
                AV47Errors.Add(AV15Error, 0);
             }
             /* Check external ID */
@@ -988,7 +989,7 @@ namespace GeneXus.Security.API
                   {
                      AV15Error = new SdtErrorSDT(context);
                      AV15Error.gxTpr_Code = 125;
-                     AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+                     AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                      AV47Errors.Add(AV15Error, 0);
                   }
                   else
@@ -1017,7 +1018,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 65;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1028,7 +1029,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 66;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1039,7 +1040,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 67;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1052,7 +1053,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 67;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1071,7 +1072,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 77;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1084,7 +1085,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 69;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1095,7 +1096,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 70;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1107,7 +1108,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 71;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1118,7 +1119,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 72;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1129,7 +1130,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 74;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1140,7 +1141,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 75;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }
@@ -1151,7 +1152,7 @@ namespace GeneXus.Security.API
             {
                AV15Error = new SdtErrorSDT(context);
                AV15Error.gxTpr_Code = 76;
-               AV15Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+               AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
                AV47Errors.Add(AV15Error, 0);
             }
          }

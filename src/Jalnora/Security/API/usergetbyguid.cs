@@ -5,6 +5,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Utils;
 using GeneXus.Procedure;
 using System;
+using GeneXus.Programs.genexussecuritycommon;
 namespace GeneXus.Security.API
 {
 	/// <summary>
@@ -121,7 +122,7 @@ namespace GeneXus.Security.API
 					AV13User = new SdtUserSDT(context);
 					AV10Error = new SdtErrorSDT(context);
 					AV10Error.gxTpr_Code = 200;
-					AV10Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
+					AV10Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
 					AV11Errors.Add(AV10Error, 0);
 				}
 			}
@@ -129,7 +130,7 @@ namespace GeneXus.Security.API
 			{
 				AV10Error = new SdtErrorSDT(context);
 				AV10Error.gxTpr_Code = 200;
-				AV10Error.gxTpr_Message = GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
+				AV10Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV10Error.gxTpr_Code);
 				AV11Errors.Add(AV10Error, 0);
 			}
 			// The trace at the end writes the returned user as JSON, including whatever fields the
