@@ -253,6 +253,16 @@ namespace Security.Tests
          role.gxTpr_Repid = 1;
          role.gxTpr_Rolename = "Twice";
          role.Save();
+         role.gxTpr_Roledsc = "Twice";
+         role.Save();
+         Assert.True(role.Success(), Messages(role));
+         SdtSecurityPolicy policy = new SdtSecurityPolicy(context);
+         policy.gxTpr_Repid = 1;
+         policy.gxTpr_Secpolname = "Twice";
+         policy.Save();
+         policy.gxTpr_Secpolsestimeout = 60;
+         policy.Save();
+         Assert.True(policy.Success(), Messages(policy));
          SdtUserMemRole member = new SdtUserMemRole(context);
          member.gxTpr_Userguid = user.gxTpr_Userguid;
          member.gxTpr_Repid = 1;

@@ -703,6 +703,8 @@ namespace GeneXus.Security.API
 										ProcessLevel011( ) ;
 										if ( AnyError == 0 )
 										{
+											// Re-read as after an update, so the originals hold the confirm stamps.
+											getByPrimaryKey( ) ;
 											GX_msglist.addItem(context.GetMessage( "GXM_sucadded", ""), 0, "");
 										}
 									}

@@ -821,6 +821,8 @@ namespace GeneXus.Security.API
                            ProcessLevel0386( ) ;
                            if ( AnyError == 0 )
                            {
+                              // Re-read as after an update, so the originals hold the confirm stamps.
+                              getByPrimaryKey( ) ;
                               GX_msglist.addItem(context.GetMessage( "GXM_sucadded", ""), "SuccessfullyAdded", 0, "", true);
                            }
                         }
