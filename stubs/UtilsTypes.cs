@@ -100,6 +100,23 @@ namespace GeneXus.Utils
          this.trn = trn;
       }
 
+      public void Save( )
+      {
+         trn.Save();
+      }
+
+      // A delete is a save in delete mode.
+      public void Delete( )
+      {
+         trn.SetMode("DLT");
+         trn.Save();
+      }
+
+      public void Check( )
+      {
+         trn.Check();
+      }
+
       public bool InsertOrUpdate( )
       {
          return trn.InsertOrUpdate();

@@ -25,23 +25,6 @@ namespace GeneXus.Security.API
          getTransaction().LoadKey(new Object[] {AV1RepId, AV2RoleId});
       }
 
-      public void Save( )
-      {
-         getTransaction().Save();
-      }
-
-      // A delete is a save in delete mode.
-      public void Delete( )
-      {
-         getTransaction().SetMode("DLT");
-         getTransaction().Save();
-      }
-
-      public void Check( )
-      {
-         getTransaction().Check();
-      }
-
       public void Copy( GxUserType source )
       {
          SdtRole sdt = (SdtRole)(source);

@@ -25,23 +25,6 @@ namespace GeneXus.Security.API
          getTransaction().LoadKey(new Object[] {AV1RepId, AV16SecPolId});
       }
 
-      public void Save( )
-      {
-         getTransaction().Save();
-      }
-
-      // A delete is a save in delete mode.
-      public void Delete( )
-      {
-         getTransaction().SetMode("DLT");
-         getTransaction().Save();
-      }
-
-      public void Check( )
-      {
-         getTransaction().Check();
-      }
-
       public void Copy( GxUserType source )
       {
          SdtSecurityPolicy sdt = (SdtSecurityPolicy)(source);

@@ -25,23 +25,6 @@ namespace GeneXus.Security.API
          getTransaction().LoadKey(new Object[] {AV286UserGUID, AV1RepId, AV78UserMemRoleRoleId});
       }
 
-      public void Save( )
-      {
-         getTransaction().Save();
-      }
-
-      // A delete is a save in delete mode.
-      public void Delete( )
-      {
-         getTransaction().SetMode("DLT");
-         getTransaction().Save();
-      }
-
-      public void Check( )
-      {
-         getTransaction().Check();
-      }
-
       public void Copy( GxUserType source )
       {
          SdtUserMemRole sdt = (SdtUserMemRole)(source);
