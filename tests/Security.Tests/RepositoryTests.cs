@@ -95,7 +95,7 @@ namespace Security.Tests
             "</Connection></ConnectionCollection>");
          try
          {
-            string key = new migraconnectiongamfileto405(context).executeUdp();
+            string key = new getconnectionkey(context).executeUdp();
             Assert.NotEqual("", key);
             GXBaseCollection<SdtConnection> connections = new gamgetfileconnectiongam(context).executeUdp();
             Assert.Equal(1, connections.Count);

@@ -78,12 +78,13 @@ namespace GeneXus.Security.API {
             // returned as read.
             AV8SysConnCfgKey = StringUtil.Trim( AV8SysConnCfgKey);
          }
-         // Reached with an empty key when neither source produced one; the migration output goes
-         // into a discarded temporary, so the returned key stays empty on this run.
+         // Reached with an empty key when neither source produced one; the key the migration
+         // produces is returned.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8SysConnCfgKey)) )
          {
             GXt_char1 = "" ;
             new GeneXus.Security.API.migraconnectiongamfileto405(context ).execute( out  GXt_char1) ;
+            AV8SysConnCfgKey = GXt_char1;
          }
          cleanup();
       }
