@@ -582,10 +582,20 @@ VALUES (1, 'local', 'GAMLocal', 'AuthenticationAndRoles', 1, 'Local');
 INSERT INTO [SecurityPolicy] ([RepId], [SecPolId], [SecPolGUID], [SecPolName], [SecPolActSesPerUser], [SecPolSesTimeOut],
   [SecPolOauthTokenExpire], [SecPolOauthTokenMaxRenew], [SecPolPerChgPwd], [SecPolFrecMinChangePwd], [SecPolMinLenPwd],
   [SecPolAmoCharNumericPwd], [SecPolAmoCharUpperCasePwd], [SecPolAmoCharSpecialPwd], [SecPolAmoHisPwd])
-VALUES (1, 1, '5c9a4f1e-2d7b-4c3a-9e8f-1a2b3c4d5e6f', 'Default', 0, 1800, 1800, 0, 0, 0, 0, 0, 0, 0, 0);
+VALUES (1, 1, '5c9a4f1e-2d7b-4c3a-9e8f-1a2b3c4d5e6f', 'Default', 1, 1800, 1800, 0, 0, 0, 0, 0, 0, 0, 0);
 -- The last security policy number given out in the repository (gamreturnidentificator numbers on).
 INSERT INTO [RepositoryNum] ([RepId], [RepNumId], [RepNumLast], [RepNumDate]) VALUES (1, 'SecurityPolicy', 1, '1753-01-01 00:00:00');
 INSERT INTO [SysPar] ([SysParId], [SysParVal]) VALUES ('GAMVersion', '4');
+-- The administration repository's connection "gamadmin" (user "gamadmin", password "gamadmin123"), as
+-- gamrepconn reads it back: the host's row under the connection key the host names (README), its
+-- password encrypted with the connection's RepConKey, and the repository's row, its password
+-- encrypted with the repository key.
+INSERT INTO [SysConnectionConfig] ([SysConnCfgKey], [SysConnCfgRep], [SysConnCfgName], [SysConnCfgUser], [SysConnCfgPwd])
+VALUES ('66b7c004-ca57-4a73-8c00-1b2f190b998c', '92b783a2-2a50-4261-8ba7-684fb780967d', 'gamadmin', 'gamadmin',
+  'iNJLlFdvpCMax4H0GP657D8/f8/8+cKn3HOE956xYfc=');
+INSERT INTO [RepositoryConnection] ([RepId], [RepConName], [RepConUser], [RepConKey], [RepConPwd], [RepConLng],
+  [RepConSrvSpecify], [RepConChaExpire])
+VALUES (1, 'gamadmin', 'gamadmin', '2efd1d8b73974ac69ebede83785398e1', 'Fki0QqP5/EpSloWvPti9H+h/+MwBNUgYWt70+TUYYX0=', 'eng', 0, 0);
 INSERT INTO [User] ([UserGUID], [UserName], [UserNameSpace], [UserAutTypeName], [UserEMail], [UserFirstName], [UserLastName],
   [UserIsDlt], [UserIsDevice], [UserIsAct], [UserIsBlk], [UserPwd], [UserPwdEncryption], [UserChgPwdNexLog], [UserPwdNevExp],
   [UserNotChgPwd], [UserNotRcvInf], [UserDataReqComplete], [UserGender], [UserBirthday], [UserDateLastChgPwd])

@@ -142,6 +142,16 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ShippedPolicySavesUnchanged()
+      {
+         SdtSecurityPolicy policy = new SdtSecurityPolicy(context);
+         policy.Load(1, 1);
+         policy.Save();
+         Assert.True(policy.Success(), RecordTests.Messages(policy));
+         context.CommitDataStores("RoleAndPolicyTests");
+      }
+
+      [Fact]
       public void PolicyOfTheRepositoryAndItsUsersIsNotDeleted()
       {
          SdtSecurityPolicy policy = new SdtSecurityPolicy(context);
