@@ -569,7 +569,7 @@ INSERT INTO [Repository] ([RepId], [RepGUID], [RepStatus], [RepVer], [RepUpg], [
   [RepAnoUserGUID], [RepDefRoleId], [RepDefSecPolId], [RepUserReqPwd], [RepUserReqEmail], [RepUserReqFirstName],
   [RepUserReqLastName], [RepUserReqBir], [RepUserReqGen], [RepUserReqPhone], [RepUserReqAddress], [RepUserReqCity],
   [RepUserReqState], [RepUserReqCountry], [RepUserReqPostCode], [RepUserReqLng], [RepUserReqTimeZone], [RepUserReqPhoto])
-VALUES (1, '92b783a2-2a50-4261-8ba7-684fb780967d', 1, '', '', 'gamadmin', 'GAM administration', 'Administration repository',
+VALUES (1, '92b783a2-2a50-4261-8ba7-684fb780967d', 1, '7c3e9a41d2b84f06a1e5c8d3b79f2064', 'e4b1f7a20c6d4953b8a2f1c07d5e3b96', 'gamadmin', 'GAM administration', 'Administration repository',
   'local', 'name', 30, 0, 0,
   'None', 'Minimum', 'A', 0, 'None', 30,
   60, 2, 10, 10,
@@ -589,13 +589,13 @@ INSERT INTO [SysPar] ([SysParId], [SysParVal]) VALUES ('GAMVersion', '4');
 -- The administration repository's connection "gamadmin" (user "gamadmin", password "gamadmin123"), as
 -- gamrepconn reads it back: the host's row under the connection key the host names (README), its
 -- password encrypted with the connection's RepConKey, and the repository's row, its password
--- encrypted with the repository key.
+-- encrypted with the repository key (gamreturnrepositorykey makes it from RepVer and RepUpg).
 INSERT INTO [SysConnectionConfig] ([SysConnCfgKey], [SysConnCfgRep], [SysConnCfgName], [SysConnCfgUser], [SysConnCfgPwd])
 VALUES ('66b7c004-ca57-4a73-8c00-1b2f190b998c', '92b783a2-2a50-4261-8ba7-684fb780967d', 'gamadmin', 'gamadmin',
   'iNJLlFdvpCMax4H0GP657D8/f8/8+cKn3HOE956xYfc=');
 INSERT INTO [RepositoryConnection] ([RepId], [RepConName], [RepConUser], [RepConKey], [RepConPwd], [RepConLng],
   [RepConSrvSpecify], [RepConChaExpire])
-VALUES (1, 'gamadmin', 'gamadmin', '2efd1d8b73974ac69ebede83785398e1', 'Fki0QqP5/EpSloWvPti9H+h/+MwBNUgYWt70+TUYYX0=', 'eng', 0, 0);
+VALUES (1, 'gamadmin', 'gamadmin', '2efd1d8b73974ac69ebede83785398e1', 'C0hfL6f5OjPOf0YMUMpjev4M/1tng/nXowsH4/+8ymc=', 'eng', 0, 0);
 INSERT INTO [User] ([UserGUID], [UserName], [UserNameSpace], [UserAutTypeName], [UserEMail], [UserFirstName], [UserLastName],
   [UserIsDlt], [UserIsDevice], [UserIsAct], [UserIsBlk], [UserPwd], [UserPwdEncryption], [UserChgPwdNexLog], [UserPwdNevExp],
   [UserNotChgPwd], [UserNotRcvInf], [UserDataReqComplete], [UserGender], [UserBirthday], [UserDateLastChgPwd])
