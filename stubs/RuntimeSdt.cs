@@ -123,7 +123,8 @@ namespace GeneXus.Security.API
       }
    }
 
-   // Calls a method of a class of this program by name. isStatic tells a static method from an
+   // Calls a method of a class by name: a class of this program, else one in the file the caller
+   // names (relative to the exe's folder). isStatic tells a static method from an
    // instance method (the instance is made with a constructor taking the context, or none).
    // The method takes the string arguments and gives its output as its string result or in a
    // last out parameter. The result is false when the class or method is missing or the call fails.
@@ -135,18 +136,21 @@ namespace GeneXus.Security.API
 
       public bool execute( string fileName, string className, bool isStatic, string methodName, string input, out string output )
       {
-         return Call(className, isStatic, methodName, new string[] { input }, out output);
+         return Call(fileName, className, isStatic, methodName, new string[] { input }, out output);
       }
 
       public bool executeeventhandler( string fileName, string className, bool isStatic, string methodName, string eventName, string input, out string output )
       {
-         return Call(className, isStatic, methodName, new string[] { eventName, input }, out output);
+         return Call(fileName, className, isStatic, methodName, new string[] { eventName, input }, out output);
       }
 
-      private bool Call( string className, bool isStatic, string methodName, string[] args, out string output )
+      private bool Call( string fileName, string className, bool isStatic, string methodName, string[] args, out string output )
       {
          output = "";
          Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(className, false, true)).FirstOrDefault(t => t != null);
+         string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+         if (type == null && File.Exists(file))
+            type = Assembly.LoadFrom(file).GetType(className, false, true);
          if (type == null)
             return false;
          BindingFlags flags = BindingFlags.Public | BindingFlags.IgnoreCase | (isStatic ? BindingFlags.Static : BindingFlags.Instance);

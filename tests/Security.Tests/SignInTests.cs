@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Web;
+using System.Web.Hosting;
 using GeneXus.Application;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -128,6 +131,44 @@ namespace Security.Tests
          Assert.Equal(21, Code(ReadByToken(token, out session)));
       }
 
+      // A host's web request from the given address (context.GetRemoteAddress).
+      class Request : SimpleWorkerRequest
+      {
+         readonly string address;
+         public Request(string address) : base("", "", TextWriter.Null) { this.address = address; }
+         public override string GetRemoteAddress() { return address; }
+         public override string GetAppPath() { return "/"; }
+      }
+
+      [Fact]
+      public void UnderPolicyTwoASignInFromAnotherAddressEndsTheUsersEarlierSession()
+      {
+         SdtSecurityPolicy record = new SdtSecurityPolicy(context);
+         record.Load(1, 1);
+         record.gxTpr_Secpolactsesperuser = 2;
+         record.Save();
+         SdtCacheRepository repository = Repository();
+         SdtUserSDT user;
+         SignInLocal(repository, "admin", "admin123", out user);
+         SdtSessionSDT session;
+         try
+         {
+            HttpContext.Current = new HttpContext(new Request("127.0.0.2"));
+            string first = StartSession(repository, user).gxTpr_Token;
+            Assert.Equal(0, ReadByToken(first, out session).Count);
+            // Each test object has its own context, so its own web session: another browser.
+            HttpContext.Current = new HttpContext(new Request("127.0.0.1"));
+            string second = new SignInTests().StartSession(repository, user).gxTpr_Token;
+            Assert.Equal(21, Code(ReadByToken(first, out session)));
+            new SignInTests().StartSession(repository, user);
+            Assert.Equal(0, ReadByToken(second, out session).Count);
+         }
+         finally
+         {
+            HttpContext.Current = null;
+         }
+      }
+
       [Fact]
       public void IdleSessionExpiresAndIsEnded()
       {
@@ -168,13 +209,21 @@ namespace Security.Tests
       public void BlockedUserIsRefusedUntilTheUnblockTimeoutHasPassed()
       {
          SdtCacheRepository repository = Repository();
+         SdtUserSDT user;
+         SignInLocal(repository, "admin", "admin123", out user);
+         SdtAPISessionParSDT par = new SdtAPISessionParSDT(context);
+         par.gxTpr_Mode = "LOGINFAILED";
+         par.gxTpr_Type = 1;
+         par.gxTpr_User = user;
+         SdtSessionSDT session = new SdtSessionSDT(context);
+         GXBaseCollection<SdtErrorSDT> errors;
+         for (int i = 0; i < repository.gxTpr_Loginattemptstolockuser; i++)
+            new gamsessionapi(context).execute(repository, par, ref session, out errors);
          SdtUser admin = new SdtUser(context);
          admin.Load(AdminGuid);
-         admin.gxTpr_Userisblk = true;
          admin.gxTpr_Userblklastdate = DateTime.Now.AddMinutes(1 - repository.gxTpr_Gamunblockusertimeout);
          admin.Save();
          context.CommitDataStores("SignInTests");
-         SdtUserSDT user;
          Assert.Equal(10, Code(SignInLocal(repository, "admin", "admin123", out user)));
 
          admin.gxTpr_Userblklastdate = DateTime.Now.AddMinutes(-1 - repository.gxTpr_Gamunblockusertimeout);

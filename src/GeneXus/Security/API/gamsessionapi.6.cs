@@ -316,8 +316,8 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// Ends the user's other sessions according to the concurrent-session policy. Value 1
-		/// allows all and returns at once. Value 2 ends the user's sessions that match the initial
-		/// IP address, and value 3 ends those that match the current session token. Any other value
+		/// allows all and returns at once. Value 2 ends the user's sessions from another initial
+		/// IP address, and value 3 ends all but the current session token. Any other value
 		/// does nothing.
 		/// </summary>
 		protected void S331( )
