@@ -25,62 +25,6 @@ namespace GeneXus.Security.API
          getTransaction().LoadKey(new Object[] {AV1RepId, AV16SecPolId});
       }
 
-      public void Copy( GxUserType source )
-      {
-         SdtSecurityPolicy sdt = (SdtSecurityPolicy)(source);
-         gxTpr_Lng = sdt.gxTpr_Lng;
-         gxTpr_Prop = sdt.gxTpr_Prop;
-         gxTpr_Repid = sdt.gxTpr_Repid;
-         gxTpr_Secpolactsesperuser = sdt.gxTpr_Secpolactsesperuser;
-         gxTpr_Secpolamocharnumericpwd = sdt.gxTpr_Secpolamocharnumericpwd;
-         gxTpr_Secpolamocharspecialpwd = sdt.gxTpr_Secpolamocharspecialpwd;
-         gxTpr_Secpolamocharuppercasepwd = sdt.gxTpr_Secpolamocharuppercasepwd;
-         gxTpr_Secpolamohispwd = sdt.gxTpr_Secpolamohispwd;
-         gxTpr_Secpolcredate = sdt.gxTpr_Secpolcredate;
-         gxTpr_Secpolcreuser = sdt.gxTpr_Secpolcreuser;
-         gxTpr_Secpoldsc = sdt.gxTpr_Secpoldsc;
-         gxTpr_Secpolfrecminchangepwd = sdt.gxTpr_Secpolfrecminchangepwd;
-         gxTpr_Secpolguid = sdt.gxTpr_Secpolguid;
-         gxTpr_Secpolid = sdt.gxTpr_Secpolid;
-         gxTpr_Secpolminlenpwd = sdt.gxTpr_Secpolminlenpwd;
-         gxTpr_Secpolname = sdt.gxTpr_Secpolname;
-         gxTpr_Secpoloauthgrantexpire = sdt.gxTpr_Secpoloauthgrantexpire;
-         gxTpr_Secpoloauthtokenexpire = sdt.gxTpr_Secpoloauthtokenexpire;
-         gxTpr_Secpoloauthtokenmaxrenew = sdt.gxTpr_Secpoloauthtokenmaxrenew;
-         gxTpr_Secpolperchgpwd = sdt.gxTpr_Secpolperchgpwd;
-         gxTpr_Secpolsestimeout = sdt.gxTpr_Secpolsestimeout;
-         gxTpr_Secpolupddate = sdt.gxTpr_Secpolupddate;
-         gxTpr_Secpolupduser = sdt.gxTpr_Secpolupduser;
-         gxTpr_Repid_Z = sdt.gxTpr_Repid_Z;
-         gxTpr_Secpolactsesperuser_Z = sdt.gxTpr_Secpolactsesperuser_Z;
-         gxTpr_Secpolamocharnumericpwd_Z = sdt.gxTpr_Secpolamocharnumericpwd_Z;
-         gxTpr_Secpolamocharspecialpwd_Z = sdt.gxTpr_Secpolamocharspecialpwd_Z;
-         gxTpr_Secpolamocharuppercasepwd_Z = sdt.gxTpr_Secpolamocharuppercasepwd_Z;
-         gxTpr_Secpolamohispwd_Z = sdt.gxTpr_Secpolamohispwd_Z;
-         gxTpr_Secpolcredate_Z = sdt.gxTpr_Secpolcredate_Z;
-         gxTpr_Secpolcreuser_Z = sdt.gxTpr_Secpolcreuser_Z;
-         gxTpr_Secpoldsc_Z = sdt.gxTpr_Secpoldsc_Z;
-         gxTpr_Secpolfrecminchangepwd_Z = sdt.gxTpr_Secpolfrecminchangepwd_Z;
-         gxTpr_Secpolguid_Z = sdt.gxTpr_Secpolguid_Z;
-         gxTpr_Secpolid_Z = sdt.gxTpr_Secpolid_Z;
-         gxTpr_Secpolminlenpwd_Z = sdt.gxTpr_Secpolminlenpwd_Z;
-         gxTpr_Secpolname_Z = sdt.gxTpr_Secpolname_Z;
-         gxTpr_Secpoloauthgrantexpire_Z = sdt.gxTpr_Secpoloauthgrantexpire_Z;
-         gxTpr_Secpoloauthtokenexpire_Z = sdt.gxTpr_Secpoloauthtokenexpire_Z;
-         gxTpr_Secpoloauthtokenmaxrenew_Z = sdt.gxTpr_Secpoloauthtokenmaxrenew_Z;
-         gxTpr_Secpolperchgpwd_Z = sdt.gxTpr_Secpolperchgpwd_Z;
-         gxTpr_Secpolsestimeout_Z = sdt.gxTpr_Secpolsestimeout_Z;
-         gxTpr_Secpolupddate_Z = sdt.gxTpr_Secpolupddate_Z;
-         gxTpr_Secpolupduser_Z = sdt.gxTpr_Secpolupduser_Z;
-         gxTpr_Secpolcredate_N = sdt.gxTpr_Secpolcredate_N;
-         gxTpr_Secpolcreuser_N = sdt.gxTpr_Secpolcreuser_N;
-         gxTpr_Secpoldsc_N = sdt.gxTpr_Secpoldsc_N;
-         gxTpr_Secpolname_N = sdt.gxTpr_Secpolname_N;
-         gxTpr_Secpolupddate_N = sdt.gxTpr_Secpolupddate_N;
-         gxTpr_Secpolupduser_N = sdt.gxTpr_Secpolupduser_N;
-         gxTpr_Mode = sdt.gxTpr_Mode;
-      }
-
       // Takes over the values set on sdt, except the key this record was loaded with, so the
       // others keep what was loaded.
       public void UpdateDirties( SdtSecurityPolicy sdt )

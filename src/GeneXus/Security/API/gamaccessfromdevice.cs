@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -12,14 +11,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamaccessfromdevice : GXProcedure
    {
-      public gamaccessfromdevice( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamaccessfromdevice( IGxContext context )
       {
          this.context = context;
@@ -45,36 +36,6 @@ namespace GeneXus.Security.API {
       {
          execute(out aP0_OauthToken, out aP1_AppClientID, out aP2_isOK);
          return AV10isOK ;
-      }
-
-      public void executeSubmit( out string aP0_OauthToken ,
-                                 out string aP1_AppClientID ,
-                                 out bool aP2_isOK )
-      {
-         gamaccessfromdevice objgamaccessfromdevice;
-         objgamaccessfromdevice = new gamaccessfromdevice();
-         objgamaccessfromdevice.AV11OauthToken = "" ;
-         objgamaccessfromdevice.AV13AppClientID = "" ;
-         objgamaccessfromdevice.AV10isOK = false ;
-         objgamaccessfromdevice.context.SetSubmitInitialConfig(context);
-         objgamaccessfromdevice.initialize();
-         Submit( executePrivateCatch,objgamaccessfromdevice);
-         aP0_OauthToken=this.AV11OauthToken;
-         aP1_AppClientID=this.AV13AppClientID;
-         aP2_isOK=this.AV10isOK;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamaccessfromdevice)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -14,14 +13,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamantifixationinit : GXProcedure
    {
-      public gamantifixationinit( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamantifixationinit( IGxContext context )
       {
          this.context = context;
@@ -42,32 +33,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, ref aP1_isLoginFromGAMRemote);
          return AV9isLoginFromGAMRemote ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 ref bool aP1_isLoginFromGAMRemote )
-      {
-         gamantifixationinit objgamantifixationinit;
-         objgamantifixationinit = new gamantifixationinit();
-         objgamantifixationinit.AV8CacheRepository = aP0_CacheRepository;
-         objgamantifixationinit.AV9isLoginFromGAMRemote = aP1_isLoginFromGAMRemote;
-         objgamantifixationinit.context.SetSubmitInitialConfig(context);
-         objgamantifixationinit.initialize();
-         Submit( executePrivateCatch,objgamantifixationinit);
-         aP1_isLoginFromGAMRemote=this.AV9isLoginFromGAMRemote;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamantifixationinit)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -9,14 +8,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamassignuserrolestosession : GXProcedure
    {
-      public gamassignuserrolestosession( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamassignuserrolestosession( IGxContext context )
       {
          this.context = context;
@@ -40,34 +31,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_Roles, ref aP2_Session);
          return AV10Session ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 GXBaseCollection<SdtRoleSDT> aP1_Roles ,
-                                 ref SdtSessionSDT aP2_Session )
-      {
-         gamassignuserrolestosession objgamassignuserrolestosession;
-         objgamassignuserrolestosession = new gamassignuserrolestosession();
-         objgamassignuserrolestosession.AV8CacheRepository = aP0_CacheRepository;
-         objgamassignuserrolestosession.AV9Roles = aP1_Roles;
-         objgamassignuserrolestosession.AV10Session = aP2_Session;
-         objgamassignuserrolestosession.context.SetSubmitInitialConfig(context);
-         objgamassignuserrolestosession.initialize();
-         Submit( executePrivateCatch,objgamassignuserrolestosession);
-         aP2_Session=this.AV10Session;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamassignuserrolestosession)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

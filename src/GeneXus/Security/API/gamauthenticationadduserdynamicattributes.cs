@@ -13,15 +13,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamauthenticationadduserdynamicattributes : GXProcedure
    {
-      public gamauthenticationadduserdynamicattributes( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamauthenticationadduserdynamicattributes( IGxContext context )
       {
          this.context = context;
@@ -49,36 +40,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_AuthenticationType, aP2_User, out aP3_Errors);
          return AV11Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 SdtCacheRepository_Authentication aP1_AuthenticationType ,
-                                 SdtUserSDT aP2_User ,
-                                 out GXBaseCollection<SdtErrorSDT> aP3_Errors )
-      {
-         gamauthenticationadduserdynamicattributes objgamauthenticationadduserdynamicattributes;
-         objgamauthenticationadduserdynamicattributes = new gamauthenticationadduserdynamicattributes();
-         objgamauthenticationadduserdynamicattributes.AV8CacheRepository = aP0_CacheRepository;
-         objgamauthenticationadduserdynamicattributes.AV12AuthenticationType = aP1_AuthenticationType;
-         objgamauthenticationadduserdynamicattributes.AV9User = aP2_User;
-         objgamauthenticationadduserdynamicattributes.AV11Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamauthenticationadduserdynamicattributes.context.SetSubmitInitialConfig(context);
-         objgamauthenticationadduserdynamicattributes.initialize();
-         Submit( executePrivateCatch,objgamauthenticationadduserdynamicattributes);
-         aP3_Errors=this.AV11Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamauthenticationadduserdynamicattributes)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -13,15 +13,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamauthenticationdeleteuserroles : GXProcedure
    {
-      public gamauthenticationdeleteuserroles( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamauthenticationdeleteuserroles( IGxContext context )
       {
          this.context = context;
@@ -46,34 +37,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_UserGUID, out aP2_CountDeletedRoles);
          return AV10CountDeletedRoles ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 string aP1_UserGUID ,
-                                 out short aP2_CountDeletedRoles )
-      {
-         gamauthenticationdeleteuserroles objgamauthenticationdeleteuserroles;
-         objgamauthenticationdeleteuserroles = new gamauthenticationdeleteuserroles();
-         objgamauthenticationdeleteuserroles.AV8CacheRepository = aP0_CacheRepository;
-         objgamauthenticationdeleteuserroles.AV9UserGUID = aP1_UserGUID;
-         objgamauthenticationdeleteuserroles.AV10CountDeletedRoles = 0 ;
-         objgamauthenticationdeleteuserroles.context.SetSubmitInitialConfig(context);
-         objgamauthenticationdeleteuserroles.initialize();
-         Submit( executePrivateCatch,objgamauthenticationdeleteuserroles);
-         aP2_CountDeletedRoles=this.AV10CountDeletedRoles;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamauthenticationdeleteuserroles)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

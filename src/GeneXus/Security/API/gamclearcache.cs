@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -11,14 +10,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamclearcache : GXProcedure
    {
-      public gamclearcache( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamclearcache( IGxContext context )
       {
          this.context = context;
@@ -30,29 +21,6 @@ namespace GeneXus.Security.API {
          this.AV8CacheRepository = aP0_CacheRepository;
          initialize();
          executePrivate();
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository )
-      {
-         gamclearcache objgamclearcache;
-         objgamclearcache = new gamclearcache();
-         objgamclearcache.AV8CacheRepository = aP0_CacheRepository;
-         objgamclearcache.context.SetSubmitInitialConfig(context);
-         objgamclearcache.initialize();
-         Submit( executePrivateCatch,objgamclearcache);
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamclearcache)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

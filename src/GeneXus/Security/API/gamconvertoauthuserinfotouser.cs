@@ -12,14 +12,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamconvertoauthuserinfotouser : GXProcedure
    {
-      public gamconvertoauthuserinfotouser( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamconvertoauthuserinfotouser( IGxContext context )
       {
          this.context = context;
@@ -51,40 +43,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_Oauth20UserInfoSDT, ref aP2_GAMExternalAuthenticationOutputSDT, out aP3_User, out aP4_Errors);
          return AV12Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 SdtOauth20UserInfoSDT aP1_Oauth20UserInfoSDT ,
-                                 ref SdtGAMExternalAuthenticationOutputSDT aP2_GAMExternalAuthenticationOutputSDT ,
-                                 out SdtUserSDT aP3_User ,
-                                 out GXBaseCollection<SdtErrorSDT> aP4_Errors )
-      {
-         gamconvertoauthuserinfotouser objgamconvertoauthuserinfotouser;
-         objgamconvertoauthuserinfotouser = new gamconvertoauthuserinfotouser();
-         objgamconvertoauthuserinfotouser.AV8CacheRepository = aP0_CacheRepository;
-         objgamconvertoauthuserinfotouser.AV9Oauth20UserInfoSDT = aP1_Oauth20UserInfoSDT;
-         objgamconvertoauthuserinfotouser.AV10GAMExternalAuthenticationOutputSDT = aP2_GAMExternalAuthenticationOutputSDT;
-         objgamconvertoauthuserinfotouser.AV11User = new SdtUserSDT(context) ;
-         objgamconvertoauthuserinfotouser.AV12Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamconvertoauthuserinfotouser.context.SetSubmitInitialConfig(context);
-         objgamconvertoauthuserinfotouser.initialize();
-         Submit( executePrivateCatch,objgamconvertoauthuserinfotouser);
-         aP2_GAMExternalAuthenticationOutputSDT=this.AV10GAMExternalAuthenticationOutputSDT;
-         aP3_User=this.AV11User;
-         aP4_Errors=this.AV12Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamconvertoauthuserinfotouser)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )
@@ -178,7 +136,6 @@ namespace GeneXus.Security.API {
       private SdtOauth20UserInfoSDT AV9Oauth20UserInfoSDT ;
       private SdtGAMExternalAuthenticationOutputSDT AV10GAMExternalAuthenticationOutputSDT ;
       private SdtUserSDT AV11User ;
-      private SdtUserSDT aP3_User ;
       private SdtErrorSDT AV13Error ;
    }
 

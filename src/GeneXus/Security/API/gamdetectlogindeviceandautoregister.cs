@@ -16,15 +16,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamdetectlogindeviceandautoregister : GXProcedure
    {
-      public gamdetectlogindeviceandautoregister( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamdetectlogindeviceandautoregister( IGxContext context )
       {
          this.context = context;
@@ -57,40 +48,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_Session, ref aP2_User, out aP3_UserGUID, out aP4_UserExist);
          return AV12UserExist ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 SdtSessionSDT aP1_Session ,
-                                 ref SdtUserSDT aP2_User ,
-                                 out string aP3_UserGUID ,
-                                 out bool aP4_UserExist )
-      {
-         gamdetectlogindeviceandautoregister objgamdetectlogindeviceandautoregister;
-         objgamdetectlogindeviceandautoregister = new gamdetectlogindeviceandautoregister();
-         objgamdetectlogindeviceandautoregister.AV8CacheRepository = aP0_CacheRepository;
-         objgamdetectlogindeviceandautoregister.AV9Session = aP1_Session;
-         objgamdetectlogindeviceandautoregister.AV10User = aP2_User;
-         objgamdetectlogindeviceandautoregister.AV11UserGUID = "" ;
-         objgamdetectlogindeviceandautoregister.AV12UserExist = false ;
-         objgamdetectlogindeviceandautoregister.context.SetSubmitInitialConfig(context);
-         objgamdetectlogindeviceandautoregister.initialize();
-         Submit( executePrivateCatch,objgamdetectlogindeviceandautoregister);
-         aP2_User=this.AV10User;
-         aP3_UserGUID=this.AV11UserGUID;
-         aP4_UserExist=this.AV12UserExist;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamdetectlogindeviceandautoregister)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )
@@ -155,7 +112,6 @@ namespace GeneXus.Security.API {
       }
 
       private string AV11UserGUID ;
-      private string aP3_UserGUID ;
       private string A286UserGUID ;
       private bool AV12UserExist ;
       private bool aP4_UserExist ;

@@ -11,15 +11,6 @@ namespace GeneXus.Security.API
 	/// </summary>
 	public class gamendsessionsbytokennewluw : GXProcedure
 	{
-		public gamendsessionsbytokennewluw( )
-		{
-			DisconnectAtCleanup = true;
-			context = new GxContext( );
-			DataStoreUtil.LoadDataStores( context);
-			IsMain = true;
-			context.SetDefaultTheme("Modern", false);
-		}
-
 		public gamendsessionsbytokennewluw( IGxContext context )
 		{
 			DisconnectAtCleanup = true;
@@ -47,43 +38,6 @@ namespace GeneXus.Security.API
 			this.AV17EndSessionRelated = aP7_EndSessionRelated;
 			initialize();
 			executePrivate();
-		}
-
-		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-								   int aP1_SessionRepId ,
-								   string aP2_Token ,
-								   string aP3_ParentTokenPar ,
-								   string aP4_UserGUID ,
-								   string aP5_SesSts ,
-								   DateTime aP6_Now ,
-								   bool aP7_EndSessionRelated )
-		{
-			gamendsessionsbytokennewluw objgamendsessionsbytokennewluw;
-			objgamendsessionsbytokennewluw = new gamendsessionsbytokennewluw();
-			objgamendsessionsbytokennewluw.AV8CacheRepository = aP0_CacheRepository;
-			objgamendsessionsbytokennewluw.AV12SessionRepId = aP1_SessionRepId;
-			objgamendsessionsbytokennewluw.AV13Token = aP2_Token;
-			objgamendsessionsbytokennewluw.AV14ParentTokenPar = aP3_ParentTokenPar;
-			objgamendsessionsbytokennewluw.AV15UserGUID = aP4_UserGUID;
-			objgamendsessionsbytokennewluw.AV16SesSts = aP5_SesSts;
-			objgamendsessionsbytokennewluw.AV9Now = aP6_Now;
-			objgamendsessionsbytokennewluw.AV17EndSessionRelated = aP7_EndSessionRelated;
-			objgamendsessionsbytokennewluw.context.SetSubmitInitialConfig(context);
-			objgamendsessionsbytokennewluw.initialize();
-			Submit( executePrivateCatch,objgamendsessionsbytokennewluw);
-		}
-
-		void executePrivateCatch( object stateInfo )
-		{
-			try
-			{
-				((gamendsessionsbytokennewluw)stateInfo).executePrivate();
-			}
-			catch ( Exception e )
-			{
-				GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-				throw ;
-			}
 		}
 
 		void executePrivate( )

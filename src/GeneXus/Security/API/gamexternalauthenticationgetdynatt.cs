@@ -12,14 +12,6 @@ namespace GeneXus.Security.API
 	/// </summary>
 	public class gamexternalauthenticationgetdynatt : GXProcedure
 	{
-		public gamexternalauthenticationgetdynatt( )
-		{
-			context = new GxContext( );
-			DataStoreUtil.LoadDataStores( context);
-			IsMain = true;
-			context.SetDefaultTheme("Modern", false);
-		}
-
 		public gamexternalauthenticationgetdynatt( IGxContext context )
 		{
 			this.context = context;
@@ -49,38 +41,6 @@ namespace GeneXus.Security.API
 		{
 			execute(aP0_CacheRepository, aP1_TraceTXT, aP2_jsonIn, aP3_PropertySimpleSDT, ref aP4_User);
 			return AV15User ;
-		}
-
-		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                   string aP1_TraceTXT ,
-                                   string aP2_jsonIn ,
-                                   SdtPropertySimpleSDT aP3_PropertySimpleSDT ,
-                                   ref SdtUserSDT aP4_User )
-		{
-			gamexternalauthenticationgetdynatt objgamexternalauthenticationgetdynatt;
-			objgamexternalauthenticationgetdynatt = new gamexternalauthenticationgetdynatt();
-			objgamexternalauthenticationgetdynatt.AV9CacheRepository = aP0_CacheRepository;
-			objgamexternalauthenticationgetdynatt.AV18TraceTXT = aP1_TraceTXT;
-			objgamexternalauthenticationgetdynatt.AV12jsonIn = aP2_jsonIn;
-			objgamexternalauthenticationgetdynatt.AV8PropertySimpleSDT = aP3_PropertySimpleSDT;
-			objgamexternalauthenticationgetdynatt.AV15User = aP4_User;
-			objgamexternalauthenticationgetdynatt.context.SetSubmitInitialConfig(context);
-			objgamexternalauthenticationgetdynatt.initialize();
-			Submit( executePrivateCatch,objgamexternalauthenticationgetdynatt);
-			aP4_User=this.AV15User;
-		}
-
-		void executePrivateCatch( object stateInfo )
-		{
-			try
-			{
-				((gamexternalauthenticationgetdynatt)stateInfo).executePrivate();
-			}
-			catch ( Exception e )
-			{
-				GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-				throw ;
-			}
 		}
 
 		void executePrivate( )

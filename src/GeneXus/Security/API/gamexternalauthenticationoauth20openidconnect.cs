@@ -14,14 +14,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamexternalauthenticationoauth20openidconnect : GXProcedure
    {
-      public gamexternalauthenticationoauth20openidconnect( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamexternalauthenticationoauth20openidconnect( IGxContext context )
       {
          this.context = context;
@@ -60,45 +52,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_AuthenticationType, aP2_IdToken, ref aP3_ValidRequiredDataPar, ref aP4_User, ref aP5_Session, out aP6_Errors);
          return AV14Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 SdtCacheRepository_Authentication aP1_AuthenticationType ,
-                                 string aP2_IdToken ,
-                                 ref SdtValidRequiredDataParSDT aP3_ValidRequiredDataPar ,
-                                 ref SdtUserSDT aP4_User ,
-                                 ref SdtSessionSDT aP5_Session ,
-                                 out GXBaseCollection<SdtErrorSDT> aP6_Errors )
-      {
-         gamexternalauthenticationoauth20openidconnect objgamexternalauthenticationoauth20openidconnect;
-         objgamexternalauthenticationoauth20openidconnect = new gamexternalauthenticationoauth20openidconnect();
-         objgamexternalauthenticationoauth20openidconnect.AV8CacheRepository = aP0_CacheRepository;
-         objgamexternalauthenticationoauth20openidconnect.AV9AuthenticationType = aP1_AuthenticationType;
-         objgamexternalauthenticationoauth20openidconnect.AV10IdToken = aP2_IdToken;
-         objgamexternalauthenticationoauth20openidconnect.AV11ValidRequiredDataPar = aP3_ValidRequiredDataPar;
-         objgamexternalauthenticationoauth20openidconnect.AV12User = aP4_User;
-         objgamexternalauthenticationoauth20openidconnect.AV13Session = aP5_Session;
-         objgamexternalauthenticationoauth20openidconnect.AV14Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamexternalauthenticationoauth20openidconnect.context.SetSubmitInitialConfig(context);
-         objgamexternalauthenticationoauth20openidconnect.initialize();
-         Submit( executePrivateCatch,objgamexternalauthenticationoauth20openidconnect);
-         aP3_ValidRequiredDataPar=this.AV11ValidRequiredDataPar;
-         aP4_User=this.AV12User;
-         aP5_Session=this.AV13Session;
-         aP6_Errors=this.AV14Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamexternalauthenticationoauth20openidconnect)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -15,14 +14,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamexternalauthenticationotp : GXProcedure
    {
-      public gamexternalauthenticationotp( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamexternalauthenticationotp( IGxContext context )
       {
          this.context = context;
@@ -76,56 +67,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_GAMAuthenticationStep, aP1_CacheRepository, aP2_AuthenticationType, aP3_LoginTmpPar, ref aP4_GAMExternalAuthenticatinInputSDT, ref aP5_ValidRequiredDataPar, ref aP6_User, ref aP7_Session, out aP8_RedirToURL, out aP9_GAMExternalAuthenticationOutputSDT, out aP10_Errors);
          return AV18Errors ;
-      }
-
-      public void executeSubmit( short aP0_GAMAuthenticationStep ,
-                                 SdtCacheRepository aP1_CacheRepository ,
-                                 SdtCacheRepository_Authentication aP2_AuthenticationType ,
-                                 SdtLoginTmpParSDT aP3_LoginTmpPar ,
-                                 ref SdtGAMExternalAuthenticatinInputSDT aP4_GAMExternalAuthenticatinInputSDT ,
-                                 ref SdtValidRequiredDataParSDT aP5_ValidRequiredDataPar ,
-                                 ref SdtUserSDT aP6_User ,
-                                 ref SdtSessionSDT aP7_Session ,
-                                 out string aP8_RedirToURL ,
-                                 out SdtGAMExternalAuthenticationOutputSDT aP9_GAMExternalAuthenticationOutputSDT ,
-                                 out GXBaseCollection<SdtErrorSDT> aP10_Errors )
-      {
-         gamexternalauthenticationotp objgamexternalauthenticationotp;
-         objgamexternalauthenticationotp = new gamexternalauthenticationotp();
-         objgamexternalauthenticationotp.AV8GAMAuthenticationStep = aP0_GAMAuthenticationStep;
-         objgamexternalauthenticationotp.AV9CacheRepository = aP1_CacheRepository;
-         objgamexternalauthenticationotp.AV10AuthenticationType = aP2_AuthenticationType;
-         objgamexternalauthenticationotp.AV11LoginTmpPar = aP3_LoginTmpPar;
-         objgamexternalauthenticationotp.AV12GAMExternalAuthenticatinInputSDT = aP4_GAMExternalAuthenticatinInputSDT;
-         objgamexternalauthenticationotp.AV13ValidRequiredDataPar = aP5_ValidRequiredDataPar;
-         objgamexternalauthenticationotp.AV14User = aP6_User;
-         objgamexternalauthenticationotp.AV15Session = aP7_Session;
-         objgamexternalauthenticationotp.AV16RedirToURL = "" ;
-         objgamexternalauthenticationotp.AV17GAMExternalAuthenticationOutputSDT = new SdtGAMExternalAuthenticationOutputSDT(context) ;
-         objgamexternalauthenticationotp.AV18Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamexternalauthenticationotp.context.SetSubmitInitialConfig(context);
-         objgamexternalauthenticationotp.initialize();
-         Submit( executePrivateCatch,objgamexternalauthenticationotp);
-         aP4_GAMExternalAuthenticatinInputSDT=this.AV12GAMExternalAuthenticatinInputSDT;
-         aP5_ValidRequiredDataPar=this.AV13ValidRequiredDataPar;
-         aP6_User=this.AV14User;
-         aP7_Session=this.AV15Session;
-         aP8_RedirToURL=this.AV16RedirToURL;
-         aP9_GAMExternalAuthenticationOutputSDT=this.AV17GAMExternalAuthenticationOutputSDT;
-         aP10_Errors=this.AV18Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamexternalauthenticationotp)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )
@@ -195,7 +136,6 @@ namespace GeneXus.Security.API {
 
       private short AV8GAMAuthenticationStep ;
       private string AV16RedirToURL ;
-      private string aP8_RedirToURL ;
       private bool AV21isCodeOK ;
       private GXBaseCollection<SdtErrorSDT> aP10_Errors ;
       private GXBaseCollection<SdtErrorSDT> AV18Errors ;
@@ -207,7 +147,6 @@ namespace GeneXus.Security.API {
       private SdtUserSDT AV14User ;
       private SdtUserSDT AV19User ;
       private SdtSessionSDT AV15Session ;
-      private SdtGAMExternalAuthenticationOutputSDT aP9_GAMExternalAuthenticationOutputSDT ;
       private SdtGAMExternalAuthenticationOutputSDT AV17GAMExternalAuthenticationOutputSDT ;
       private SdtOneTimePasswordSDT AV20OneTimePasswordSDT ;
       private SdtErrorSDT AV22Error ;

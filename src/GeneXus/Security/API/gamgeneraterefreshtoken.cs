@@ -11,14 +11,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamgeneraterefreshtoken : GXProcedure
    {
-      public gamgeneraterefreshtoken( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamgeneraterefreshtoken( IGxContext context )
       {
          this.context = context;
@@ -42,34 +34,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_CntRefresh, out aP2_RefreshToken);
          return AV10RefreshToken ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 short aP1_CntRefresh ,
-                                 out string aP2_RefreshToken )
-      {
-         gamgeneraterefreshtoken objgamgeneraterefreshtoken;
-         objgamgeneraterefreshtoken = new gamgeneraterefreshtoken();
-         objgamgeneraterefreshtoken.AV8CacheRepository = aP0_CacheRepository;
-         objgamgeneraterefreshtoken.AV9CntRefresh = aP1_CntRefresh;
-         objgamgeneraterefreshtoken.AV10RefreshToken = "" ;
-         objgamgeneraterefreshtoken.context.SetSubmitInitialConfig(context);
-         objgamgeneraterefreshtoken.initialize();
-         Submit( executePrivateCatch,objgamgeneraterefreshtoken);
-         aP2_RefreshToken=this.AV10RefreshToken;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamgeneraterefreshtoken)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -13,14 +13,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamgetcachename : GXProcedure
    {
-      public gamgetcachename( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamgetcachename( IGxContext context )
       {
          this.context = context;
@@ -54,39 +46,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_GAMCacheName, aP2_GAMCacheAdditionalName, ref aP3_CacheKey, out aP4_CacheName);
          return AV10CacheName ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 string aP1_GAMCacheName ,
-                                 string aP2_GAMCacheAdditionalName ,
-                                 ref string aP3_CacheKey ,
-                                 out string aP4_CacheName )
-      {
-         gamgetcachename objgamgetcachename;
-         objgamgetcachename = new gamgetcachename();
-         objgamgetcachename.AV14CacheRepository = aP0_CacheRepository;
-         objgamgetcachename.AV8GAMCacheName = aP1_GAMCacheName;
-         objgamgetcachename.AV15GAMCacheAdditionalName = aP2_GAMCacheAdditionalName;
-         objgamgetcachename.AV11CacheKey = aP3_CacheKey;
-         objgamgetcachename.AV10CacheName = "" ;
-         objgamgetcachename.context.SetSubmitInitialConfig(context);
-         objgamgetcachename.initialize();
-         Submit( executePrivateCatch,objgamgetcachename);
-         aP3_CacheKey=this.AV11CacheKey;
-         aP4_CacheName=this.AV10CacheName;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamgetcachename)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -10,14 +9,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamgetcacherepository : GXProcedure
    {
-      public gamgetcacherepository( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamgetcacherepository( IGxContext context )
       {
          this.context = context;
@@ -42,35 +33,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_RepositoryGUID, out aP1_CacheRepository, out aP2_Errors);
          return AV10Errors ;
-      }
-
-      public void executeSubmit( string aP0_RepositoryGUID ,
-                                 out SdtCacheRepository aP1_CacheRepository ,
-                                 out GXBaseCollection<SdtErrorSDT> aP2_Errors )
-      {
-         gamgetcacherepository objgamgetcacherepository;
-         objgamgetcacherepository = new gamgetcacherepository();
-         objgamgetcacherepository.AV8RepositoryGUID = aP0_RepositoryGUID;
-         objgamgetcacherepository.AV9CacheRepository = new SdtCacheRepository(context) ;
-         objgamgetcacherepository.AV10Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamgetcacherepository.context.SetSubmitInitialConfig(context);
-         objgamgetcacherepository.initialize();
-         Submit( executePrivateCatch,objgamgetcacherepository);
-         aP1_CacheRepository=this.AV9CacheRepository;
-         aP2_Errors=this.AV10Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamgetcacherepository)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -13,16 +13,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamgetsessionfromdb : GXProcedure
    {
-      public gamgetsessionfromdb( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         dsDefault = context.GetDataStore("Gam");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamgetsessionfromdb( IGxContext context )
       {
          this.context = context;
@@ -56,40 +46,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_GAMGetSessionFromDBForeach_SDT, ref aP2_Session, out aP3_GAMGetSessionFromDBOutput_SDT, out aP4_Errors);
          return AV16Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 SdtGAMGetSessionFromDBForeach_SDT aP1_GAMGetSessionFromDBForeach_SDT ,
-                                 ref SdtSessionSDT aP2_Session ,
-                                 out SdtGAMGetSessionFromDBOutput_SDT aP3_GAMGetSessionFromDBOutput_SDT ,
-                                 out GXBaseCollection<SdtErrorSDT> aP4_Errors )
-      {
-         gamgetsessionfromdb objgamgetsessionfromdb;
-         objgamgetsessionfromdb = new gamgetsessionfromdb();
-         objgamgetsessionfromdb.AV10CacheRepository = aP0_CacheRepository;
-         objgamgetsessionfromdb.AV13GAMGetSessionFromDBForeach_SDT = aP1_GAMGetSessionFromDBForeach_SDT;
-         objgamgetsessionfromdb.AV14Session = aP2_Session;
-         objgamgetsessionfromdb.AV15GAMGetSessionFromDBOutput_SDT = new SdtGAMGetSessionFromDBOutput_SDT(context) ;
-         objgamgetsessionfromdb.AV16Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamgetsessionfromdb.context.SetSubmitInitialConfig(context);
-         objgamgetsessionfromdb.initialize();
-         Submit( executePrivateCatch,objgamgetsessionfromdb);
-         aP2_Session=this.AV14Session;
-         aP3_GAMGetSessionFromDBOutput_SDT=this.AV15GAMGetSessionFromDBOutput_SDT;
-         aP4_Errors=this.AV16Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamgetsessionfromdb)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )
@@ -467,7 +423,6 @@ namespace GeneXus.Security.API {
       private SdtCacheRepository AV10CacheRepository ;
       private SdtGAMGetSessionFromDBForeach_SDT AV13GAMGetSessionFromDBForeach_SDT ;
       private SdtSessionSDT AV14Session ;
-      private SdtGAMGetSessionFromDBOutput_SDT aP3_GAMGetSessionFromDBOutput_SDT ;
       private SdtGAMGetSessionFromDBOutput_SDT AV15GAMGetSessionFromDBOutput_SDT ;
       private SdtGAMSessionJSON_SDT AV17GAMSessionJSON_SDT ;
       private SdtErrorSDT AV18Error ;

@@ -14,15 +14,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamgivenroleidgetchildren : GXProcedure
    {
-      public gamgivenroleidgetchildren( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamgivenroleidgetchildren( IGxContext context )
       {
          this.context = context;
@@ -51,37 +42,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_RepId, aP1_RoleId, ref aP2_Roles, ref aP3_Errors);
          return AV11Errors ;
-      }
-
-      public void executeSubmit( int aP0_RepId ,
-                                 long aP1_RoleId ,
-                                 ref GXBaseCollection<SdtRoleSDT> aP2_Roles ,
-                                 ref GXBaseCollection<SdtErrorSDT> aP3_Errors )
-      {
-         gamgivenroleidgetchildren objgamgivenroleidgetchildren;
-         objgamgivenroleidgetchildren = new gamgivenroleidgetchildren();
-         objgamgivenroleidgetchildren.AV8RepId = aP0_RepId;
-         objgamgivenroleidgetchildren.AV9RoleId = aP1_RoleId;
-         objgamgivenroleidgetchildren.AV10Roles = aP2_Roles;
-         objgamgivenroleidgetchildren.AV11Errors = aP3_Errors;
-         objgamgivenroleidgetchildren.context.SetSubmitInitialConfig(context);
-         objgamgivenroleidgetchildren.initialize();
-         Submit( executePrivateCatch,objgamgivenroleidgetchildren);
-         aP2_Roles=this.AV10Roles;
-         aP3_Errors=this.AV11Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamgivenroleidgetchildren)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )
@@ -220,7 +180,6 @@ namespace GeneXus.Security.API {
       private string[] P00ZC2_A980RoleCreUser ;
       private DateTime[] P00ZC2_A981RoleUpdDate ;
       private string[] P00ZC2_A982RoleUpdUser ;
-      private GXBaseCollection<SdtRoleSDT> aP2_Roles ;
       private GXBaseCollection<SdtErrorSDT> aP3_Errors ;
       private GXBaseCollection<SdtRoleSDT> AV10Roles ;
       private GXBaseCollection<SdtErrorSDT> AV11Errors ;

@@ -10,14 +10,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamsaveconnectiongamtodir : GXProcedure
    {
-      public gamsaveconnectiongamtodir( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamsaveconnectiongamtodir( IGxContext context )
       {
          this.context = context;
@@ -41,34 +33,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_DirectoryPath, aP1_ConnectionXML, out aP2_Errors);
          return AV10Errors ;
-      }
-
-      public void executeSubmit( string aP0_DirectoryPath ,
-                                 string aP1_ConnectionXML ,
-                                 out GXBaseCollection<SdtErrorSDT> aP2_Errors )
-      {
-         gamsaveconnectiongamtodir objgamsaveconnectiongamtodir;
-         objgamsaveconnectiongamtodir = new gamsaveconnectiongamtodir();
-         objgamsaveconnectiongamtodir.AV11DirectoryPath = aP0_DirectoryPath;
-         objgamsaveconnectiongamtodir.AV8ConnectionXML = aP1_ConnectionXML;
-         objgamsaveconnectiongamtodir.AV10Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamsaveconnectiongamtodir.context.SetSubmitInitialConfig(context);
-         objgamsaveconnectiongamtodir.initialize();
-         Submit( executePrivateCatch,objgamsaveconnectiongamtodir);
-         aP2_Errors=this.AV10Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamsaveconnectiongamtodir)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

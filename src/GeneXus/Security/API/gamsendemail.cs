@@ -15,14 +15,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamsendemail : GXProcedure
    {
-      public gamsendemail( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamsendemail( IGxContext context )
       {
          this.context = context;
@@ -64,46 +56,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_EmailType, aP2_OLDUserEmail, aP3_User, aP4_Subject, aP5_Body, aP6_TextToReplaceSubject, aP7_TextToReplaceBody, out aP8_Errors);
          return AV16Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 string aP1_EmailType ,
-                                 string aP2_OLDUserEmail ,
-                                 SdtUserSDT aP3_User ,
-                                 string aP4_Subject ,
-                                 string aP5_Body ,
-                                 string aP6_TextToReplaceSubject ,
-                                 string aP7_TextToReplaceBody ,
-                                 out GXBaseCollection<SdtErrorSDT> aP8_Errors )
-      {
-         gamsendemail objgamsendemail;
-         objgamsendemail = new gamsendemail();
-         objgamsendemail.AV8CacheRepository = aP0_CacheRepository;
-         objgamsendemail.AV9EmailType = aP1_EmailType;
-         objgamsendemail.AV10OLDUserEmail = aP2_OLDUserEmail;
-         objgamsendemail.AV11User = aP3_User;
-         objgamsendemail.AV12Subject = aP4_Subject;
-         objgamsendemail.AV13Body = aP5_Body;
-         objgamsendemail.AV14TextToReplaceSubject = aP6_TextToReplaceSubject;
-         objgamsendemail.AV15TextToReplaceBody = aP7_TextToReplaceBody;
-         objgamsendemail.AV16Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamsendemail.context.SetSubmitInitialConfig(context);
-         objgamsendemail.initialize();
-         Submit( executePrivateCatch,objgamsendemail);
-         aP8_Errors=this.AV16Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamsendemail)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -14,14 +14,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamvalidexternaltokenexpires : GXProcedure
    {
-      public gamvalidexternaltokenexpires( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamvalidexternaltokenexpires( IGxContext context )
       {
          this.context = context;
@@ -63,47 +55,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_DoNotUpdateStatus, aP2_UseNewLUW, aP3_Now, ref aP4_Session, out aP5_isExpired, out aP6_isExternalTokenUpdated, out aP7_Errors);
          return AV15Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 bool aP1_DoNotUpdateStatus ,
-                                 bool aP2_UseNewLUW ,
-                                 DateTime aP3_Now ,
-                                 ref SdtSessionSDT aP4_Session ,
-                                 out bool aP5_isExpired ,
-                                 out bool aP6_isExternalTokenUpdated ,
-                                 out GXBaseCollection<SdtErrorSDT> aP7_Errors )
-      {
-         gamvalidexternaltokenexpires objgamvalidexternaltokenexpires;
-         objgamvalidexternaltokenexpires = new gamvalidexternaltokenexpires();
-         objgamvalidexternaltokenexpires.AV8CacheRepository = aP0_CacheRepository;
-         objgamvalidexternaltokenexpires.AV9DoNotUpdateStatus = aP1_DoNotUpdateStatus;
-         objgamvalidexternaltokenexpires.AV10UseNewLUW = aP2_UseNewLUW;
-         objgamvalidexternaltokenexpires.AV11Now = aP3_Now;
-         objgamvalidexternaltokenexpires.AV12Session = aP4_Session;
-         objgamvalidexternaltokenexpires.AV13isExpired = false ;
-         objgamvalidexternaltokenexpires.AV14isExternalTokenUpdated = false ;
-         objgamvalidexternaltokenexpires.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamvalidexternaltokenexpires.context.SetSubmitInitialConfig(context);
-         objgamvalidexternaltokenexpires.initialize();
-         Submit( executePrivateCatch,objgamvalidexternaltokenexpires);
-         aP4_Session=this.AV12Session;
-         aP5_isExpired=this.AV13isExpired;
-         aP6_isExternalTokenUpdated=this.AV14isExternalTokenUpdated;
-         aP7_Errors=this.AV15Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamvalidexternaltokenexpires)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

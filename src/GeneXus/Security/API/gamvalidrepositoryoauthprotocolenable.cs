@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -11,14 +10,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamvalidrepositoryoauthprotocolenable : GXProcedure
    {
-      public gamvalidrepositoryoauthprotocolenable( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamvalidrepositoryoauthprotocolenable( IGxContext context )
       {
          this.context = context;
@@ -42,34 +33,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_SessionType, out aP2_Errors);
          return AV10Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 short aP1_SessionType ,
-                                 out GXBaseCollection<SdtErrorSDT> aP2_Errors )
-      {
-         gamvalidrepositoryoauthprotocolenable objgamvalidrepositoryoauthprotocolenable;
-         objgamvalidrepositoryoauthprotocolenable = new gamvalidrepositoryoauthprotocolenable();
-         objgamvalidrepositoryoauthprotocolenable.AV8CacheRepository = aP0_CacheRepository;
-         objgamvalidrepositoryoauthprotocolenable.AV9SessionType = aP1_SessionType;
-         objgamvalidrepositoryoauthprotocolenable.AV10Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamvalidrepositoryoauthprotocolenable.context.SetSubmitInitialConfig(context);
-         objgamvalidrepositoryoauthprotocolenable.initialize();
-         Submit( executePrivateCatch,objgamvalidrepositoryoauthprotocolenable);
-         aP2_Errors=this.AV10Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamvalidrepositoryoauthprotocolenable)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

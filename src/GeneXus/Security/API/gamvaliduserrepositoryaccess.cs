@@ -12,15 +12,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamvaliduserrepositoryaccess : GXProcedure
    {
-      public gamvaliduserrepositoryaccess( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamvaliduserrepositoryaccess( IGxContext context )
       {
          this.context = context;
@@ -45,34 +36,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_UserGUID, out aP2_Errors);
          return AV8Errors ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 string aP1_UserGUID ,
-                                 out GXBaseCollection<SdtErrorSDT> aP2_Errors )
-      {
-         gamvaliduserrepositoryaccess objgamvaliduserrepositoryaccess;
-         objgamvaliduserrepositoryaccess = new gamvaliduserrepositoryaccess();
-         objgamvaliduserrepositoryaccess.AV10CacheRepository = aP0_CacheRepository;
-         objgamvaliduserrepositoryaccess.AV11UserGUID = aP1_UserGUID;
-         objgamvaliduserrepositoryaccess.AV8Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamvaliduserrepositoryaccess.context.SetSubmitInitialConfig(context);
-         objgamvaliduserrepositoryaccess.initialize();
-         Submit( executePrivateCatch,objgamvaliduserrepositoryaccess);
-         aP2_Errors=this.AV8Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamvaliduserrepositoryaccess)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

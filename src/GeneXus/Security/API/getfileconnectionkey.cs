@@ -1,4 +1,3 @@
-using System;
 using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
@@ -12,14 +11,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class getfileconnectionkey : GXProcedure
    {
-      public getfileconnectionkey( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public getfileconnectionkey( IGxContext context )
       {
          this.context = context;
@@ -38,30 +29,6 @@ namespace GeneXus.Security.API {
       {
          execute(out aP0_SysConnCfgKey);
          return AV8SysConnCfgKey ;
-      }
-
-      public void executeSubmit( out string aP0_SysConnCfgKey )
-      {
-         getfileconnectionkey objgetfileconnectionkey;
-         objgetfileconnectionkey = new getfileconnectionkey();
-         objgetfileconnectionkey.AV8SysConnCfgKey = "" ;
-         objgetfileconnectionkey.context.SetSubmitInitialConfig(context);
-         objgetfileconnectionkey.initialize();
-         Submit( executePrivateCatch,objgetfileconnectionkey);
-         aP0_SysConnCfgKey=this.AV8SysConnCfgKey;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((getfileconnectionkey)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

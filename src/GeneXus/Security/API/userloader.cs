@@ -14,16 +14,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class userloader : GXProcedure
    {
-      public userloader( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         dsDefault = context.GetDataStore("Gam");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public userloader( IGxContext context )
       {
          this.context = context;
@@ -46,32 +36,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_UserGUID, out aP1_Gxm1user);
          return Gxm1user ;
-      }
-
-      public void executeSubmit( string aP0_UserGUID ,
-                                 out SdtUser aP1_Gxm1user )
-      {
-         userloader objuserloader;
-         objuserloader = new userloader();
-         objuserloader.A286UserGUID = aP0_UserGUID;
-         objuserloader.Gxm1user = new SdtUser(context) ;
-         objuserloader.context.SetSubmitInitialConfig(context);
-         objuserloader.initialize();
-         Submit( executePrivateCatch,objuserloader);
-         aP1_Gxm1user=this.Gxm1user;
-      }
-
-      private void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((userloader)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw;
-         }
       }
 
       void executePrivate( )

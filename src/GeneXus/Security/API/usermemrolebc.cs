@@ -1,5 +1,3 @@
-using System;
-using System.Threading;
 namespace GeneXus.Security.API {
 
 	/// <summary>
@@ -9,14 +7,6 @@ namespace GeneXus.Security.API {
 	/// </summary>
 	public class usermemrolebc : GXProcedure
 	{
-		public usermemrolebc( )
-		{
-			context = new GxContext(  );
-			DataStoreUtil.LoadDataStores( context);
-			IsMain = true;
-			context.SetDefaultTheme("Modern");
-		}
-
 		/// <summary>
 		/// A procedure given a caller's context is not main, so cleanup leaves that context's
 		/// connections open.
@@ -25,10 +15,6 @@ namespace GeneXus.Security.API {
 		{
 			this.context = context;
 			IsMain = false;
-		}
-
-		public void release( )
-		{
 		}
 
 		public void execute( ref SdtUserMemRole aP0_UserMemRoleBC ,
@@ -63,47 +49,6 @@ namespace GeneXus.Security.API {
 			aP2_Messages=this.AV11Messages;
 			aP3_Return=this.AV8Return;
 			return AV8Return ;
-		}
-
-		/// <summary>
-		/// The work runs on a thread pool thread in a separate instance. The values copied back
-		/// here come from this instance's fields, not from the queued run.
-		/// </summary>
-		public void executeSubmit( ref SdtUserMemRole aP0_UserMemRoleBC ,
-                                 ref string aP1_APIMode ,
-                                 ref GXBaseCollection<SdtMessages_Message> aP2_Messages ,
-                                 out bool aP3_Return )
-		{
-			usermemrolebc objusermemrolebc;
-			objusermemrolebc = new usermemrolebc();
-			objusermemrolebc.AV12UserMemRoleBC = aP0_UserMemRoleBC;
-			objusermemrolebc.AV9APIMode = aP1_APIMode;
-			objusermemrolebc.AV11Messages = aP2_Messages;
-			objusermemrolebc.AV8Return = false ;
-			objusermemrolebc.context.SetSubmitInitialConfig(context);
-			objusermemrolebc.initialize();
-			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objusermemrolebc);
-			aP0_UserMemRoleBC=this.AV12UserMemRoleBC;
-			aP1_APIMode=this.AV9APIMode;
-			aP2_Messages=this.AV11Messages;
-			aP3_Return=this.AV8Return;
-		}
-
-		/// <summary>
-		/// The exception is written to the event log first and then rethrown, so it still ends the
-		/// pool thread's work item.
-		/// </summary>
-		private void executePrivateCatch( object stateInfo )
-		{
-			try
-			{
-				((usermemrolebc)stateInfo).executePrivate();
-			}
-			catch ( Exception e )
-			{
-				GXUtil.SaveToEventLog("GeneXus 16 U4 - Trunk", e);
-				throw e;
-			}
 		}
 
 		private void executePrivate( )
@@ -192,14 +137,11 @@ namespace GeneXus.Security.API {
 		}
 
 		private string AV9APIMode ;
-		private string aP1_APIMode ;
 		private bool AV8Return ;
 		private bool aP3_Return ;
 		private GXBaseCollection<SdtMessages_Message> AV11Messages ;
-		private GXBaseCollection<SdtMessages_Message> aP2_Messages ;
 		private GeneXus.Utils.SdtMessages_Message AV10Message ;
 		private SdtUserMemRole AV12UserMemRoleBC ;
-		private SdtUserMemRole aP0_UserMemRoleBC ;
 		private SdtUserMemRole GXt_SdtUserMemRole1 ;
 	}
 

@@ -5,7 +5,7 @@ using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 
-namespace Jalnora.Security.API.Db2ISeries
+namespace GeneXus.Security.API
 {
 	public class gamwebsessionloginapi : GXProcedure
 	{
