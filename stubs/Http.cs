@@ -125,7 +125,7 @@ namespace GeneXus.Http.Client {
           request.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(authUser + ":" + authPassword));
         else if (authMethod > 0)
           request.Credentials = new CredentialCache { { uri, authMethod == 1 ? "Digest" : authMethod == 2 ? "NTLM" : "Negotiate", new NetworkCredential(authUser, authPassword) } };
-        if (formBody && form.Length > 0) {
+        if (formBody) {
           if (request.ContentType == null) request.ContentType = "application/x-www-form-urlencoded";
           byte[] data = Encoding.UTF8.GetBytes(form.ToString());
           using (Stream stream = request.GetRequestStream()) stream.Write(data, 0, data.Length);

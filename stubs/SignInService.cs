@@ -1,11 +1,12 @@
-// Stand-in for the outside sign-in providers (Google, Facebook, Apple, WeChat, OAuth 2.0 servers,
-// a remote sign-in server and the external login web service): a plain HTTP listener on
-// 127.0.0.1 that answers the calls the external authentication classes make. Only a test starts
-// it; the program never does. Provider hosts reach it through the appSettings
-// "HttpHostMap:<host>" = Url; the other types name Url in their settings.
-// It keeps no accounts: an authorization code or a user name names the user, the access token is
-// "token-<user>", and the user's data are made from the name. The code or password "denied" is
-// refused with the error body the providers send.
+// Stand-in for the outside sign-in providers (Google, Facebook, Twitter, Apple, WeChat, OAuth 2.0
+// servers, a remote sign-in server and the external login web service): a plain HTTP listener on
+// 127.0.0.1 that answers the calls the external authentication classes make. The tests start it on
+// a free port, the README's command on the port Security.exe.config names; the program never does.
+// Provider hosts reach it through the appSettings "HttpHostMap:<host>" = Url; the other types name
+// Url in their settings.
+// It keeps no accounts: an authorization code, an OAuth verifier or a user name names the user, the
+// access token is "token-<user>", and the user's data are made from the name. The code, verifier or
+// password "denied" is refused with the error body the providers send.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -28,12 +29,16 @@ namespace Security.StandIn
       // The address to point settings at, e.g. "http://127.0.0.1:40123".
       public string Url { get; private set; }
 
-      public SignInService( )
+      // Listens on the port given, or on a free one.
+      public SignInService( int port = 0 )
       {
-         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-         probe.Start();
-         int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-         probe.Stop();
+         if ( port == 0 )
+         {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+         }
          Url = "http://127.0.0.1:" + port;
          listener.Prefixes.Add(Url + "/");
          listener.Start();
@@ -73,27 +78,38 @@ namespace Security.StandIn
             return WebServiceLogin(JObject.Parse(text));
          NameValueCollection values = HttpUtility.ParseQueryString(request.Url.Query);
          values.Add(HttpUtility.ParseQueryString(text));
+         string authorization = request.Headers["Authorization"] ?? "";
+         if ( authorization.StartsWith("OAuth ") )
+            foreach ( string pair in authorization.Substring(6).Split(',') )
+               values.Add(pair.Trim().Split('=')[0], Uri.UnescapeDataString(pair.Trim().Split('=')[1].Trim('"')));
          bool graph = request.HttpMethod == "GET" && (path.EndsWith("/oauth/access_token") || path == "/me");
+         if ( path.EndsWith("/request_token") )
+         {
+            // Twitter's request token, made from the state in the return address.
+            string state = HttpUtility.ParseQueryString(new Uri(values["oauth_callback"]).Query)["state"];
+            return "oauth_token=request-" + state + "&oauth_token_secret=secret-" + state + "&oauth_callback_confirmed=true";
+         }
          if ( path.EndsWith("/token") || path.EndsWith("/access_token") )
          {
-            // Authorization code, remote password or refresh grant.
-            string user = values["code"] ?? "";
+            // Authorization code, Twitter's verifier, remote password or refresh grant.
+            string user = values["code"] ?? values["oauth_verifier"] ?? "";
             if ( values["grant_type"] == "password" )
                user = values["password"] == Refused ? Refused : values["username"] ?? "";
             else if ( values["grant_type"] == "refresh_token" )
                user = (values["refresh_token"] ?? "").Replace("refresh-", "");
             if ( user == "" || user == Refused )
                return Error(graph, ref status);
+            if ( values["oauth_verifier"] != null )
+               return "oauth_token=token-" + user + "&oauth_token_secret=secret-" + user + "&screen_name=" + user;
             return new JObject {
                { "access_token", "token-" + user }, { "token_type", "Bearer" }, { "expires_in", 3600 },
                { "refresh_token", "refresh-" + user }, { "scope", values["scope"] ?? "" },
                { "user_guid", Guid(user) }, { "openid", "ext-" + user },
                { "id_token", IdToken(user) } }.ToString(Formatting.None);
          }
-         if ( path.EndsWith("/userinfo") || path == "/me" )
+         if ( path.EndsWith("/userinfo") || path == "/me" || path.EndsWith("/verify_credentials.json") )
          {
-            string authorization = request.Headers["Authorization"] ?? "";
-            string token = values["access_token"] ?? authorization.Substring(authorization.LastIndexOf(' ') + 1);
+            string token = values["access_token"] ?? values["oauth_token"] ?? authorization.Substring(authorization.LastIndexOf(' ') + 1);
             if ( !token.StartsWith("token-") )
                return Error(graph, ref status);
             return Person(token.Substring(6)).ToString(Formatting.None);
@@ -109,14 +125,16 @@ namespace Security.StandIn
          return new JObject {
             { "id", "ext-" + user }, { "sub", "ext-" + user }, { "external_id", "ext-" + user },
             { "openid", "ext-" + user }, { "unionid", "ext-" + user }, { "guid", Guid(user) },
+            { "id_str", "ext-" + user }, { "screen_name", user },
             { "username", user }, { "nickname", first + " Example" }, { "email", user + "@example.com" },
             { "verified_email", true }, { "email_verified", true }, { "given_name", first },
             { "family_name", "Example" }, { "first_name", first }, { "last_name", "Example" },
             { "locale", "en" }, { "language", "en" } };
       }
 
-      // OAuth 2.0 (error, error_description) and the remote server's two forms (error_code,
-      // error_message; code, message) in one body; for the Graph calls, Facebook's nested error.
+      // OAuth 2.0 (error, error_description), the remote server's two forms (error_code,
+      // error_message; code, message) and Twitter's (errors) in one body; for the Graph calls,
+      // Facebook's nested error.
       static string Error( bool graph, ref int status )
       {
          status = 401;
@@ -124,7 +142,8 @@ namespace Security.StandIn
          if ( graph )
             return new JObject { { "error", new JObject { { "message", message }, { "type", "OAuthException" } } } }.ToString(Formatting.None);
          return new JObject { { "error", "access_denied" }, { "error_description", message }, { "error_code", 11 },
-            { "error_message", message }, { "code", 11 }, { "message", message } }.ToString(Formatting.None);
+            { "error_message", message }, { "code", 11 }, { "message", message },
+            { "errors", new JArray { new JObject { { "code", 11 }, { "message", message } } } } }.ToString(Formatting.None);
       }
 
       // The external login web service, version 1.0 (GAMUsrLogin) or 2.0 (Login).

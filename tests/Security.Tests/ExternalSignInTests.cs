@@ -21,7 +21,7 @@ namespace Security.Tests
       public SignInStandIn()
       {
          string map = "";
-         foreach (string host in new[] { "accounts.google.com", "www.googleapis.com", "graph.facebook.com", "appleid.apple.com", "api.weixin.qq.com" })
+         foreach (string host in new[] { "accounts.google.com", "www.googleapis.com", "graph.facebook.com", "appleid.apple.com", "api.weixin.qq.com", "api.twitter.com" })
             map += "<add key=\"HttpHostMap:" + host + "\" value=\"" + Service.Url + "\"/>";
          File.WriteAllText(config, "<configuration><appSettings>" + map + "</appSettings></configuration>");
          Config.ConfigFileName = config;
@@ -106,6 +106,7 @@ namespace Security.Tests
             "UserInfoRes-UserExternalId|id=", "UserInfoRes-UserEmail|email=", "UserInfoRes-UserFirstName|given_name=");
          AddType("remote", "GAMRemote", "ClientId=remote-client", "ClientSecret=remote-secret", "SiteURL=http://localhost/app", "RemoteServerURL=" + url);
          AddType("apple", "AppleID", "ClientId=apple-client", "ClientSecret=apple-secret", "SiteURL=http://localhost/app");
+         AddType("twitter", "Twitter", "ConsumerKey=twitter-key", "ConsumerSecret=twitter-secret", "CallbackURL=http://localhost/app");
          AddType("wechat", "WeChat", "ClientId=wechat-client", "ClientSecret=wechat-secret", "SiteURL=http://localhost/app", "VersionPath=sns");
          AddType("remoterest", "GAMRemoteRest", "ClientId=rest-client", "ClientSecret=rest-secret", "VersionPath=v2.0", "RemoteServerURL=" + url);
          AddType("custom", "Custom", "Version=GAM10", "ClassName=Security.Tests.CustomSignIn", "Method=Login");
@@ -170,11 +171,12 @@ namespace Security.Tests
          ref SdtUserSDT user, ref SdtSessionSDT session, out string redirect, out SdtGAMExternalAuthenticationOutputSDT output,
          out GXBaseCollection<SdtErrorSDT> errors);
 
-      // The return from the provider with the state and code, as the host's callback joins the
-      // classes: the login kept under the state, the type's return step (3), then the user found or
-      // created as gamauthenticationlogin stores a user that signed in without redirecting, but as
-      // external input (no name was typed; the provider's data name the user).
-      private GXBaseCollection<SdtErrorSDT> Callback(Step step, string state, string code, out SdtUserSDT user, out bool existed)
+      // The return from the provider with the state and code (Twitter's: the request token and the
+      // verifier), as the host's callback joins the classes: the login kept under the state, the
+      // type's return step (3), then the user found or created as gamauthenticationlogin stores a
+      // user that signed in without redirecting, but as external input (no name was typed; the
+      // provider's data name the user).
+      private GXBaseCollection<SdtErrorSDT> Callback(Step step, string state, string code, out SdtUserSDT user, out bool existed, string token = "")
       {
          SdtCacheRepository repository = null;
          SdtLoginTmpParSDT loginTmp = new SdtLoginTmpParSDT(context);
@@ -188,6 +190,8 @@ namespace Security.Tests
          SdtGAMExternalAuthenticatinInputSDT input = new SdtGAMExternalAuthenticatinInputSDT(context);
          input.gxTpr_Parm_state = state;
          input.gxTpr_Parm_accesscode = code;
+         input.gxTpr_Parm_oauthtoken = token;
+         input.gxTpr_Parm_oauthverifier = code;
          SdtValidRequiredDataParSDT required = new SdtValidRequiredDataParSDT(context);
          SdtSessionSDT session = new SdtSessionSDT(context);
          SdtGAMExternalAuthenticationOutputSDT output;
@@ -352,6 +356,31 @@ namespace Security.Tests
       {
          SdtUserSDT user = RedirectAndReturnTwice("apple", new gamexternalauthenticationapple(context).execute, "client_id", "apple-client", "hal");
          Assert.Equal("ext-hal", user.gxTpr_Externalid);
+      }
+
+      // The redirect carries the request token, which the stand-in makes from the state in the
+      // return address; the return names it with the verifier.
+      private GXBaseCollection<SdtErrorSDT> TwitterReturn(string verifier, out SdtUserSDT user, out bool existed)
+      {
+         string token = Query(Redirect("twitter"), "oauth_token");
+         Assert.StartsWith("request-TWTSTD", token);
+         return Callback(new gamexternalauthenticationtwitter(context).execute, token.Substring(8), verifier, out user, out existed, token);
+      }
+
+      [Fact]
+      public void TwitterSignsInThroughTheRedirectAndARefusalEndsInError97()
+      {
+         SdtUserSDT first, second;
+         bool existed;
+         Assert.Equal("[]", TwitterReturn("jay", out first, out existed).ToJSonString(false));
+         Assert.False(existed);
+         Assert.Equal("[]", TwitterReturn("jay", out second, out existed).ToJSonString(false));
+         Assert.True(existed);
+         Assert.Equal(first.gxTpr_Guid, second.gxTpr_Guid);
+         Assert.Equal("ext-jay", second.gxTpr_Externalid);
+         SdtErrorSDT error = First(TwitterReturn("denied", out second, out existed));
+         Assert.Equal(97, error.gxTpr_Code);
+         Assert.Contains("The sign-in was refused", error.gxTpr_Message);
       }
 
       [Fact]

@@ -1,9 +1,11 @@
+// Stand-in for the runtime's OAuth 1.0 helper (Twitter's sign-in): signs its requests (HMAC-SHA1)
+// and sends them through GxHttpClient, so "HttpHostMap:api.twitter.com" points them elsewhere.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using GeneXus.Http.Client;
 namespace GeneXus.Security.API
 {
    public class SdtGXOAuthHelper : GxUserType
@@ -38,13 +40,15 @@ namespace GeneXus.Security.API
       public string gxTpr_Oauthverifier { get; set; }
 
       private const string OAuthHost = "https://api.twitter.com";
-      private string tokenSecret = "";
+      // The secret of each request token, kept until its access-token request: the return is
+      // handled by another helper.
+      private static readonly ConcurrentDictionary<string, string> tokenSecrets = new ConcurrentDictionary<string, string>();
 
       public string getrequesttoken( )
       {
          string response = OAuthRequest("POST", OAuthHost + "/oauth/request_token", "", "", new string[] {"oauth_callback", gxTpr_Callbackurl});
          gxTpr_Oauthtoken = ResponseValue(response, "oauth_token");
-         tokenSecret = ResponseValue(response, "oauth_token_secret");
+         tokenSecrets[gxTpr_Oauthtoken] = ResponseValue(response, "oauth_token_secret");
          return response ;
       }
 
@@ -55,6 +59,8 @@ namespace GeneXus.Security.API
 
       public string getoauthaccesstoken( )
       {
+         string tokenSecret;
+         tokenSecrets.TryRemove(gxTpr_Oauthtoken, out tokenSecret);
          string response = OAuthRequest("POST", OAuthHost + "/oauth/access_token", gxTpr_Oauthtoken, tokenSecret, new string[] {"oauth_verifier", gxTpr_Oauthverifier});
          gxTpr_Accesstoken = ResponseValue(response, "oauth_token");
          gxTpr_Accessverifier = ResponseValue(response, "oauth_token_secret");
@@ -71,10 +77,7 @@ namespace GeneXus.Security.API
       public string getuserdata( )
       {
          string url = OAuthHost + "/1.1/account/verify_credentials.json";
-         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-         request.Method = "GET";
-         request.Headers["Authorization"] = getoauthapiheader("GET", url, "");
-         return ReadResponse(request) ;
+         return Send("GET", url, getoauthapiheader("GET", url, "")) ;
       }
 
       private string OAuthRequest( string method ,
@@ -83,34 +86,18 @@ namespace GeneXus.Security.API
                                    string secret ,
                                    string[] extra )
       {
-         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-         request.Method = method;
-         request.Headers["Authorization"] = AuthorizationHeader(method, url, "", token, secret, extra);
-         request.ContentLength = 0;
-         return ReadResponse(request) ;
+         return Send(method, url, AuthorizationHeader(method, url, "", token, secret, extra)) ;
       }
 
-      private static string ReadResponse( HttpWebRequest request )
+      // The response body; "" when no response came.
+      private string Send( string method ,
+                           string url ,
+                           string authorization )
       {
-         try
-         {
-            using ( WebResponse response = request.GetResponse() )
-            using ( StreamReader reader = new StreamReader(response.GetResponseStream()) )
-            {
-               return reader.ReadToEnd() ;
-            }
-         }
-         catch ( WebException e )
-         {
-            if ( e.Response == null )
-            {
-               return "" ;
-            }
-            using ( StreamReader reader = new StreamReader(e.Response.GetResponseStream()) )
-            {
-               return reader.ReadToEnd() ;
-            }
-         }
+         GxHttpClient client = new GxHttpClient(context);
+         client.AddHeader("Authorization", authorization);
+         client.Execute(method, url);
+         return client.ToString() ;
       }
 
       private static string ResponseValue( string response ,
