@@ -76,7 +76,6 @@ namespace GeneXus.Application {
     int soapErr;
     string soapErrMsg = "";
 
-    public GxContext() { }
     public static bool IsHttpContext { get { return HttpContext.Current != null; } }
 
     public msglist GX_msglist { get; set; } = new msglist();
@@ -92,12 +91,7 @@ namespace GeneXus.Application {
       string text;
       return Messages.TryGetValue(id, out text) ? text : id;
     }
-    public string GetMessage(string id, object[] args) {
-      string text = GetMessage(id, "");
-      for (int i = args.Length; i >= 1; i--)
-        text = text.Replace("%" + i, Convert.ToString(args[i - 1], CultureInfo.InvariantCulture));
-      return text;
-    }
+    public string GetMessage(string id, object[] args) { return StringUtil.Format(GetMessage(id, ""), args); }
 
     public IGxDataStore GetDataStore(string name) { return DataStoreUtil.GetDataStore(this, name); }
     public void CommitDataStores(string callerName) { DataStoreUtil.Commit(this); }
@@ -281,7 +275,6 @@ namespace GeneXus.Application {
     class Item { public string Text, Id, Attribute; public int Type; }
     readonly List<Item> items = new List<Item>();
 
-    public msglist() { }
     public void addItem(string text, int type, string attribute) { addItem(text, "", type, attribute); }
     public void addItem(string text, string id, int type, string attribute, bool display) { addItem(text, id, type, attribute); }
     public void addItem(string text, string id, int type, string attribute) {

@@ -12,7 +12,6 @@ using GeneXus.Application;
 using GeneXus.Configuration;
 namespace GeneXus.Http {
   public class GXHttpHandler {
-    public GXHttpHandler() { }
     public IGxContext context { get; set; }
     public bool IsMain { get; set; }
     // The context's message list (the business components swap it while loading).

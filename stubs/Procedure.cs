@@ -9,8 +9,6 @@ using GeneXus.Encryption;
 using GeneXus.Utils;
 namespace GeneXus.Procedure {
   public class GXProcedure {
-    public GXProcedure() { }
-
     public IGxContext context { get; set; }
     // True when the procedure made its own context (parameterless constructor).
     public bool IsMain { get; set; }

@@ -334,6 +334,25 @@ namespace GeneXus.Programs.securityapicommons
       }
    }
 
+   // The error state the security API's objects report; an empty code is no error.
+   public class ErrorState
+   {
+      private string errorCode = "";
+      private string errorDescription = "";
+
+      public bool haserror( ) { return errorCode != ""; }
+      public string geterrorcode( ) { return errorCode; }
+      public string geterrordescription( ) { return errorDescription; }
+
+      // Sets the error ("" clears it) and gives the empty result.
+      protected string Fail( string code, string description )
+      {
+         errorCode = code;
+         errorDescription = description;
+         return "";
+      }
+   }
+
    internal static class Hex
    {
       public static byte[] ToBytes( string hex )
@@ -358,21 +377,13 @@ namespace GeneXus.Programs.genexuscryptography
 
    // Authenticated encryption with AES in Galois/Counter mode (NIST SP 800-38D). Key and nonce are
    // hexadecimal, the result is Base64 of the cipher text followed by the tag.
-   public class SdtSymmetricBlockCipher
+   public class SdtSymmetricBlockCipher : ErrorState
    {
-      private string errorCode = "";
-      private string errorDescription = "";
-
       public SdtSymmetricBlockCipher( IGxContext context ) { }
-
-      public bool haserror( ) { return errorCode != ""; }
-      public string geterrorcode( ) { return errorCode; }
-      public string geterrordescription( ) { return errorDescription; }
 
       public string doaeadencrypt( string algorithm, string mode, string keyHex, int macSize, string nonceHex, string plainText )
       {
-         errorCode = "";
-         errorDescription = "";
+         Fail("", "");
          if (algorithm != "AES" || mode != "AEAD_GCM" || macSize % 8 != 0 || macSize < 32 || macSize > 128)
             return Fail("SB001", "Unsupported algorithm, mode or tag size");
          byte[] key, nonce;
@@ -425,13 +436,6 @@ namespace GeneXus.Programs.genexuscryptography
                return Convert.ToBase64String(result);
             }
          }
-      }
-
-      private string Fail( string code, string description )
-      {
-         errorCode = code;
-         errorDescription = description;
-         return "";
       }
 
       private static byte[] Block( ICryptoTransform e, byte[] input )
@@ -495,6 +499,8 @@ namespace GeneXus.Programs.genexuscryptography
 
 namespace GeneXus.Programs.genexusjwt
 {
+   using GeneXus.Programs.securityapicommons;
+
    public class SdtPrivateClaims
    {
       internal Dictionary<string, string> claims = new Dictionary<string, string>();
@@ -517,21 +523,13 @@ namespace GeneXus.Programs.genexusjwt
    }
 
    // Compact JSON Web Tokens (RFC 7519) signed with HMAC SHA-256; the secret's UTF-8 bytes are the key.
-   public class SdtJWTCreator
+   public class SdtJWTCreator : ErrorState
    {
-      private string errorCode = "";
-      private string errorDescription = "";
-
       public SdtJWTCreator( IGxContext context ) { }
-
-      public bool haserror( ) { return errorCode != ""; }
-      public string geterrorcode( ) { return errorCode; }
-      public string geterrordescription( ) { return errorDescription; }
 
       public string docreate( string algorithm, SdtPrivateClaims privateClaims, SdtJWTOptions options )
       {
-         errorCode = "";
-         errorDescription = "";
+         Fail("", "");
          if (algorithm != "HS256")
             return Fail("JW001", "Unsupported algorithm");
          if (options.secret == "")
@@ -545,13 +543,6 @@ namespace GeneXus.Programs.genexusjwt
          {
             return unsigned + "." + Base64Url(hmac.ComputeHash(Encoding.ASCII.GetBytes(unsigned)));
          }
-      }
-
-      private string Fail( string code, string description )
-      {
-         errorCode = code;
-         errorDescription = description;
-         return "";
       }
 
       private static string Base64Url( byte[] b )

@@ -10,11 +10,6 @@ namespace GeneXus.Security.API
 {
    public class SdtGXOAuthHelper : GxUserType
    {
-      public SdtGXOAuthHelper( )
-      {
-         initialize( );
-      }
-
       public SdtGXOAuthHelper( IGxContext context ) : base(context)
       {
          initialize( );

@@ -166,10 +166,6 @@ namespace GeneXus.Utils
    // inserts at position n.
    public class GxSimpleCollection<T> : List<T>, IGxCollection
    {
-      public GxSimpleCollection( )
-      {
-      }
-
       public void Add( T item, int index)
       {
          if ( index <= 0 || index > Count )
@@ -414,7 +410,7 @@ namespace GeneXus.Utils
          if ( token.Type == JTokenType.Object || token.Type == JTokenType.Array )
             return t == typeof(string) || t == typeof(object) ? token.ToString(Formatting.None) : current;
          object raw = ((JValue)token).Value;
-         return Scalar(raw is bool ? ((bool)raw ? "true" : "false") : Convert.ToString(raw, CultureInfo.InvariantCulture), t);
+         return Scalar(raw is bool ? StringUtil.BoolToStr((bool)raw) : Convert.ToString(raw, CultureInfo.InvariantCulture), t);
       }
 
       // Converts text to a field type; text that does not convert gives the type's empty value.
@@ -493,7 +489,7 @@ namespace GeneXus.Utils
          else if ( value is DateTime )
             w.WriteString(((DateTime)value).ToString(DateFormat, CultureInfo.InvariantCulture));
          else if ( value is bool )
-            w.WriteString((bool)value ? "true" : "false");
+            w.WriteString(StringUtil.BoolToStr((bool)value));
          else
             w.WriteString(Convert.ToString(value, CultureInfo.InvariantCulture));
       }
