@@ -14,16 +14,6 @@ namespace GeneXus.Security.API {
    /// </summary>
    public class gamclonesessiontodb : GXProcedure
    {
-      public gamclonesessiontodb( )
-      {
-         context = new GxContext(  );
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         dsDefault = context.GetDataStore("Gam");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamclonesessiontodb( IGxContext context )
       {
          this.context = context;
@@ -49,34 +39,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_CacheRepository, aP1_Token, out aP2_NewToken);
          return AV10NewToken ;
-      }
-
-      public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-                                 string aP1_Token ,
-                                 out string aP2_NewToken )
-      {
-         gamclonesessiontodb objgamclonesessiontodb;
-         objgamclonesessiontodb = new gamclonesessiontodb();
-         objgamclonesessiontodb.AV8CacheRepository = aP0_CacheRepository;
-         objgamclonesessiontodb.AV9Token = aP1_Token;
-         objgamclonesessiontodb.AV10NewToken = "" ;
-         objgamclonesessiontodb.context.SetSubmitInitialConfig(context);
-         objgamclonesessiontodb.initialize();
-         Submit( executePrivateCatch,objgamclonesessiontodb);
-         aP2_NewToken=this.AV10NewToken;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamclonesessiontodb)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       void executePrivate( )

@@ -449,16 +449,6 @@ namespace GeneXus.Security.API {
          cleanup();
       }
 
-      public gamloadrepositorycache( )
-      {
-         context = new GxContext();
-         DataStoreUtil.LoadDataStores( context);
-         dsGAM = context.GetDataStore("GAM");
-         dsDefault = context.GetDataStore("Default");
-         IsMain = true;
-         context.SetDefaultTheme("Modern", false);
-      }
-
       public gamloadrepositorycache( IGxContext context )
       {
          this.context = context;
@@ -488,37 +478,6 @@ namespace GeneXus.Security.API {
       {
          execute(aP0_RepositoryGUID, aP1_SaveCache, out aP2_CacheRepository, out aP3_Errors);
          return AV15Errors ;
-      }
-
-      public void executeSubmit( string aP0_RepositoryGUID ,
-                                 bool aP1_SaveCache ,
-                                 out SdtCacheRepository aP2_CacheRepository ,
-                                 out GXBaseCollection<SdtErrorSDT> aP3_Errors )
-      {
-         gamloadrepositorycache objgamloadrepositorycache;
-         objgamloadrepositorycache = new gamloadrepositorycache();
-         objgamloadrepositorycache.AV30RepositoryGUID = aP0_RepositoryGUID;
-         objgamloadrepositorycache.AV44SaveCache = aP1_SaveCache;
-         objgamloadrepositorycache.AV12CacheRepository = new SdtCacheRepository(context) ;
-         objgamloadrepositorycache.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-         objgamloadrepositorycache.context.SetSubmitInitialConfig(context);
-         objgamloadrepositorycache.initialize();
-         Submit( executePrivateCatch,objgamloadrepositorycache);
-         aP2_CacheRepository=this.AV12CacheRepository;
-         aP3_Errors=this.AV15Errors;
-      }
-
-      void executePrivateCatch( object stateInfo )
-      {
-         try
-         {
-            ((gamloadrepositorycache)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("GeneXus 18 U6 - Trunk", e);
-            throw ;
-         }
       }
 
       protected void S111( )

@@ -16,14 +16,6 @@ namespace GeneXus.Security.API
 {
 	public partial class gamsessionapi : GeneXus.Procedure.GXProcedure
 	{
-		public gamsessionapi( )
-		{
-			context = new GxContext(  );
-			DataStoreUtil.LoadDataStores( context);
-			IsMain = true;
-			context.SetDefaultTheme("Modern", false);
-		}
-
 		public gamsessionapi( IGxContext context )
 		{
 			this.context = context;
@@ -51,37 +43,6 @@ namespace GeneXus.Security.API
 		{
 			execute(aP0_CacheRepository, aP1_SessionPar, ref aP2_Session, out aP3_Errors);
 			return AV15Errors ;
-		}
-
-		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
-								   SdtAPISessionParSDT aP1_SessionPar ,
-								   ref SdtSessionSDT aP2_Session ,
-								   out GXBaseCollection<SdtErrorSDT> aP3_Errors )
-		{
-			gamsessionapi objgamsessionapi;
-			objgamsessionapi = new gamsessionapi();
-			objgamsessionapi.AV13CacheRepository = aP0_CacheRepository;
-			objgamsessionapi.AV43SessionPar = aP1_SessionPar;
-			objgamsessionapi.AV39Session = aP2_Session;
-			objgamsessionapi.AV15Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
-			objgamsessionapi.context.SetSubmitInitialConfig(context);
-			objgamsessionapi.initialize();
-			Submit( executePrivateCatch,objgamsessionapi);
-			aP2_Session=this.AV39Session;
-			aP3_Errors=this.AV15Errors;
-		}
-
-		private void executePrivateCatch( object stateInfo )
-		{
-			try
-			{
-				((gamsessionapi)stateInfo).executePrivate();
-			}
-			catch ( Exception e )
-			{
-				GXUtil.SaveToEventLog( "GeneXus 18 U6 - Trunk", e);
-				throw;
-			}
 		}
 
 		/// <summary>

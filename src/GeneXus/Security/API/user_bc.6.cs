@@ -859,11 +859,6 @@ namespace GeneXus.Security.API
 			}
 		}
 
-		public void ReloadFromSDT( )
-		{
-			RowToVars142( bcUser, 1) ;
-		}
-
 		public override void webExecute( )
 		{
 			createObjects();
@@ -871,10 +866,6 @@ namespace GeneXus.Security.API
 		}
 
 		protected override void createObjects( )
-		{
-		}
-
-		protected void Process( )
 		{
 		}
 
