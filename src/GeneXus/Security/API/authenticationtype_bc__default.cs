@@ -266,14 +266,9 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
                case 0 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
                case 1 :
+               case 20 :
+               case 25 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 60);
                   ((string[]) buf[1])[0] = rslt.getString(2, 60);
                   ((string[]) buf[2])[0] = rslt.getString(3, 40);
@@ -282,15 +277,9 @@ namespace GeneXus.Security.API
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 2 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 15);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getString(4, 254);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((int[]) buf[6])[0] = rslt.getInt(5);
-                  return;
                case 3 :
+               case 14 :
+               case 19 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 60);
                   ((string[]) buf[1])[0] = rslt.getString(2, 15);
                   ((string[]) buf[2])[0] = rslt.getString(3, 120);
@@ -300,54 +289,8 @@ namespace GeneXus.Security.API
                   ((int[]) buf[6])[0] = rslt.getInt(5);
                   return;
                case 4 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 30);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((bool[]) buf[3])[0] = rslt.getBool(4);
-                  ((string[]) buf[4])[0] = rslt.getString(5, 254);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(5);
-                  ((DateTime[]) buf[6])[0] = rslt.getGXDateTime(6);
-                  ((string[]) buf[7])[0] = rslt.getVarchar(7);
-                  ((DateTime[]) buf[8])[0] = rslt.getGXDateTime(8);
-                  ((string[]) buf[9])[0] = rslt.getVarchar(9);
-                  ((int[]) buf[10])[0] = rslt.getInt(10);
-                  return;
                case 5 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 30);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((bool[]) buf[3])[0] = rslt.getBool(4);
-                  ((string[]) buf[4])[0] = rslt.getString(5, 254);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(5);
-                  ((DateTime[]) buf[6])[0] = rslt.getGXDateTime(6);
-                  ((string[]) buf[7])[0] = rslt.getVarchar(7);
-                  ((DateTime[]) buf[8])[0] = rslt.getGXDateTime(8);
-                  ((string[]) buf[9])[0] = rslt.getVarchar(9);
-                  ((int[]) buf[10])[0] = rslt.getInt(10);
-                  return;
-               case 6 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
                case 7 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 30);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((bool[]) buf[3])[0] = rslt.getBool(4);
-                  ((string[]) buf[4])[0] = rslt.getString(5, 254);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(5);
-                  ((DateTime[]) buf[6])[0] = rslt.getGXDateTime(6);
-                  ((string[]) buf[7])[0] = rslt.getVarchar(7);
-                  ((DateTime[]) buf[8])[0] = rslt.getGXDateTime(8);
-                  ((string[]) buf[9])[0] = rslt.getVarchar(9);
-                  ((int[]) buf[10])[0] = rslt.getInt(10);
-                  return;
-               case 8 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  return;
-               case 12 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
                case 13 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 60);
                   ((string[]) buf[1])[0] = rslt.getString(2, 30);
@@ -361,53 +304,25 @@ namespace GeneXus.Security.API
                   ((string[]) buf[9])[0] = rslt.getVarchar(9);
                   ((int[]) buf[10])[0] = rslt.getInt(10);
                   return;
-               case 14 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 15);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getString(4, 254);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((int[]) buf[6])[0] = rslt.getInt(5);
+               case 6 :
+               case 12 :
+               case 26 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  return;
+               case 8 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
                   return;
                case 15 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((string[]) buf[1])[0] = rslt.getString(2, 60);
                   ((string[]) buf[2])[0] = rslt.getString(3, 15);
                   return;
-               case 19 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 15);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 120);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getString(4, 254);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((int[]) buf[6])[0] = rslt.getInt(5);
-                  return;
-               case 20 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
                case 21 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((string[]) buf[1])[0] = rslt.getString(2, 60);
                   ((string[]) buf[2])[0] = rslt.getString(3, 60);
                   ((string[]) buf[3])[0] = rslt.getString(4, 40);
-                  return;
-               case 25 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 60);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
-               case 26 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
                   return;
          }
       }

@@ -48,13 +48,6 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
             case 0 :
-               ((string[]) buf[0])[0] = rslt.getVarchar(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((int[]) buf[3])[0] = rslt.getInt(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 1 :
                ((string[]) buf[0])[0] = rslt.getVarchar(1);
                ((string[]) buf[1])[0] = rslt.getVarchar(2);

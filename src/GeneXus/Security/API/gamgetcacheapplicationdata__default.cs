@@ -176,13 +176,6 @@ namespace GeneXus.Security.API
                ((bool[]) buf[49])[0] = rslt.wasNull(31);
                return;
             case 1 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((long[]) buf[1])[0] = rslt.getLong(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 2 :
                ((int[]) buf[0])[0] = rslt.getInt(1);
                ((long[]) buf[1])[0] = rslt.getLong(2);

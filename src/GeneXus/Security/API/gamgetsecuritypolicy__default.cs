@@ -62,11 +62,6 @@ namespace GeneXus.Security.API
                ((bool[]) buf[6])[0] = rslt.wasNull(5);
                return;
             case 1 :
-               ((long[]) buf[0])[0] = rslt.getLong(1);
-               ((int[]) buf[1])[0] = rslt.getInt(2);
-               ((int[]) buf[2])[0] = rslt.getInt(3);
-               ((bool[]) buf[3])[0] = rslt.wasNull(3);
-               return;
             case 2 :
                ((long[]) buf[0])[0] = rslt.getLong(1);
                ((int[]) buf[1])[0] = rslt.getInt(2);

@@ -151,11 +151,6 @@ namespace GeneXus.Security.API
 					((string[]) buf[46])[0] = rslt.getString(30, 60);
 					break;
 				case 1 :
-					((string[]) buf[0])[0] = rslt.getString(1, 40);
-					((bool[]) buf[1])[0] = rslt.getBool(2);
-					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
-					((bool[]) buf[3])[0] = rslt.wasNull(3);
-					break;
 				case 4 :
 					((string[]) buf[0])[0] = rslt.getString(1, 40);
 					((bool[]) buf[1])[0] = rslt.getBool(2);

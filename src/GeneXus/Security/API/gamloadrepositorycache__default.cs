@@ -266,109 +266,18 @@ namespace GeneXus.Security.API
                ((bool[]) buf[6])[0] = rslt.wasNull(6);
                return;
             case 3 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 4 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 5 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 6 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 7 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 8 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 9 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 10 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 11 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 12 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 13 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 14 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 15 :
-               ((int[]) buf[0])[0] = rslt.getInt(1);
-               ((string[]) buf[1])[0] = rslt.getVarchar(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               return;
             case 16 :
                ((int[]) buf[0])[0] = rslt.getInt(1);
                ((string[]) buf[1])[0] = rslt.getVarchar(2);

@@ -83,80 +83,6 @@ namespace GeneXus.Security.API
          return GXv_Object2 ;
       }
 
-      protected Object[] conditional_P00N98( IGxContext context ,
-                                             string AV27Userlogin_1_cacherepository_gxTpr_Namespace ,
-                                             string AV27Userlogin_1_cacherepository_gxTpr_Useridentification ,
-                                             bool AV32Udparg5 ,
-                                             string A437UserNameSpace ,
-                                             string A40UserName ,
-                                             string AV29Userlogin_3_username ,
-                                             string A41UserEMail ,
-                                             string A358UserAutTypeName ,
-                                             string AV28Userlogin_2_auttypename ,
-                                             bool A1040UserIsDevice ,
-                                             bool A39UserIsDlt ,
-                                             string A286UserGUID ,
-                                             string AV27Userlogin_1_cacherepository_gxTpr_Anonymoususerguid )
-      {
-         StringBuilder sWhereString = new StringBuilder();
-         string scmdbuf;
-         short[] GXv_int1 = new short[7];
-         Object[] GXv_Object2 = new Object[2];
-         scmdbuf = "SELECT TOP 1 [UserGUID], [UserIsDlt], [UserIsDevice], [UserEMail], [UserName], [UserAutTypeName], [UserNameSpace], [UserEnableTwoFactorAuth], [UserTOTPEnable] FROM gam.[User] WITH (NOLOCK)";
-         AddWhere(sWhereString, "([UserAutTypeName] = LOWER(@AV28Userlogin_2_auttypename))");
-         AddWhere(sWhereString, "(Not [UserIsDevice] = 1)");
-         AddWhere(sWhereString, "(Not [UserIsDlt] = 1)");
-         AddWhere(sWhereString, "(Not ([UserName] = ''))");
-         AddWhere(sWhereString, "([UserGUID] <> @AV27User_1Anonymoususerguid)");
-         // A blank namespace leaves the search open to every namespace; a filter left out flags
-         // its parameter as unused.
-         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV27Userlogin_1_cacherepository_gxTpr_Namespace)) )
-         {
-            AddWhere(sWhereString, "([UserNameSpace] = @AV27User_2Namespace)");
-         }
-         else
-         {
-            GXv_int1[2] = 1;
-         }
-         if ( StringUtil.StrCmp(AV27Userlogin_1_cacherepository_gxTpr_Useridentification, "name") == 0 )
-         {
-            AddWhere(sWhereString, "([UserName] = @AV29Userlogin_3_username)");
-         }
-         else
-         {
-            GXv_int1[3] = 1;
-         }
-         if ( StringUtil.StrCmp(AV27Userlogin_1_cacherepository_gxTpr_Useridentification, "email") == 0 )
-         {
-            AddWhere(sWhereString, "([UserEMail] = @AV29Userlogin_3_username)");
-         }
-         else
-         {
-            GXv_int1[4] = 1;
-         }
-         if ( ( StringUtil.StrCmp(AV27Userlogin_1_cacherepository_gxTpr_Useridentification, "namema") == 0 ) && ! AV32Udparg5 )
-         {
-            AddWhere(sWhereString, "([UserName] = @AV29Userlogin_3_username)");
-         }
-         else
-         {
-            GXv_int1[5] = 1;
-         }
-         if ( ( StringUtil.StrCmp(AV27Userlogin_1_cacherepository_gxTpr_Useridentification, "namema") == 0 ) && AV32Udparg5 )
-         {
-            AddWhere(sWhereString, "([UserEMail] = @AV29Userlogin_3_username)");
-         }
-         else
-         {
-            GXv_int1[6] = 1;
-         }
-         scmdbuf = scmdbuf + sWhereString.ToString();
-         scmdbuf = scmdbuf + " ORDER BY [UserNameSpace], [UserAutTypeName], [UserName], [UserIsDlt]";
-         GXv_Object2[0] = scmdbuf;
-         GXv_Object2[1] = GXv_int1;
-         return GXv_Object2 ;
-      }
-
       public override Object[] getDynamicStatement( int cursor ,
                                                     IGxContext context ,
                                                     Object[] dynConstraints )
@@ -164,9 +90,8 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
                case 5 :
-                  return conditional_P00N97(context, (string)dynConstraints[0] , (string)dynConstraints[1] , (bool)dynConstraints[2] , (string)dynConstraints[3] , (string)dynConstraints[4] , (string)dynConstraints[5] , (string)dynConstraints[6] , (string)dynConstraints[7] , (string)dynConstraints[8] , (bool)dynConstraints[9] , (bool)dynConstraints[10] , (string)dynConstraints[11] , (string)dynConstraints[12] );
                case 6 :
-                  return conditional_P00N98(context, (string)dynConstraints[0] , (string)dynConstraints[1] , (bool)dynConstraints[2] , (string)dynConstraints[3] , (string)dynConstraints[4] , (string)dynConstraints[5] , (string)dynConstraints[6] , (string)dynConstraints[7] , (string)dynConstraints[8] , (bool)dynConstraints[9] , (bool)dynConstraints[10] , (string)dynConstraints[11] , (string)dynConstraints[12] );
+                  return conditional_P00N97(context, (string)dynConstraints[0] , (string)dynConstraints[1] , (bool)dynConstraints[2] , (string)dynConstraints[3] , (string)dynConstraints[4] , (string)dynConstraints[5] , (string)dynConstraints[6] , (string)dynConstraints[7] , (string)dynConstraints[8] , (bool)dynConstraints[9] , (bool)dynConstraints[10] , (string)dynConstraints[11] , (string)dynConstraints[12] );
          }
          return base.getDynamicStatement(cursor, context, dynConstraints);
       }
@@ -259,19 +184,6 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
             case 0 :
-               ((string[]) buf[0])[0] = rslt.getVarchar(1);
-               ((bool[]) buf[1])[0] = rslt.getBool(2);
-               ((bool[]) buf[2])[0] = rslt.getBool(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((bool[]) buf[4])[0] = rslt.wasNull(4);
-               ((string[]) buf[5])[0] = rslt.getVarchar(5);
-               ((string[]) buf[6])[0] = rslt.getVarchar(6);
-               ((string[]) buf[7])[0] = rslt.getVarchar(7);
-               ((bool[]) buf[8])[0] = rslt.getBool(8);
-               ((bool[]) buf[9])[0] = rslt.wasNull(8);
-               ((bool[]) buf[10])[0] = rslt.getBool(9);
-               ((bool[]) buf[11])[0] = rslt.wasNull(9);
-               return;
             case 1 :
                ((string[]) buf[0])[0] = rslt.getVarchar(1);
                ((bool[]) buf[1])[0] = rslt.getBool(2);
@@ -287,19 +199,9 @@ namespace GeneXus.Security.API
                ((bool[]) buf[11])[0] = rslt.wasNull(9);
                return;
             case 2 :
-               ((string[]) buf[0])[0] = rslt.getVarchar(1);
-               ((bool[]) buf[1])[0] = rslt.getBool(2);
-               ((bool[]) buf[2])[0] = rslt.getBool(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((string[]) buf[5])[0] = rslt.getVarchar(6);
-               ((string[]) buf[6])[0] = rslt.getVarchar(7);
-               ((bool[]) buf[7])[0] = rslt.getBool(8);
-               ((bool[]) buf[8])[0] = rslt.wasNull(8);
-               ((bool[]) buf[9])[0] = rslt.getBool(9);
-               ((bool[]) buf[10])[0] = rslt.wasNull(9);
-               return;
             case 3 :
+            case 5 :
+            case 6 :
                ((string[]) buf[0])[0] = rslt.getVarchar(1);
                ((bool[]) buf[1])[0] = rslt.getBool(2);
                ((bool[]) buf[2])[0] = rslt.getBool(3);
@@ -323,32 +225,6 @@ namespace GeneXus.Security.API
                ((bool[]) buf[7])[0] = rslt.wasNull(7);
                ((bool[]) buf[8])[0] = rslt.getBool(8);
                ((bool[]) buf[9])[0] = rslt.wasNull(8);
-               return;
-            case 5 :
-               ((string[]) buf[0])[0] = rslt.getVarchar(1);
-               ((bool[]) buf[1])[0] = rslt.getBool(2);
-               ((bool[]) buf[2])[0] = rslt.getBool(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((string[]) buf[5])[0] = rslt.getVarchar(6);
-               ((string[]) buf[6])[0] = rslt.getVarchar(7);
-               ((bool[]) buf[7])[0] = rslt.getBool(8);
-               ((bool[]) buf[8])[0] = rslt.wasNull(8);
-               ((bool[]) buf[9])[0] = rslt.getBool(9);
-               ((bool[]) buf[10])[0] = rslt.wasNull(9);
-               return;
-            case 6 :
-               ((string[]) buf[0])[0] = rslt.getVarchar(1);
-               ((bool[]) buf[1])[0] = rslt.getBool(2);
-               ((bool[]) buf[2])[0] = rslt.getBool(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((string[]) buf[5])[0] = rslt.getVarchar(6);
-               ((string[]) buf[6])[0] = rslt.getVarchar(7);
-               ((bool[]) buf[7])[0] = rslt.getBool(8);
-               ((bool[]) buf[8])[0] = rslt.wasNull(8);
-               ((bool[]) buf[9])[0] = rslt.getBool(9);
-               ((bool[]) buf[10])[0] = rslt.wasNull(9);
                return;
          }
       }

@@ -89,15 +89,6 @@ namespace GeneXus.Security.API
                ((bool[]) buf[8])[0] = rslt.wasNull(7);
                return;
             case 1 :
-               ((string[]) buf[0])[0] = rslt.getVarchar(1);
-               ((bool[]) buf[1])[0] = rslt.getBool(2);
-               ((bool[]) buf[2])[0] = rslt.getBool(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((bool[]) buf[4])[0] = rslt.wasNull(4);
-               ((string[]) buf[5])[0] = rslt.getVarchar(5);
-               ((string[]) buf[6])[0] = rslt.getVarchar(6);
-               ((string[]) buf[7])[0] = rslt.getVarchar(7);
-               return;
             case 2 :
                ((string[]) buf[0])[0] = rslt.getVarchar(1);
                ((bool[]) buf[1])[0] = rslt.getBool(2);
@@ -109,14 +100,6 @@ namespace GeneXus.Security.API
                ((string[]) buf[7])[0] = rslt.getVarchar(7);
                return;
             case 3 :
-               ((string[]) buf[0])[0] = rslt.getVarchar(1);
-               ((bool[]) buf[1])[0] = rslt.getBool(2);
-               ((bool[]) buf[2])[0] = rslt.getBool(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((string[]) buf[5])[0] = rslt.getVarchar(6);
-               ((string[]) buf[6])[0] = rslt.getVarchar(7);
-               return;
             case 4 :
                ((string[]) buf[0])[0] = rslt.getVarchar(1);
                ((bool[]) buf[1])[0] = rslt.getBool(2);

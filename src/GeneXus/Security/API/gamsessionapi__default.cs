@@ -485,14 +485,6 @@ namespace GeneXus.Security.API
 						((bool[]) buf[10])[0] = rslt.wasNull(10);
 						return;
 					case 16 :
-						((short[]) buf[0])[0] = rslt.getShort(1) ;
-						((string[]) buf[1])[0] = rslt.getString(2, 1) ;
-						((string[]) buf[2])[0] = rslt.getString(3, 40) ;
-						((bool[]) buf[3])[0] = rslt.wasNull(3);
-						((string[]) buf[4])[0] = rslt.getString(4, 120) ;
-						((int[]) buf[5])[0] = rslt.getInt(5) ;
-						((string[]) buf[6])[0] = rslt.getString(6, 120) ;
-						return;
 					case 17 :
 						((short[]) buf[0])[0] = rslt.getShort(1) ;
 						((string[]) buf[1])[0] = rslt.getString(2, 1) ;

@@ -61,27 +61,6 @@ namespace GeneXus.Security.API
                ((bool[]) buf[3])[0] = rslt.wasNull(3);
                return;
             case 1 :
-               ((long[]) buf[0])[0] = rslt.getLong(1);
-               ((int[]) buf[1])[0] = rslt.getInt(2);
-               ((string[]) buf[2])[0] = rslt.getVarchar(3);
-               ((string[]) buf[3])[0] = rslt.getVarchar(4);
-               ((string[]) buf[4])[0] = rslt.getVarchar(5);
-               ((bool[]) buf[5])[0] = rslt.wasNull(5);
-               ((string[]) buf[6])[0] = rslt.getVarchar(6);
-               ((bool[]) buf[7])[0] = rslt.wasNull(6);
-               ((string[]) buf[8])[0] = rslt.getVarchar(7);
-               ((bool[]) buf[9])[0] = rslt.wasNull(7);
-               ((int[]) buf[10])[0] = rslt.getInt(8);
-               ((bool[]) buf[11])[0] = rslt.wasNull(8);
-               ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(9);
-               ((bool[]) buf[13])[0] = rslt.wasNull(9);
-               ((string[]) buf[14])[0] = rslt.getVarchar(10);
-               ((bool[]) buf[15])[0] = rslt.wasNull(10);
-               ((DateTime[]) buf[16])[0] = rslt.getGXDateTime(11);
-               ((bool[]) buf[17])[0] = rslt.wasNull(11);
-               ((string[]) buf[18])[0] = rslt.getVarchar(12);
-               ((bool[]) buf[19])[0] = rslt.wasNull(12);
-               return;
             case 2 :
                ((long[]) buf[0])[0] = rslt.getLong(1);
                ((int[]) buf[1])[0] = rslt.getInt(2);

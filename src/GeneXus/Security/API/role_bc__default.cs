@@ -341,14 +341,9 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
                case 0 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
                case 1 :
+               case 30 :
+               case 35 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
@@ -357,15 +352,9 @@ namespace GeneXus.Security.API
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 2 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((int[]) buf[6])[0] = rslt.getInt(5);
-                  return;
                case 3 :
+               case 24 :
+               case 29 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
@@ -375,124 +364,8 @@ namespace GeneXus.Security.API
                   ((int[]) buf[6])[0] = rslt.getInt(5);
                   return;
                case 4 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
-                  ((string[]) buf[6])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((string[]) buf[10])[0] = rslt.getVarchar(7);
-                  ((bool[]) buf[11])[0] = rslt.wasNull(7);
-                  ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((string[]) buf[14])[0] = rslt.getVarchar(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((int[]) buf[17])[0] = rslt.getInt(11);
-                  ((bool[]) buf[18])[0] = rslt.wasNull(11);
-                  return;
                case 5 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
-                  ((string[]) buf[6])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((string[]) buf[10])[0] = rslt.getVarchar(7);
-                  ((bool[]) buf[11])[0] = rslt.wasNull(7);
-                  ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((string[]) buf[14])[0] = rslt.getVarchar(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((int[]) buf[17])[0] = rslt.getInt(11);
-                  ((bool[]) buf[18])[0] = rslt.wasNull(11);
-                  return;
-               case 6 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 7 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
                case 8 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((DateTime[]) buf[3])[0] = rslt.getGXDateTime(3);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
-                  ((string[]) buf[6])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((string[]) buf[10])[0] = rslt.getVarchar(7);
-                  ((bool[]) buf[11])[0] = rslt.wasNull(7);
-                  ((DateTime[]) buf[12])[0] = rslt.getGXDateTime(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((string[]) buf[14])[0] = rslt.getVarchar(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((int[]) buf[17])[0] = rslt.getInt(11);
-                  ((bool[]) buf[18])[0] = rslt.wasNull(11);
-                  return;
-               case 9 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 10 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  return;
-               case 14 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 15 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 16 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
-                  return;
-               case 17 :
-                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  return;
-               case 18 :
-                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  return;
-               case 19 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  return;
-               case 20 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  ((long[]) buf[3])[0] = rslt.getLong(4);
-                  return;
-               case 21 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  return;
-               case 22 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  return;
                case 23 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
@@ -514,53 +387,57 @@ namespace GeneXus.Security.API
                   ((int[]) buf[17])[0] = rslt.getInt(11);
                   ((bool[]) buf[18])[0] = rslt.wasNull(11);
                   return;
-               case 24 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((int[]) buf[6])[0] = rslt.getInt(5);
+               case 6 :
+               case 7 :
+               case 9 :
+               case 14 :
+               case 15 :
+               case 36 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  return;
+               case 10 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  return;
+               case 16 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
+                  return;
+               case 17 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  return;
+               case 18 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  return;
+               case 19 :
+               case 21 :
+               case 22 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  return;
+               case 20 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((long[]) buf[3])[0] = rslt.getLong(4);
                   return;
                case 25 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   return;
-               case 29 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((int[]) buf[6])[0] = rslt.getInt(5);
-                  return;
-               case 30 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
                case 31 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  return;
-               case 35 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
-               case 36 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
                   return;
          }
       }

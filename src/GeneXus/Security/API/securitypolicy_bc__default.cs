@@ -303,13 +303,9 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
                case 0 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((int[]) buf[4])[0] = rslt.getInt(5);
-                  return;
                case 1 :
+               case 22 :
+               case 27 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
@@ -317,14 +313,9 @@ namespace GeneXus.Security.API
                   ((int[]) buf[4])[0] = rslt.getInt(5);
                   return;
                case 2 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
                case 3 :
+               case 16 :
+               case 21 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
@@ -333,110 +324,8 @@ namespace GeneXus.Security.API
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 4 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((short[]) buf[2])[0] = rslt.getShort(3);
-                  ((short[]) buf[3])[0] = rslt.getShort(4);
-                  ((int[]) buf[4])[0] = rslt.getInt(5);
-                  ((short[]) buf[5])[0] = rslt.getShort(6);
-                  ((int[]) buf[6])[0] = rslt.getInt(7);
-                  ((short[]) buf[7])[0] = rslt.getShort(8);
-                  ((short[]) buf[8])[0] = rslt.getShort(9);
-                  ((short[]) buf[9])[0] = rslt.getShort(10);
-                  ((short[]) buf[10])[0] = rslt.getShort(11);
-                  ((short[]) buf[11])[0] = rslt.getShort(12);
-                  ((short[]) buf[12])[0] = rslt.getShort(13);
-                  ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(16);
-                  ((DateTime[]) buf[18])[0] = rslt.getGXDateTime(17);
-                  ((bool[]) buf[19])[0] = rslt.wasNull(17);
-                  ((string[]) buf[20])[0] = rslt.getVarchar(18);
-                  ((bool[]) buf[21])[0] = rslt.wasNull(18);
-                  ((DateTime[]) buf[22])[0] = rslt.getGXDateTime(19);
-                  ((bool[]) buf[23])[0] = rslt.wasNull(19);
-                  ((string[]) buf[24])[0] = rslt.getVarchar(20);
-                  ((bool[]) buf[25])[0] = rslt.wasNull(20);
-                  ((int[]) buf[26])[0] = rslt.getInt(21);
-                  return;
                case 5 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((short[]) buf[2])[0] = rslt.getShort(3);
-                  ((short[]) buf[3])[0] = rslt.getShort(4);
-                  ((int[]) buf[4])[0] = rslt.getInt(5);
-                  ((short[]) buf[5])[0] = rslt.getShort(6);
-                  ((int[]) buf[6])[0] = rslt.getInt(7);
-                  ((short[]) buf[7])[0] = rslt.getShort(8);
-                  ((short[]) buf[8])[0] = rslt.getShort(9);
-                  ((short[]) buf[9])[0] = rslt.getShort(10);
-                  ((short[]) buf[10])[0] = rslt.getShort(11);
-                  ((short[]) buf[11])[0] = rslt.getShort(12);
-                  ((short[]) buf[12])[0] = rslt.getShort(13);
-                  ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(16);
-                  ((DateTime[]) buf[18])[0] = rslt.getGXDateTime(17);
-                  ((bool[]) buf[19])[0] = rslt.wasNull(17);
-                  ((string[]) buf[20])[0] = rslt.getVarchar(18);
-                  ((bool[]) buf[21])[0] = rslt.wasNull(18);
-                  ((DateTime[]) buf[22])[0] = rslt.getGXDateTime(19);
-                  ((bool[]) buf[23])[0] = rslt.wasNull(19);
-                  ((string[]) buf[24])[0] = rslt.getVarchar(20);
-                  ((bool[]) buf[25])[0] = rslt.wasNull(20);
-                  ((int[]) buf[26])[0] = rslt.getInt(21);
-                  return;
-               case 6 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
                case 7 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((short[]) buf[2])[0] = rslt.getShort(3);
-                  ((short[]) buf[3])[0] = rslt.getShort(4);
-                  ((int[]) buf[4])[0] = rslt.getInt(5);
-                  ((short[]) buf[5])[0] = rslt.getShort(6);
-                  ((int[]) buf[6])[0] = rslt.getInt(7);
-                  ((short[]) buf[7])[0] = rslt.getShort(8);
-                  ((short[]) buf[8])[0] = rslt.getShort(9);
-                  ((short[]) buf[9])[0] = rslt.getShort(10);
-                  ((short[]) buf[10])[0] = rslt.getShort(11);
-                  ((short[]) buf[11])[0] = rslt.getShort(12);
-                  ((short[]) buf[12])[0] = rslt.getShort(13);
-                  ((short[]) buf[13])[0] = rslt.getShort(14);
-                  ((string[]) buf[14])[0] = rslt.getVarchar(15);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(15);
-                  ((string[]) buf[16])[0] = rslt.getVarchar(16);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(16);
-                  ((DateTime[]) buf[18])[0] = rslt.getGXDateTime(17);
-                  ((bool[]) buf[19])[0] = rslt.wasNull(17);
-                  ((string[]) buf[20])[0] = rslt.getVarchar(18);
-                  ((bool[]) buf[21])[0] = rslt.wasNull(18);
-                  ((DateTime[]) buf[22])[0] = rslt.getGXDateTime(19);
-                  ((bool[]) buf[23])[0] = rslt.wasNull(19);
-                  ((string[]) buf[24])[0] = rslt.getVarchar(20);
-                  ((bool[]) buf[25])[0] = rslt.wasNull(20);
-                  ((int[]) buf[26])[0] = rslt.getInt(21);
-                  return;
-               case 8 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  return;
-               case 12 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 13 :
-                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  return;
-               case 14 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  return;
                case 15 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
@@ -466,49 +355,33 @@ namespace GeneXus.Security.API
                   ((bool[]) buf[25])[0] = rslt.wasNull(20);
                   ((int[]) buf[26])[0] = rslt.getInt(21);
                   return;
-               case 16 :
+               case 6 :
+               case 12 :
+               case 28 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
+                  return;
+               case 8 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  return;
+               case 13 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  return;
+               case 14 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
                   return;
                case 17 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   return;
-               case 21 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
-               case 22 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((int[]) buf[4])[0] = rslt.getInt(5);
-                  return;
                case 23 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  return;
-               case 27 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((int[]) buf[4])[0] = rslt.getInt(5);
-                  return;
-               case 28 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
                   return;
          }
       }

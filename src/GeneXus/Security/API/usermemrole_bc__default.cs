@@ -216,14 +216,9 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
                case 0 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 60);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
-                  ((int[]) buf[5])[0] = rslt.getInt(6);
-                  return;
                case 1 :
+               case 13 :
+               case 18 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
                   ((string[]) buf[2])[0] = rslt.getString(3, 60);
@@ -232,18 +227,6 @@ namespace GeneXus.Security.API
                   ((int[]) buf[5])[0] = rslt.getInt(6);
                   return;
                case 2 :
-                  ((DateTime[]) buf[0])[0] = rslt.getGXDateTime(1);
-                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
-                  ((DateTime[]) buf[4])[0] = rslt.getGXDateTime(3);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
-                  ((string[]) buf[6])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(4);
-                  ((string[]) buf[8])[0] = rslt.getString(5, 40);
-                  ((int[]) buf[9])[0] = rslt.getInt(6);
-                  ((long[]) buf[10])[0] = rslt.getLong(7);
-                  return;
                case 3 :
                   ((DateTime[]) buf[0])[0] = rslt.getGXDateTime(1);
                   ((bool[]) buf[1])[0] = rslt.wasNull(1);
@@ -258,9 +241,11 @@ namespace GeneXus.Security.API
                   ((long[]) buf[10])[0] = rslt.getLong(7);
                   return;
                case 4 :
+               case 19 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   return;
                case 5 :
+               case 11 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   ((string[]) buf[1])[0] = rslt.getString(2, 254);
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
@@ -272,6 +257,7 @@ namespace GeneXus.Security.API
                   ((bool[]) buf[8])[0] = rslt.wasNull(5);
                   return;
                case 6 :
+               case 12 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   ((string[]) buf[1])[0] = rslt.getString(2, 254);
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
@@ -298,64 +284,12 @@ namespace GeneXus.Security.API
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((long[]) buf[2])[0] = rslt.getLong(3);
                   return;
-               case 11 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 254);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getString(4, 120);
-                  ((bool[]) buf[6])[0] = rslt.wasNull(4);
-                  ((int[]) buf[7])[0] = rslt.getInt(5);
-                  ((bool[]) buf[8])[0] = rslt.wasNull(5);
-                  return;
-               case 12 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 254);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((string[]) buf[5])[0] = rslt.getString(4, 120);
-                  ((bool[]) buf[6])[0] = rslt.wasNull(4);
-                  ((DateTime[]) buf[7])[0] = rslt.getGXDateTime(5);
-                  ((bool[]) buf[8])[0] = rslt.wasNull(5);
-                  ((string[]) buf[9])[0] = rslt.getVarchar(6);
-                  ((bool[]) buf[10])[0] = rslt.wasNull(6);
-                  ((DateTime[]) buf[11])[0] = rslt.getGXDateTime(7);
-                  ((bool[]) buf[12])[0] = rslt.wasNull(7);
-                  ((string[]) buf[13])[0] = rslt.getVarchar(8);
-                  ((bool[]) buf[14])[0] = rslt.wasNull(8);
-                  ((string[]) buf[15])[0] = rslt.getString(9, 40);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((long[]) buf[17])[0] = rslt.getLong(11);
-                  ((int[]) buf[18])[0] = rslt.getInt(12);
-                  ((bool[]) buf[19])[0] = rslt.wasNull(12);
-                  return;
-               case 13 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 60);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
-                  ((int[]) buf[5])[0] = rslt.getInt(6);
-                  return;
                case 14 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((long[]) buf[2])[0] = rslt.getLong(3);
                   ((string[]) buf[3])[0] = rslt.getString(4, 60);
                   ((string[]) buf[4])[0] = rslt.getString(5, 40);
-                  return;
-               case 18 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 60);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
-                  ((int[]) buf[5])[0] = rslt.getInt(6);
-                  return;
-               case 19 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   return;
          }
       }

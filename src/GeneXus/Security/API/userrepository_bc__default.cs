@@ -274,14 +274,9 @@ namespace GeneXus.Security.API
          switch ( cursor )
          {
                case 0 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
                case 1 :
+               case 22 :
+               case 27 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   ((string[]) buf[1])[0] = rslt.getString(2, 60);
                   ((string[]) buf[2])[0] = rslt.getString(3, 40);
@@ -290,119 +285,8 @@ namespace GeneXus.Security.API
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 2 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 254);
-                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
-                  ((DateTime[]) buf[2])[0] = rslt.getGXDateTime(2);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
-                  ((DateTime[]) buf[6])[0] = rslt.getGXDateTime(4);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(4);
-                  ((string[]) buf[8])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(5);
-                  ((string[]) buf[10])[0] = rslt.getString(6, 40);
-                  ((int[]) buf[11])[0] = rslt.getInt(7);
-                  ((long[]) buf[12])[0] = rslt.getLong(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((int[]) buf[14])[0] = rslt.getInt(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(10);
-                  return;
                case 3 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 254);
-                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
-                  ((DateTime[]) buf[2])[0] = rslt.getGXDateTime(2);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
-                  ((DateTime[]) buf[6])[0] = rslt.getGXDateTime(4);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(4);
-                  ((string[]) buf[8])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(5);
-                  ((string[]) buf[10])[0] = rslt.getString(6, 40);
-                  ((int[]) buf[11])[0] = rslt.getInt(7);
-                  ((long[]) buf[12])[0] = rslt.getLong(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((int[]) buf[14])[0] = rslt.getInt(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(10);
-                  return;
-               case 4 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  return;
-               case 5 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 6 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 7 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
-               case 8 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  return;
                case 9 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 254);
-                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
-                  ((DateTime[]) buf[2])[0] = rslt.getGXDateTime(2);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(3);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
-                  ((DateTime[]) buf[6])[0] = rslt.getGXDateTime(4);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(4);
-                  ((string[]) buf[8])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(5);
-                  ((string[]) buf[10])[0] = rslt.getString(6, 40);
-                  ((int[]) buf[11])[0] = rslt.getInt(7);
-                  ((long[]) buf[12])[0] = rslt.getLong(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((int[]) buf[14])[0] = rslt.getInt(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(10);
-                  return;
-               case 10 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  return;
-               case 14 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
-                  return;
-               case 15 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 120);
-                  return;
-               case 16 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 120);
-                  return;
-               case 17 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  return;
-               case 18 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
-                  ((string[]) buf[4])[0] = rslt.getString(5, 40);
-                  return;
-               case 19 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  return;
-               case 20 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  ((long[]) buf[3])[0] = rslt.getLong(4);
-                  return;
                case 21 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 254);
                   ((bool[]) buf[1])[0] = rslt.wasNull(1);
@@ -423,33 +307,54 @@ namespace GeneXus.Security.API
                   ((int[]) buf[16])[0] = rslt.getInt(10);
                   ((bool[]) buf[17])[0] = rslt.wasNull(10);
                   return;
-               case 22 :
+               case 4 :
+               case 28 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
+                  return;
+               case 5 :
+               case 6 :
+               case 7 :
+               case 8 :
+               case 29 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  return;
+               case 10 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  return;
+               case 14 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
+                  return;
+               case 15 :
+               case 16 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((string[]) buf[1])[0] = rslt.getString(2, 120);
+                  return;
+               case 17 :
+               case 19 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  return;
+               case 18 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((string[]) buf[1])[0] = rslt.getString(2, 40);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getString(4, 40);
+                  ((string[]) buf[4])[0] = rslt.getString(5, 40);
+                  return;
+               case 20 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((long[]) buf[3])[0] = rslt.getLong(4);
                   return;
                case 23 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 40);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((string[]) buf[2])[0] = rslt.getString(3, 60);
                   ((string[]) buf[3])[0] = rslt.getString(4, 40);
-                  return;
-               case 27 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 60);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 40);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  return;
-               case 28 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 40);
-                  return;
-               case 29 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
                   return;
          }
       }
