@@ -50,9 +50,8 @@ namespace Security.Tests
       [Fact]
       public void SetMainRoleWritesTheRowALaterReadSees()
       {
-         SdtCacheRepository repository;
+         SdtCacheRepository repository = HostConnection.Repository(context);
          GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute("92b783a2-2a50-4261-8ba7-684fb780967d", false, out repository, out errors);
          new gamsetusermainrole(context).execute(repository, "3e6f1a2b-7c4d-4e5f-8a9b-0c1d2e3f4a5b", 7, out errors);
          Assert.Empty(errors);
          SdtUserRepository membership;

@@ -53,7 +53,6 @@ namespace Security.Tests
    // the provider, its return with a code, and the types that sign in without redirecting.
    public class ExternalSignInTests : IClassFixture<FreshDatabase>, IClassFixture<SignInStandIn>
    {
-      private const string AdminRepository = "92b783a2-2a50-4261-8ba7-684fb780967d";
       private readonly IGxContext context = new GxContext();
       private readonly string url;
 
@@ -113,14 +112,6 @@ namespace Security.Tests
          AddType("webservice", "ExternalWebService", "Version=GAM20", "Server.Name=127.0.0.1", "Server.Port=" + new Uri(url).Port, "Server.BaseURL=/ws", "Name=login");
       }
 
-      private SdtCacheRepository Repository()
-      {
-         SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(AdminRepository, true, out repository, out errors);
-         return repository;
-      }
-
       private GXBaseCollection<SdtErrorSDT> SignIn(string typeName, string user, string password, out SdtUserSDT signedIn)
       {
          SdtGAMAuthenticationLoginParSDT parameters = new SdtGAMAuthenticationLoginParSDT(context);
@@ -132,7 +123,7 @@ namespace Security.Tests
          string redirect;
          SdtGAMExternalAuthenticationOutputSDT output;
          SdtGAMAuthenticationUserExecuteEventsSDT events;
-         return new gamauthenticationlogin(context).executeUdp(Repository(), "", ref parameters, out type, out type2FA, out signedIn, out policy, out redirect, out output, out events);
+         return new gamauthenticationlogin(context).executeUdp(HostConnection.Repository(context), "", ref parameters, out type, out type2FA, out signedIn, out policy, out redirect, out output, out events);
       }
 
       // Signs in twice with a type that needs no redirect: the first sign-in creates the local user,

@@ -1,7 +1,6 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Security.API;
-using GeneXus.Utils;
 
 namespace Security.Tests
 {
@@ -9,13 +8,19 @@ namespace Security.Tests
    {
       private const string AdminRepository = "92b783a2-2a50-4261-8ba7-684fb780967d";
 
+      // The administration repository, loaded into the cache.
+      public static SdtCacheRepository Repository(IGxContext context)
+      {
+         SdtCacheRepository repository;
+         new gamloadrepositorycache(context).executeUdp(AdminRepository, true, out repository);
+         return repository;
+      }
+
       // The API procedures reach the repository through a connection, as a deployed host does: the
       // connection key of the shipped administration connection in GX_GAMCONNECTIONKEY.
       public static SdtCacheRepository Connect(IGxContext context)
       {
-         SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(AdminRepository, false, out repository, out errors);
+         SdtCacheRepository repository = Repository(context);
          Environment.SetEnvironmentVariable("GX_GAMCONNECTIONKEY", "66b7c004-ca57-4a73-8c00-1b2f190b998c");
          new gamclearcacheinternal(context).execute(repository);
          return repository;

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using GeneXus.Application;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -21,14 +19,6 @@ namespace Security.Tests
          foreach (SdtMessages_Message message in record.GetMessages())
             text += message.gxTpr_Id + ":" + message.gxTpr_Description + "|";
          return text;
-      }
-
-      private SdtCacheRepository Repository()
-      {
-         SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(AdminRepository, true, out repository, out errors);
-         return repository;
       }
 
       private SdtUser NewUser(string guid)
@@ -75,18 +65,7 @@ namespace Security.Tests
          SdtUser_Attribute read = (SdtUser_Attribute)loaded.gxTpr_Attribute.Item(1);
          Assert.Equal("blue", read.gxTpr_Userattval.Trim());
          Assert.Equal("green", ((SdtUser_Attribute_MultiValue)read.gxTpr_Multivalue.Item(1)).gxTpr_Userattmvval.Trim());
-         StringWriter output = new StringWriter();
-         TextWriter console = Console.Out;
-         Console.SetOut(output);
-         try
-         {
-            new lanvibex().execute("ann", "secret1");
-         }
-         finally
-         {
-            Console.SetOut(console);
-         }
-         Assert.Equal(">>> Success", output.ToString().Trim());
+         Assert.Equal(">>> Success", StartTests.Run("ann", "secret1"));
 
          // The user's attribute and membership rows refer to it, so they go first.
          membership.Load(guid, 1);
@@ -106,7 +85,7 @@ namespace Security.Tests
       [Fact]
       public void ExternalSignInCreatesUserWithMembership()
       {
-         SdtCacheRepository repository = Repository();
+         SdtCacheRepository repository = HostConnection.Repository(context);
          SdtUserSDT user = new SdtUserSDT(context);
          user.gxTpr_Name = "Eve";
          user.gxTpr_Email = "eve@example.com";
@@ -146,7 +125,7 @@ namespace Security.Tests
          role.Save();
          Assert.True(role.Success(), Messages(role));
          context.CommitDataStores("RecordTests");
-         SdtCacheRepository repository = Repository();
+         SdtCacheRepository repository = HostConnection.Repository(context);
          bool hasMainRole = false;
          long mainRoleId = 0;
          GXBaseCollection<SdtErrorSDT> errors;

@@ -19,28 +19,11 @@ namespace Security.Tests
       private static readonly string ConnectionFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "connection.gam");
       private readonly IGxContext context = new GxContext();
 
-      private static string Output(Action action)
-      {
-         StringWriter output = new StringWriter();
-         TextWriter console = Console.Out;
-         Console.SetOut(output);
-         try
-         {
-            action();
-         }
-         finally
-         {
-            Console.SetOut(console);
-         }
-         return output.ToString().Trim();
-      }
-
-      private int CachedRepositoryError()
+      private long CachedRepositoryError()
       {
          SdtCacheRepository cached = new SdtCacheRepository(context);
          cached.gxTpr_Guid = AdminRepository;
-         GXBaseCollection<SdtErrorSDT> errors = new gamapirepositorycache(context).executeUdp("GET", ref cached);
-         return errors.Count == 0 ? 0 : (int)((SdtErrorSDT)errors.Item(1)).gxTpr_Code;
+         return SignInTests.Code(new gamapirepositorycache(context).executeUdp("GET", ref cached));
       }
 
       [Fact]
@@ -59,9 +42,8 @@ namespace Security.Tests
       [Fact]
       public void ConnectionFileIsWrittenAndItsConnectionReadBackDecrypted()
       {
-         SdtCacheRepository repository;
+         SdtCacheRepository repository = HostConnection.Repository(context);
          GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(AdminRepository, false, out repository, out errors);
          // The user name as the tool that writes connections stores it: encrypted with the
          // repository key, after a checksum of it.
          SdtSysConnectionConfigSDT config = new SdtSysConnectionConfigSDT(context);
@@ -115,9 +97,7 @@ namespace Security.Tests
       // the program's unit of work so that the file is free.
       private SdtCacheRepository RepositoryWithWebApplication()
       {
-         SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(AdminRepository, false, out repository, out errors);
+         SdtCacheRepository repository = HostConnection.Repository(context);
          context.CloseConnections();
          using (SqliteConnection connection = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("SECURITY_DB")))
          {
@@ -168,13 +148,13 @@ namespace Security.Tests
       [Fact]
       public void ConnectAsAdministratorLoadsLanvibexByName()
       {
-         Assert.Equal(">>> Success", Output(() => new dp_connectasadministrator().execute("admin", "admin123")));
+         Assert.Equal(">>> Success", StartTests.Output(() => new dp_connectasadministrator().execute("admin", "admin123")));
       }
 
       [Fact]
       public void ComponentSignsInThroughLanvibex()
       {
-         Assert.Equal(">>> Success", Output(() => new lanvibexQC().execute("admin", "admin123")));
+         Assert.Equal(">>> Success", StartTests.Output(() => new lanvibexQC().execute("admin", "admin123")));
       }
    }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using GeneXus.Application;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -237,11 +235,7 @@ namespace Security.Tests
             member.Load(user.gxTpr_Guid, 1, role.gxTpr_Roleid);
             Assert.True(member.Success(), RecordTests.Messages(member));
 
-            StringWriter output = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(output);
-            try { new lanvibex().execute("carol", "secret12"); } finally { Console.SetOut(console); }
-            Assert.Equal(">>> Success", output.ToString().Trim());
+            Assert.Equal(">>> Success", StartTests.Run("carol", "secret12"));
          }
          finally
          {

@@ -18,15 +18,6 @@ namespace Security.Tests
       readonly IGxContext context = new GxContext();
       SdtSecurityPolicySDT policy;   // of the last sign-in
 
-      SdtCacheRepository Repository()
-      {
-         SdtCacheRepository repository;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(context).execute(RepositoryGuid, true, out repository, out errors);
-         Assert.Equal(0, errors.Count);
-         return repository;
-      }
-
       GXBaseCollection<SdtErrorSDT> SignIn(SdtCacheRepository repository, SdtGAMAuthenticationLoginParSDT par, out SdtUserSDT user, out SdtGAMExternalAuthenticationOutputSDT output)
       {
          SdtCacheRepository_Authentication type, type2fa;
@@ -66,9 +57,8 @@ namespace Security.Tests
       static GXBaseCollection<SdtErrorSDT> ReadByToken(string token, out SdtSessionSDT session)
       {
          GxContext request = new GxContext();
-         SdtCacheRepository repository;
+         SdtCacheRepository repository = HostConnection.Repository(request);
          GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache(request).execute(RepositoryGuid, true, out repository, out errors);
          SdtAPISessionParSDT par = new SdtAPISessionParSDT(request);
          par.gxTpr_Mode = "CHKGIVTOKEN";
          par.gxTpr_Accesstoken = token;
@@ -93,7 +83,7 @@ namespace Security.Tests
          }
       }
 
-      static long Code(GXBaseCollection<SdtErrorSDT> errors)
+      internal static long Code(GXBaseCollection<SdtErrorSDT> errors)
       {
          return errors.Count == 0 ? 0 : ((SdtErrorSDT)errors.Item(1)).gxTpr_Code;
       }
@@ -102,7 +92,7 @@ namespace Security.Tests
       public void LocalUserSignsInWithTheRepositorysSecurityPolicy()
       {
          SdtUserSDT user;
-         Assert.Equal(0, SignInLocal(Repository(), "Admin", "admin123", out user).Count);
+         Assert.Equal(0, SignInLocal(HostConnection.Repository(context), "Admin", "admin123", out user).Count);
          Assert.Equal(AdminGuid, user.gxTpr_Guid);
          Assert.Equal("gamadmin\\local\\admin", user.gxTpr_Login);
          Assert.Equal(1, policy.gxTpr_Id);
@@ -112,7 +102,7 @@ namespace Security.Tests
       [Fact]
       public void SessionIsReadBackByItsTokenAndEnded()
       {
-         SdtCacheRepository repository = Repository();
+         SdtCacheRepository repository = HostConnection.Repository(context);
          SdtUserSDT user;
          SignInLocal(repository, "admin", "admin123", out user);
          string token = StartSession(repository, user).gxTpr_Token;
@@ -147,7 +137,7 @@ namespace Security.Tests
          record.Load(1, 1);
          record.gxTpr_Secpolactsesperuser = 2;
          record.Save();
-         SdtCacheRepository repository = Repository();
+         SdtCacheRepository repository = HostConnection.Repository(context);
          SdtUserSDT user;
          SignInLocal(repository, "admin", "admin123", out user);
          SdtSessionSDT session;
@@ -172,7 +162,7 @@ namespace Security.Tests
       [Fact]
       public void IdleSessionExpiresAndIsEnded()
       {
-         SdtCacheRepository repository = Repository();
+         SdtCacheRepository repository = HostConnection.Repository(context);
          SdtUserSDT user;
          SignInLocal(repository, "admin", "admin123", out user);
          string token = StartSession(repository, user).gxTpr_Token;
@@ -196,7 +186,7 @@ namespace Security.Tests
          Assert.Equal(1000, part2.Length);
          Assert.Equal(external, new gamexternaltokencompose(context).executeUdp(part2, part3));
 
-         string sso = new gamgenerateexternaltokenssorestserver(context).executeUdp(Repository(), "tok", "", "SSORT!srv!1");
+         string sso = new gamgenerateexternaltokenssorestserver(context).executeUdp(HostConnection.Repository(context), "tok", "", "SSORT!srv!1");
          Assert.Equal("tok@SSORT!srv!1", sso);
          string server, special;
          GxSimpleCollection<string> parts;
@@ -208,7 +198,7 @@ namespace Security.Tests
       [Fact]
       public void BlockedUserIsRefusedUntilTheUnblockTimeoutHasPassed()
       {
-         SdtCacheRepository repository = Repository();
+         SdtCacheRepository repository = HostConnection.Repository(context);
          SdtUserSDT user;
          SignInLocal(repository, "admin", "admin123", out user);
          SdtAPISessionParSDT par = new SdtAPISessionParSDT(context);
@@ -244,7 +234,7 @@ namespace Security.Tests
          type.gxTpr_Auttypefunc = "AuthenticationAndRoles";
          type.gxTpr_Auttypeisena = true;
          type.Save();
-         SdtCacheRepository repository = Repository();
+         SdtCacheRepository repository = HostConnection.Repository(context);
          // The key: the user's GUID and a secret, encrypted with the repository key; the row keeps
          // its hash. No class of the program issues keys, so the runtime's Encrypt64 makes it here.
          string key = new gamurlencode(context).executeUdp(GeneXus.Encryption.Crypto.Encrypt64(AdminGuid + "!secret", repository.gxTpr_Key));

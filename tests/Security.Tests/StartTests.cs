@@ -8,20 +8,26 @@ namespace Security.Tests
    // The start, lanvibex, as the command line runs it: the administrator signs in.
    public class StartTests : IClassFixture<FreshDatabase>
    {
-      private static string Run(string user, string password)
+      // What the action prints to standard output.
+      internal static string Output(Action action)
       {
          StringWriter output = new StringWriter();
          TextWriter console = Console.Out;
          Console.SetOut(output);
          try
          {
-            new lanvibex().execute(user, password);
+            action();
          }
          finally
          {
             Console.SetOut(console);
          }
          return output.ToString().Trim();
+      }
+
+      internal static string Run(string user, string password)
+      {
+         return Output(() => new lanvibex().execute(user, password));
       }
 
       [Fact]
