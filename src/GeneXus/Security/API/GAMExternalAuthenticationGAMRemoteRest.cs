@@ -864,7 +864,8 @@ namespace GeneXus.Security.API
 			{
 				if ( AV12ErrorRestSDT.FromJSonString(AV28ResultHttpC, null) )
 				{
-					AV13Errors.Add(AV12ErrorRestSDT.gxTpr_Error, 0);
+					AV11Error = AV12ErrorRestSDT.gxTpr_Error;
+					AV13Errors.Add(AV11Error, 0);
 				}
 				// A zero code on AV11Error means no code has been read into it yet. The collection
 				// is then cleared and parsing retried before the fallback.
