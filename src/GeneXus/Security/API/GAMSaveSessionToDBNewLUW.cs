@@ -66,9 +66,9 @@ namespace GeneXus.Security.API
             objgamsavesessiontodbnewluw.context.SetSubmitInitialConfig(context);
             objgamsavesessiontodbnewluw.initialize();
             Submit(executePrivateCatch, objgamsavesessiontodbnewluw);
-            // With Submit the copy runs on its own, and the session handed back is this instance's
-            // field, not one the copy changed.
-            aP1_Session = this.AV11Session;
+            // With Submit the copy runs on its own, and the session handed back is the copy's
+            // field, which may not yet hold the copy's changes.
+            aP1_Session = objgamsavesessiontodbnewluw.AV11Session;
         }
 
         private void executePrivateCatch(object stateInfo)
