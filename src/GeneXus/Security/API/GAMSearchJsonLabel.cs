@@ -121,15 +121,19 @@ namespace GeneXus.Security.API
          {
             // StringSearch and Substring are 1-based, so this is the first character after the
             // colon. For example, with "id": found at position 2, the length is 5 and the value
-            // starts at 7. Whitespace after the colon is not skipped, so a leading space falls
-            // into the unquoted branch.
+            // starts at 7. Whitespace after the colon is skipped, so the value starts at its
+            // first non-blank character.
             AV31EndLevel = AV30StartLevel + AV14jsonLabelNameLen;
+            while ( AV31EndLevel <= AV12jsonIn.Length && char.IsWhiteSpace( AV12jsonIn[AV31EndLevel - 1]) )
+            {
+               AV31EndLevel = AV31EndLevel + 1;
+            }
             if ( StringUtil.StrCmp(StringUtil.Substring( AV12jsonIn, AV31EndLevel, 1), "{") == 0 )
             {
                AV22subJsonIN = StringUtil.Substring( AV12jsonIn, AV31EndLevel, -1);
-               // The pattern matches braces with no inner braces. For a nested object, the first
-               // match is the innermost leading object, not the whole value.
-               AV21jsonValueResponseColl = GxRegex.Matches(AV22subJsonIN,"{(?:[^{}\\\\]|\\\\.)*}");
+               // The pattern balances nested braces, so the first match is the whole object
+               // value, including any nested objects.
+               AV21jsonValueResponseColl = GxRegex.Matches(AV22subJsonIN,"{(?>[^{}\"\\\\]+|\\\\.|\"(?:[^\"\\\\]|\\\\.)*\"|{(?<d>)|}(?<-d>))*(?(d)(?!))}");
                if ( AV21jsonValueResponseColl.Count > 0 )
                {
                   // Item is 1-based here, so this takes the first match.
@@ -144,18 +148,18 @@ namespace GeneXus.Security.API
                   // StringSearch returns 0 and the difference is not positive, so the code falls
                   // back to the closing brace.
                   AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, ",", AV31EndLevel) - AV31EndLevel);
-                  if ( ! ( AV10EndJson > 0 ) )
+                  if ( ! ( AV10EndJson > 0 ) || ( StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel) > 0 && StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel) - AV31EndLevel < AV10EndJson ) )
                   {
                      AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel) - AV31EndLevel);
                   }
-                  // A comma found later in the text, outside this object, still counts. If neither
+                  // A closing brace that comes before the next comma ends the value. If neither
                   // a comma nor a brace follows, the length is negative.
                   AV15jsonValueResponse = StringUtil.Substring( AV12jsonIn, AV31EndLevel, AV10EndJson);
                }
                else
                {
                   AV22subJsonIN = StringUtil.Substring( AV12jsonIn, AV31EndLevel, -1);
-                  AV21jsonValueResponseColl = GxRegex.Matches(AV22subJsonIN,"\"[^\"]*(?:(?<=\\\\)\"[^\"])*\"");
+                  AV21jsonValueResponseColl = GxRegex.Matches(AV22subJsonIN,"\"(?:[^\"\\\\]|\\\\.)*\"");
                   if ( AV21jsonValueResponseColl.Count > 0 )
                   {
                      AV15jsonValueResponse = ((GxRegexMatch)AV21jsonValueResponseColl.Item(1)).Value;
