@@ -570,7 +570,7 @@ namespace GeneXus.Security.API{
                   }
                   // This branch writes the block flag and block date, and also sets the
                   // data-request-complete key and flag on the same row.
-                  if ( AV8isUserOK )
+                  if ( ! AV8isUserOK )
                   {
                      // The block date is written as DateTime.MinValue. With its null flag false,
                      // the value itself is sent rather than a null.
