@@ -919,7 +919,7 @@ namespace GeneXus.Security.API
 								AV17User.gxTpr_Language = StringUtil.Trim( A1181UserLngId);
 								AV17User.gxTpr_Timezone = StringUtil.Trim( A512UserTimeZone);
 								AV17User.gxTpr_Dontreceiveinformation = A50UserNotRcvInf;
-								AV17User.gxTpr_Isblocked = A59UserIsBlk;
+								AV17User.gxTpr_Isblocked = AV22UserIsBlk;
 								AV17User.gxTpr_Lastblockeddate = A546UserBlkLastDate;
 								AV17User.gxTpr_Isactive = A53UserIsAct;
 								AV17User.gxTpr_Activationdate = A55UserActDate;
@@ -1036,9 +1036,8 @@ namespace GeneXus.Security.API
 			}
 			AV30ValidRequiredData = false;
 			// Required data is validated only when there are no errors, or when the single error
-			// left is code 63. AV11Error holds the last error built in this run, so the code test
-			// refers to that object.
-			if ( ( AV12Errors.Count == 0 ) || ( ( AV12Errors.Count == 1 ) && ( AV11Error.gxTpr_Code == 63 ) ) )
+			// left is code 63. The code test reads that single error from the collection.
+			if ( ( AV12Errors.Count == 0 ) || ( ( AV12Errors.Count == 1 ) && ( ((SdtErrorSDT)AV12Errors.Item(1)).gxTpr_Code == 63 ) ) )
 			{
 				// The errors are cleared before validation, so a lone code-63 error is dropped
 				// here. The validation routine then replaces the collection through its out
