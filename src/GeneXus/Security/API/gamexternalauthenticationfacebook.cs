@@ -153,13 +153,22 @@ namespace GeneXus.Security.API{
 
 		void executePrivate( )
 		{
-         // With tracing on, every parameter is written out in full as JSON.
+         // With tracing on, every parameter is written out as JSON, with the client secret left blank.
          if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "GAMTrace-"+"==+++GAMExternalAuthenticationFacebook ====== START ---" );
             context.StatusMessage( "GAMTrace-"+"Parm1:"+StringUtil.Str( (decimal)(AV35GAMAuthenticationStep), 4, 0));
-            context.StatusMessage( "GAMTrace-"+"Parm2:"+AV9CacheRepository.ToJSonString(false, true) );
-            context.StatusMessage( "GAMTrace-"+"Parm3:"+AV8AuthenticationType.ToJSonString(false, true) );
+            string traceClientSecret = AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret;
+            AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret = "";
+            try
+            {
+               context.StatusMessage( "GAMTrace-"+"Parm2:"+AV9CacheRepository.ToJSonString(false, true) );
+               context.StatusMessage( "GAMTrace-"+"Parm3:"+AV8AuthenticationType.ToJSonString(false, true) );
+            }
+            finally
+            {
+               AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret = traceClientSecret;
+            }
             context.StatusMessage( "GAMTrace-"+"Parm4:"+AV21LoginTmpPar.ToJSonString(false, true) );
             context.StatusMessage( "GAMTrace-"+"Parm5:"+AV17GAMExternalAuthenticatinInputSDT.ToJSonString(false, true) );
             context.StatusMessage( "GAMTrace-"+"Parm6:"+AV33ValidRequiredDataPar.ToJSonString(false, true) );
