@@ -273,9 +273,9 @@ namespace GeneXus.Security.API
          else
          {
             AV36RedirURL = AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Redirecturl_value ;
-            // The virtual-directory adjustment is optional here but is always applied in the
-            // return, refresh and end steps. A mismatch between these steps would send a different
-            // redirect URL to the provider.
+            // The virtual-directory adjustment is optional here and in the return step, but is
+            // always applied in the refresh and end steps. A mismatch between these steps would
+            // send a different redirect URL to the provider.
             if ( AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Redirecturl_autocompletevirtualdirectory )
             {
                new changeurltocurrentvirtualdir(context ).execute(  AV10CacheRepository, ref  AV36RedirURL) ;
@@ -425,7 +425,10 @@ namespace GeneXus.Security.API
          else
          {
             AV36RedirURL = AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Redirecturl_value ;
-            new changeurltocurrentvirtualdir(context ).execute(  AV10CacheRepository, ref  AV36RedirURL) ;
+            if ( AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Redirecturl_autocompletevirtualdirectory )
+            {
+               new changeurltocurrentvirtualdir(context ).execute(  AV10CacheRepository, ref  AV36RedirURL) ;
+            }
             new gamgenurlreturnfromextauth(context ).execute( "GAMOauth20URLReturnFromOAuth20SPA", ref  AV36RedirURL) ;
          }
          if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
