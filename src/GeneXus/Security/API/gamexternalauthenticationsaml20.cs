@@ -365,12 +365,11 @@ namespace GeneXus.Security.API {
             }
             AV35GXV2 = 1;
             // For custom properties, the key is compared with the property's Value, which is
-            // trimmed but not lower-cased. A configured value containing uppercase letters never
-            // matches.
+            // trimmed and lower-cased, so matching ignores case.
             while ( AV35GXV2 <= AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Count )
             {
                AV8PropertySimpleSDT = ((SdtPropertySimpleSDT)AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Item(AV35GXV2));
-               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( AV8PropertySimpleSDT.gxTpr_Value)) == 0 )
+               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( StringUtil.Lower( AV8PropertySimpleSDT.gxTpr_Value))) == 0 )
                {
                   if ( AV11CacheRepository.gxTpr_Enabletracing > 0 )
                   {
