@@ -90,10 +90,11 @@ namespace GeneXus.Security.API
 			// The tracing level is copied to the cache repository so that the cache calls trace at
 			// the same level.
 			AV18CacheRepository.gxTpr_Enabletracing = AV16GAMGeneralSettingSDT.gxTpr_Enabletracing;
-			// Forcing a file read skips the cache lookup entirely. The file result is then written
-			// back to the cache, replacing any cached value.
+			// Forcing a file read ignores the cached value; the lookup only resolves the cache key.
+			// The file result is then written back to the cache, replacing any cached value.
 			if ( AV13ForceReadFile )
 			{
+				new gamgetcache(context ).execute(  AV18CacheRepository,  "com.genexus.gam.connectionfile",  AV21GAMChacheAdditionalName, ref  AV19GAMCacheKey, out  AV17Cache, out  GXt_char1) ;
 				/* Execute user subroutine: 'GETCONNECTIONSFILE' */
 				S111 ();
 				if (returnInSub) { cleanup(); return; }
