@@ -228,7 +228,7 @@ public class gamgetsessionfromdbandcompletews : GXProcedure
 						AV9Session.gxTpr_Lastaccessdb = AV15Now;
 						AV9Session.gxTpr_Lastaccess = AV15Now;
 						AV33Sessions_1_repositoryid = AV8CacheRepository.gxTpr_Id;
-						AV34Sessions_2_token = AV11Token;
+						AV34Sessions_2_token = AV9Session.gxTpr_Token;
 						/* Using cursor P00IC2 */
 						pr_default.execute(0, new Object[] {AV15Now, AV33Sessions_1_repositoryid, AV34Sessions_2_token});
 						pr_default.close(0);
