@@ -166,9 +166,13 @@ namespace GeneXus.Security.API
             // is used.
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV27MasterRepositoryGUID)) )
             {
-               // This call replaces the errors collection, so a failure here does not stop the
-               // search.
+               // This call replaces the errors collection, and a failure here stops the search.
                new gamgetcacherepository(context ).execute(  AV27MasterRepositoryGUID, out  AV28CacheMasterRepository, out  AV13Errors) ;
+               if ( AV13Errors.Count > 0 )
+               {
+                  cleanup();
+                  return  ;
+               }
             }
             else
             {
