@@ -93,8 +93,8 @@ namespace GeneXus.Security.API
 			objgamgetuserdata.context.SetSubmitInitialConfig(context);
 			objgamgetuserdata.initialize();
 			Submit( executePrivateCatch,objgamgetuserdata);
-			aP3_User=this.AV9User;
-			aP4_Errors=this.AV8Errors;
+			aP3_User=objgamgetuserdata.AV9User;
+			aP4_Errors=objgamgetuserdata.AV8Errors;
 		}
 
 		/// <summary>
