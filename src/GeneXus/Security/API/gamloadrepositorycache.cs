@@ -442,7 +442,16 @@ namespace GeneXus.Security.API {
          // path the object is fresh, so tracing follows its default value.
          if ( AV12CacheRepository.gxTpr_Enabletracing > 0 )
          {
+            string lTracePwd = AV12CacheRepository.gxTpr_Email.gxTpr_Serverauthenticationuserpassword;
+            string lTraceJwt = AV12CacheRepository.gxTpr_Integratedsecuritybydomainjwtsecret;
+            string lTraceEncKey = AV12CacheRepository.gxTpr_Integratedsecuritybydomainencryptionkey;
+            AV12CacheRepository.gxTpr_Email.gxTpr_Serverauthenticationuserpassword = "";
+            AV12CacheRepository.gxTpr_Integratedsecuritybydomainjwtsecret = "";
+            AV12CacheRepository.gxTpr_Integratedsecuritybydomainencryptionkey = "";
             context.StatusMessage( "GAMTrace-"+"&CacheRepository:"+AV12CacheRepository.ToJSonString(false, true));
+            AV12CacheRepository.gxTpr_Email.gxTpr_Serverauthenticationuserpassword = lTracePwd;
+            AV12CacheRepository.gxTpr_Integratedsecuritybydomainjwtsecret = lTraceJwt;
+            AV12CacheRepository.gxTpr_Integratedsecuritybydomainencryptionkey = lTraceEncKey;
             context.StatusMessage( "GAMTrace-"+"&Errors:"+AV15Errors.ToJSonString(false));
             context.StatusMessage( "GAMTrace-==++-GAMLoadRepositoryCache ====== "+"END"+"  ---");
          }
