@@ -69,9 +69,9 @@ namespace GeneXus.Security.API {
 				if ( AV11Errors.Count > 0 )
 				{
 					// Only the first error is reported, even when several are present. The state
-					// and message are inserted without URL encoding. For example, code 30 with
+					// and message are URL encoded before insertion. For example, code 30 with
 					// state "abc" gives "client?state=abc&error_code=30&error_message=...".
-					AV8URL = StringUtil.Format( "%1?state=%2&error_code=%3&error_message=%4", AV9ClientURL, AV10GAMState, StringUtil.Trim( StringUtil.Str( (decimal)((SdtErrorSDT)AV11Errors.Item(1)).gxTpr_Code, 12, 0)), StringUtil.Trim( ((SdtErrorSDT)AV11Errors.Item(1)).gxTpr_Message), "", "", "", "", "");
+					AV8URL = StringUtil.Format( "%1?state=%2&error_code=%3&error_message=%4", AV9ClientURL, HttpUtility.UrlEncode( AV10GAMState), StringUtil.Trim( StringUtil.Str( (decimal)((SdtErrorSDT)AV11Errors.Item(1)).gxTpr_Code, 12, 0)), HttpUtility.UrlEncode( StringUtil.Trim( ((SdtErrorSDT)AV11Errors.Item(1)).gxTpr_Message)), "", "", "", "", "");
 				}
 			}
 			cleanup();
