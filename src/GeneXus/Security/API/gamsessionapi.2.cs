@@ -108,7 +108,7 @@ namespace GeneXus.Security.API
 					if (returnInSub) return;
 					if ( AV15Errors.Count == 0 )
 					{
-						new gamgetsecuritypolicy(context ).execute(  AV13CacheRepository,  AV43SessionPar.gxTpr_User.gxTpr_Guid, out  AV38SecurityPolicy, out  AV16Errors2) ;
+						new gamgetsecuritypolicy(context ).execute(  AV13CacheRepository,  AV54UserGUID, out  AV38SecurityPolicy, out  AV16Errors2) ;
 						new gamconcaterrors(context ).execute( ref  AV15Errors,  AV16Errors2) ;
 						AV39Session.gxTpr_Securitypolicy = AV38SecurityPolicy;
 						/* Execute user subroutine: 'UPDATESESSIONTOKEN' */
