@@ -302,9 +302,9 @@ namespace GeneXus.Security.API
 							AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenmaximumrenovations = A1083SesOauthTokenMaxRenew;
 							AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenexpire = A1084SesOauthTokenExpires;
 							AV39Session.gxTpr_Ended = A94SesEndDate;
-							// Isended comes from the null flag of the old row's end date as read,
-							// not from A94SesEndDate, which was just reset.
-							if ( ! ( P000A4_n94SesEndDate[0] ) )
+							// Isended follows A94SesEndDate, which was just reset, so the renewed
+							// session is not flagged as ended.
+							if ( ! ( (DateTime.MinValue==A94SesEndDate) ) )
 							{
 								AV39Session.gxTpr_Isended = true;
 							}
