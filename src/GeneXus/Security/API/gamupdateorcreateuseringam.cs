@@ -475,10 +475,6 @@ namespace GeneXus.Security.API
 						// incoming user data.
 						if ( ! AV15GAMExternalAuthenticationOutput.gxTpr_Userupdateisblocked )
 						{
-							// The external web service version is set on the shared authentication
-							// type object, so later users of AV8AuthenticationType see the new
-							// value.
-							AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Version = "GAM10";
 							AV30UserIsBlk = A59UserIsBlk ;
 							new gamcheckuserisblocked(context ).execute(  AV9CacheRepository,  A546UserBlkLastDate, ref  AV30UserIsBlk, out  AV12Errors2) ;
 							if ( AV12Errors2.Count > 0 )
