@@ -212,10 +212,9 @@ namespace GeneXus.Security.API
             }
             if ( AV15isExpired )
             {
-               // isExpiredNow is false only when the session was not "E" in the old status but is
-               // "E" now, i.e. it was already marked expired before this call; otherwise it is
-               // true.
-               if ( StringUtil.StrCmp(AV22OLDSessionStatus, "E") != 0 && StringUtil.StrCmp(AV9Session.gxTpr_Status, "E") == 0 )
+               // isExpiredNow is false only when the session was "E" in the old status, i.e. it
+               // was already marked expired before this call; otherwise it is true.
+               if ( StringUtil.StrCmp(AV22OLDSessionStatus, "E") == 0 )
                {
                   AV17isExpiredNow = false;
                }
