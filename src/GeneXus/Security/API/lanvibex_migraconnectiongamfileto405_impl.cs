@@ -191,8 +191,9 @@ namespace GeneXus.Security.API
             AV25SysConnectionConfigSDT.gxTpr_Sysconncfgname = AV24Connection.gxTpr_Name;
             AV25SysConnectionConfigSDT.gxTpr_Sysconncfguser = AV24Connection.gxTpr_Username;
             AV25SysConnectionConfigSDT.gxTpr_Sysconncfgpwd = AV24Connection.gxTpr_Userpassword;
-            // This structure is created once and reused, so properties added for one connection
-            // are still present when the next connection is serialized.
+            // This structure is created anew for each connection, so only that connection's
+            // properties are serialized.
+            AV29SysConnCfgJsonStructure = new SdtSysConnCfgJsonStructureSDT(context);
             AV29SysConnCfgJsonStructure.gxTpr_Type = AV24Connection.gxTpr_Type;
             AV29SysConnCfgJsonStructure.gxTpr_Language = AV24Connection.gxTpr_Language;
             AV40GXV3 = 1;
@@ -205,8 +206,8 @@ namespace GeneXus.Security.API
                AV29SysConnCfgJsonStructure.gxTpr_Properties.Add(AV27SysConnCfgJsonStructureProperty, 0);
                AV40GXV3 = (int)(AV40GXV3+1);
             }
-            // Serialized after the property loop so the JSON holds the type, language and all
-            // properties gathered so far.
+            // Serialized after the property loop so the JSON holds the type, language and all of
+            // this connection's properties.
             AV25SysConnectionConfigSDT.gxTpr_Sysconncfgjson = AV29SysConnCfgJsonStructure.ToJSonString(false, true);
             AV31SysConnectionConfigSDTColl.Add(AV25SysConnectionConfigSDT, 0);
             AV39GXV2 = (int)(AV39GXV2+1);
