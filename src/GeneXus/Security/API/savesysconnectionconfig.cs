@@ -120,7 +120,7 @@ namespace GeneXus.Security.API
          // this key and repository exists.
          AV24GXLvl4 = 0;
          /* Using cursor P00OH2 */
-         pr_default.execute(0, new Object[] {AV11SysConnectionConfigSDT.gxTpr_Sysconncfgkey, AV11SysConnectionConfigSDT.gxTpr_Sysconncfgrep});
+         pr_default.execute(0, new Object[] {StringUtil.Trim( AV11SysConnectionConfigSDT.gxTpr_Sysconncfgkey), StringUtil.Trim( AV11SysConnectionConfigSDT.gxTpr_Sysconncfgrep)});
          // The pair is unique by key and repository, so this loop adds error 392 at most once per
          // matching row, normally once.
          while ( (pr_default.getStatus(0) != 101) )
