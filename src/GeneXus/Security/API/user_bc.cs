@@ -1478,18 +1478,18 @@ namespace GeneXus.Security.API
          // the whole login comes out lower case. For example, namespace " Corp ", type "Local" and
          // name "JDoe " give "corp\local\jdoe".
          A724UserLogin = StringUtil.Trim( StringUtil.Lower( A437UserNameSpace)) + "\\" + StringUtil.Trim( StringUtil.Lower( A358UserAutTypeName)) + "\\" + StringUtil.Trim( A40UserName);
-         // The block date is cleared when a user is inserted already blocked, or when an update
+         // The block date is set to the current time when a user is inserted already blocked, or when an update
          // changes the blocked flag. O59UserIsBlk must hold the stored value from before the edit,
          // or every update would look like a change.
          if ( IsIns( )  && A59UserIsBlk )
          {
-            A546UserBlkLastDate = DateTime.MinValue;
+            A546UserBlkLastDate = DateTimeUtil.Now( context);
             n546UserBlkLastDate = false;
             n546UserBlkLastDate = false;
          }
          else if ( IsUpd( )  && ( O59UserIsBlk != A59UserIsBlk ) )
          {
-            A546UserBlkLastDate = DateTime.MinValue;
+            A546UserBlkLastDate = DateTimeUtil.Now( context);
             n546UserBlkLastDate = false;
             n546UserBlkLastDate = false;
          }
