@@ -138,7 +138,7 @@ namespace Jalnora.Security.API.Db2ISeries {
                   }
                   pr_default.close(0);
                }
-               if ( AV31ReloadSession )
+               if ( AV30RealoadSession )
                {
                   S301 ();
                   if (returnInSub) { this.cleanup(); return; }
@@ -894,7 +894,7 @@ namespace Jalnora.Security.API.Db2ISeries {
                                           // The new refresh token starts with the incremented
                                           // counter, so the parse above reads the new count on the
                                           // next renewal.
-                                          AV39Session.gxTpr_Refreshtoken = StringUtil.PadL( StringUtil.Str( (decimal)(AV72CntRefresh), 4, 0), 3, "0")+GXt_char2;
+                                          AV39Session.gxTpr_Refreshtoken = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV72CntRefresh), 4, 0)), 3, "0")+GXt_char2;
                                        }
                                        S131 ();
                                        if (returnInSub) { pr_default.close(8); pr_default.close(7); this.cleanup(); return; }
