@@ -28,6 +28,7 @@ namespace Jalnora.Security.API.Db2ISeries
       /// </summary>
       protected void S181( )
       {
+         bool hasDuplicateIdentity = false;
          if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "==UpdateCreateUserInGAM ++++++++++++++++++++++++++++++++" );
@@ -428,6 +429,7 @@ namespace Jalnora.Security.API.Db2ISeries
                            // user's GUID is allowed.
                            if ( AV134Exist && ( StringUtil.StrCmp(A286UserGUID, AV91UserGUID) != 0 ) )
                            {
+                              hasDuplicateIdentity = true;
                               AV21Error = new SdtErrorSDT(context);
                               AV21Error.gxTpr_Code = 78;
                               AV21Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV21Error.gxTpr_Code);
@@ -908,6 +910,7 @@ namespace Jalnora.Security.API.Db2ISeries
                      // there is no own GUID to exclude.
                      if ( AV134Exist )
                      {
+                        hasDuplicateIdentity = true;
                         AV21Error = new SdtErrorSDT(context);
                         AV21Error.gxTpr_Code = 78;
                         AV21Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV21Error.gxTpr_Code);
@@ -922,6 +925,7 @@ namespace Jalnora.Security.API.Db2ISeries
                   new gamexistuserexternalid(context ).execute(  AV14CacheRepository,  AV60User.gxTpr_Authenticationtypename,  AV60User.gxTpr_Externalid, out  AV175ExistUserGUID, out  AV134Exist) ;
                   if ( AV134Exist )
                   {
+                     hasDuplicateIdentity = true;
                      AV21Error = new SdtErrorSDT(context);
                      AV21Error.gxTpr_Code = 125;
                      AV21Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV21Error.gxTpr_Code);
@@ -1397,10 +1401,11 @@ namespace Jalnora.Security.API.Db2ISeries
                if ( StringUtil.StrCmp(AV60User.gxTpr_Guid, AV14CacheRepository.gxTpr_Anonymoususerguid) != 0 )
                {
                   // The commit runs when there are no errors, when required data is still valid,
-                  // or when a collected error is marked safe to commit. So a block, a forced
+                  // or when a collected error is marked safe to commit, but never when the email
+                  // or external id belongs to another user. So a block, a forced
                   // password change or a lock check can persist its flags and still report the
                   // error to the caller.
-                  if ( ( AV22Errors.Count == 0 ) || AV98ValidRequiredData || AV176IsErrorSafeToCommit )
+                  if ( ( ( AV22Errors.Count == 0 ) || AV98ValidRequiredData || AV176IsErrorSafeToCommit ) && ! hasDuplicateIdentity )
                   {
                      context.CommitDataStores( "GAMAuthenticationLogin");
                   }
