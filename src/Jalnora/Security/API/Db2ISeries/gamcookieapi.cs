@@ -58,9 +58,8 @@ namespace Jalnora.Security.API.Db2ISeries
          this.AV13GAMCookieName = aP1_GAMCookieName;
          this.AV16String = aP2_String;
          this.AV8Date = aP3_Date;
-         // aP4_Errors here is the class field, not a caller argument, so errors are added to
-         // whatever collection that field holds.
-         this.AV11Errors = aP4_Errors;
+         // Errors are added to a new collection, which is returned to the caller.
+         this.AV11Errors = new GxObjectCollection();
          initialize();
          executePrivate();
          aP2_String=this.AV16String;
