@@ -473,10 +473,10 @@ public class gamsessionapiread : GXProcedure
       if ( AV15Errors.Count == 0 )
       {
          // The IP address check runs only for type 1 sessions, and only when the repository
-         // expires sessions on IP change. It compares against AV17IPAddress, which only NEWSESSION
-         // fills in.
+         // expires sessions on IP change. It compares against the current remote address.
          if ( (AV22Session.gxTpr_Type==1) && AV10CacheRepository.gxTpr_Sessionexpiresonipchange )
          {
+            AV17IPAddress = context.GetRemoteAddress();
             if ( StringUtil.StrCmp(AV22Session.gxTpr_Initialipaddress, AV17IPAddress) != 0 )
             {
                AV14Error = new SdtErrorSDT(context);
@@ -587,6 +587,8 @@ public class gamsessionapiread : GXProcedure
       {
          if ( AV10CacheRepository.gxTpr_Giveanonymoussession )
          {
+            AV23SessionPar = AV29SessionParRead;
+            AV23SessionPar.gxTpr_Type = AV24SessionType;
             AV23SessionPar.gxTpr_Mode = "GETANOSES";
             new gamsessionapi(context ).execute(  AV10CacheRepository,  AV23SessionPar, ref  AV22Session, out  AV15Errors) ;
             AV16Exit = true;
