@@ -193,7 +193,7 @@ namespace Jalnora.Security.API.Db2ISeries {
 								while ( AV32GXV1 <= AV14CacheRepository.gxTpr_Authentications.Count )
 								{
 									AV20AuthenticationType = ((SdtCacheRepository_Authentication)AV14CacheRepository.gxTpr_Authentications.Item(AV32GXV1));
-									if ( StringUtil.StrCmp(StringUtil.Trim( AV20AuthenticationType.gxTpr_Name), StringUtil.Trim( AV28UserAuthTypeName)) == 0 )
+									if ( StringUtil.StrCmp(StringUtil.Lower( StringUtil.Trim( AV20AuthenticationType.gxTpr_Name)), StringUtil.Trim( AV28UserAuthTypeName)) == 0 )
 									{
 										AV13AuthTypeOK = true;
 										if (true) break;
@@ -360,7 +360,7 @@ namespace Jalnora.Security.API.Db2ISeries {
 					pr_default.execute(0, new Object[] {n739UserDateLastAuth, AV9Now, AV8UserGUID});
 					pr_default.close(0);
 					// Marks cached "User" data stale so later reads see the new time.
-					dsDefault.SmartCacheProvider.SetUpdated("User") ;
+					dsGAM.SmartCacheProvider.SetUpdated("User") ;
 					dsDefault.SmartCacheProvider.SetUpdated("User") ;
 					this.cleanup();
 				}
