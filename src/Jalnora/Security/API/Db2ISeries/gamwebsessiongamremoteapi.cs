@@ -41,8 +41,8 @@ namespace Jalnora.Security.API.Db2ISeries
 		{
 			this.AV11WSMode = aP0_WSMode;
 			// This overload starts from the field, not a caller value. On a first call the field
-			// is unassigned, so "set" and "get" act on whatever that field holds.
-			this.AV10WSGAMRemote = aP1_WSGAMRemote;
+			// is unassigned, so "set" and "get" act on a new empty SDT.
+			this.AV10WSGAMRemote = aP1_WSGAMRemote ?? new SdtWebSessionGAMRemoteSDT(context);
 			initialize();
 			executePrivate();
 			aP1_WSGAMRemote=this.AV10WSGAMRemote;
@@ -59,9 +59,9 @@ namespace Jalnora.Security.API.Db2ISeries
 			objgamwebsessiongamremoteapi.context.SetSubmitInitialConfig(context);
 			objgamwebsessiongamremoteapi.initialize();
 			ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback( executePrivateCatch )),objgamwebsessiongamremoteapi);
-			// The queued copy works on the caller's SDT, but the ref value returned here is this
-			// instance's field.
-			aP1_WSGAMRemote=this.AV10WSGAMRemote;
+			// The queued copy works on the caller's SDT, and the ref value returned here is that
+			// copy's field.
+			aP1_WSGAMRemote=objgamwebsessiongamremoteapi.AV10WSGAMRemote;
 		}
 
 		void executePrivateCatch( object stateInfo )
