@@ -23,6 +23,7 @@ namespace Jalnora.Security.API
 		protected void S191( )
 		{
 			/* 'UPDATECREATEUSERINGAM' Routine */
+			bool hasDuplicateIdentity = false;
 			if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==UpdateCreateUserInGAM ++++++" );
@@ -377,6 +378,7 @@ namespace Jalnora.Security.API
 									new gamexistuseremail(context).execute(  AV14CacheRepository,  A358UserAutTypeName,  AV60User.gxTpr_Email, out  AV91UserGUID, out  AV134Exist) ;
 									if ( ( AV134Exist ) && ( StringUtil.StrCmp(A286UserGUID, AV91UserGUID) != 0 ) )
 									{
+										hasDuplicateIdentity = true;
 										AV21Error = new SdtErrorSDT(context);
 										AV21Error.gxTpr_Code = 78;
 										AV21Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context, AV21Error.gxTpr_Code);
@@ -850,6 +852,7 @@ namespace Jalnora.Security.API
 							new gamexistuseremail(context).execute(  AV14CacheRepository,  AV60User.gxTpr_Authenticationtypename,  AV60User.gxTpr_Email, out  AV91UserGUID, out  AV134Exist) ;
 							if ( AV134Exist )
 							{
+								hasDuplicateIdentity = true;
 								AV21Error = new SdtErrorSDT(context);
 								AV21Error.gxTpr_Code = 78;
 								AV21Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context, AV21Error.gxTpr_Code);
@@ -862,6 +865,7 @@ namespace Jalnora.Security.API
 						new gamexistuserexternalid(context ).execute(  AV14CacheRepository,  AV60User.gxTpr_Authenticationtypename,  AV60User.gxTpr_Externalid, out  AV175ExistUserGUID, out  AV134Exist) ;
 						if ( AV134Exist )
 						{
+							hasDuplicateIdentity = true;
 							AV21Error = new SdtErrorSDT(context);
 							AV21Error.gxTpr_Code = 125;
 							AV21Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context, AV21Error.gxTpr_Code);
@@ -1315,11 +1319,12 @@ namespace Jalnora.Security.API
 						}
 					}
 					// Commits when there are no errors, when required data is still valid, or when
-					// every error raised is marked safe to commit. Blocked and
+					// every error raised is marked safe to commit, but never when the e-mail or
+					// external id belongs to another user. Blocked and
 					// must-change-password errors are marked safe, so the new blocked state or
 					// flag is stored even though the sign-in fails. The anonymous user is never
 					// committed.
-					if ( ( StringUtil.StrCmp(AV60User.gxTpr_Guid, AV14CacheRepository.gxTpr_Anonymoususerguid) != 0 ) && ( ( AV22Errors.Count == 0 ) || ( AV98ValidRequiredData ) || ( AV176IsErrorSafeToCommit ) ) )
+					if ( ( StringUtil.StrCmp(AV60User.gxTpr_Guid, AV14CacheRepository.gxTpr_Anonymoususerguid) != 0 ) && ( ( AV22Errors.Count == 0 ) || ( AV98ValidRequiredData ) || ( AV176IsErrorSafeToCommit ) ) && ! hasDuplicateIdentity )
 					{
 						context.CommitDataStores("gamauthenticationlogin",pr_default);
 						// Role subscribers are told when the user had roles before, or when the
