@@ -178,10 +178,10 @@ namespace Jalnora.Security.API
                         A276SesToken = P000A2_A276SesToken[0];
                         A1RepId = P000A2_A1RepId[0];
                         A287SesReload = P000A2_A287SesReload[0];
-                        // The DB value goes into RealoadSession, but the next test reads
-                        // ReloadSession, which is a different variable. Keep the two names apart
+                        // The DB value goes into ReloadSession, which the next test reads.
+                        // RealoadSession is a different variable. Keep the two names apart
                         // when changing this branch.
-                        AV30RealoadSession = A287SesReload;
+                        AV31ReloadSession = A287SesReload;
                         /* Exiting from a For First loop. */
                         if (true) break;
                      }
