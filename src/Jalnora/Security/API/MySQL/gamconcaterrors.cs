@@ -60,7 +60,7 @@ namespace Jalnora.Security.API.MySQL
 			// The work runs on a pool thread, so the caller's list may be unchanged when this
 			// returns.
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objgamconcaterrors);
-			aP0_Errors=this.AV9Errors;
+			aP0_Errors=objgamconcaterrors.AV9Errors;
 		}
 
 		void executePrivateCatch( object stateInfo )
