@@ -119,6 +119,7 @@ namespace Jalnora.Security.API.MySQL
 							AV64doCommit = true;
 							AV48Timeout = 3;
 							AV24LastAccessTime = A87SesLastAcc;
+							AV15Errors.Clear();
 							S291();
 							if (returnInSub)
 							{
@@ -126,9 +127,9 @@ namespace Jalnora.Security.API.MySQL
 								returnInSub = true;
 								return;
 							}
-							// S291 only adds errors, so this count also includes any errors that
-							// were there before. The guard at the top of S351 ensures the list was
-							// empty on entry.
+							// S291 only adds errors. The list is cleared before each row's check,
+							// so an earlier expired row does not count against this one. The guard
+							// at the top of S351 ensures the list was empty on entry.
 							if (AV15Errors.Count == 0)
 							{
 								A87SesLastAcc = AV27Now;
