@@ -115,7 +115,7 @@ namespace Jalnora.Security.API.Oracle
 				pr_default.close(1);
 				// Marks the cached UserRepository data as stale so later reads do not serve the
 				// previous main role.
-				dsDefault.SmartCacheProvider.SetUpdated("UserRepository") ;
+				dsGAM.SmartCacheProvider.SetUpdated("UserRepository") ;
 				// Only the first row is processed; the query filters on user and repository, so
 				// one row is expected.
 				if (true) break;
@@ -217,7 +217,7 @@ namespace Jalnora.Security.API.Oracle
 				Object[] prmP00AH3 ;
 				prmP00AH3 = new Object[] {
 				new Object[] {"UserRepMainRoleId",GXType.Number,12,0} ,
-				new Object[] {"UserGUID",GXType.DateTime,40,0} ,
+				new Object[] {"UserGUID",GXType.NChar,40,0} ,
 				new Object[] {"RepId",GXType.Int32,9,0}
 				} ;
 				 def = new CursorDef[] {
