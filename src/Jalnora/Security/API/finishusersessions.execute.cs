@@ -90,25 +90,25 @@ namespace GeneXus.Security.API
 			pr_default.close(0);
 			// After each update the Session table is flagged as changed, so cached Session reads
 			// are invalidated.
-			dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+			dsGAM.SmartCacheProvider.SetUpdated("Session") ;
 			/* Using cursor P00C73 */
 			pr_default.execute(1, new Object[] {AV8Now, AV9UserGUID, AV10CacheRepository.gxTpr_Id});
 			pr_default.close(1);
-			dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+			dsGAM.SmartCacheProvider.SetUpdated("Session") ;
 			/* Using cursor P00C74 */
 			pr_default.execute(2, new Object[] {AV8Now, AV9UserGUID, AV10CacheRepository.gxTpr_Id});
 			pr_default.close(2);
-			dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+			dsGAM.SmartCacheProvider.SetUpdated("Session") ;
 			/* Using cursor P00C75 */
 			pr_default.execute(3, new Object[] {AV11SesReload, AV8Now, AV9UserGUID, AV10CacheRepository.gxTpr_Id});
 			pr_default.close(3);
-			dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+			dsGAM.SmartCacheProvider.SetUpdated("Session") ;
 			/* Using cursor P00C76 */
 			pr_default.execute(4, new Object[] {AV9UserGUID, AV10CacheRepository.gxTpr_Id});
 			pr_default.close(4);
 			// Sessions already at F match none of the updates. Running this twice changes nothing
 			// on the second run, except that E rows have their token cleared again.
-			dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+			dsGAM.SmartCacheProvider.SetUpdated("Session") ;
 			cleanup();
 		}
 
