@@ -62,7 +62,7 @@ namespace Jalnora.Security.API
          objgamconcaterrorsmessagesbc.context.SetSubmitInitialConfig(context);
          objgamconcaterrorsmessagesbc.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgamconcaterrorsmessagesbc);
-         aP0_Errors=this.AV9Errors;
+         aP0_Errors=objgamconcaterrorsmessagesbc.AV9Errors;
       }
 
       private void executePrivateCatch( object stateInfo )
