@@ -61,9 +61,9 @@ namespace Jalnora.Security.API
          this.AV13GAMCookieName = aP1_GAMCookieName;
          this.AV16String = aP2_String;
          this.AV8Date = aP3_Date;
-         // Here the error collection comes from a field no caller sets, so on a fresh instance it
-         // is null and a failed remember-me save would fail at the Add below.
-         this.AV11Errors = aP4_Errors;
+         // Here the error collection starts empty on each call, so a failed remember-me save can
+         // be added to it below.
+         this.AV11Errors = new GXBaseCollection<SdtErrorSDT>();
          initialize();
          executePrivate();
          aP2_String=this.AV16String;
