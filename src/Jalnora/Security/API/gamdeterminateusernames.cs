@@ -48,7 +48,7 @@ namespace Jalnora.Security.API
       {
          this.AV11FullName = aP0_FullName;
          this.AV10User = aP1_User;
-         this.AV12ValidRequiredDataPar = aP2_ValidRequiredDataPar;
+         this.AV12ValidRequiredDataPar = new SdtValidRequiredDataParSDT(context);
          initialize();
          executePrivate();
          aP1_User=this.AV10User;
@@ -68,8 +68,8 @@ namespace Jalnora.Security.API
          objgamdeterminateusernames.context.SetSubmitInitialConfig(context);
          objgamdeterminateusernames.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objgamdeterminateusernames);
-         aP1_User=this.AV10User;
-         aP2_ValidRequiredDataPar=this.AV12ValidRequiredDataPar;
+         aP1_User=objgamdeterminateusernames.AV10User;
+         aP2_ValidRequiredDataPar=objgamdeterminateusernames.AV12ValidRequiredDataPar;
       }
 
       private void executePrivateCatch( Object stateInfo )
