@@ -142,8 +142,8 @@ namespace Jalnora.Security.API
 					if ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Lower( AV17Value)), context.GetMessage( "true", "")) == 0 )
 					{
 						AV15User.gxTpr_Isblocked = true;
-						// AV13Now is only initialized to DateTime.MinValue and never set here, so
-						// the block date stored is MinValue.
+						// AV13Now is set to the current time, which is stored as the block date.
+						AV13Now = DateTimeUtil.Now( context);
 						AV15User.gxTpr_Lastblockeddate = AV13Now;
 						AV10Error = new Jalnora.Security.SdtErrorSDT(context);
 						AV10Error.gxTpr_Code = (long)(10);
