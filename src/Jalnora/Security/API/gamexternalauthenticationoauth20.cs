@@ -1066,10 +1066,13 @@ namespace Jalnora.Security.API
                if ( AV42StartJson > 0 )
                {
                   AV42StartJson = (short)(AV42StartJson+AV28jsonLabelNameLen);
-                  // The flag is read up to the next comma, so it has to be followed by another
-                  // key. As the last key there is no comma, the length goes negative, and the flag
-                  // does not read as true.
+                  // The flag is read up to the next comma. As the last key there is no comma, so
+                  // the closing brace is used instead.
                   AV14EndJson = (short)(StringUtil.StringSearch( AV38ResultHttpC, ",", AV42StartJson)-AV42StartJson);
+                  if ( AV14EndJson <= 0 )
+                  {
+                     AV14EndJson = (short)(StringUtil.StringSearch( AV38ResultHttpC, "}", AV42StartJson)-AV42StartJson);
+                  }
                   AV29jsonValueResponse = StringUtil.Substring( AV38ResultHttpC, AV42StartJson, AV14EndJson);
                   AV26isUserOK = BooleanUtil.Val( AV29jsonValueResponse);
                }
