@@ -382,10 +382,9 @@ namespace Jalnora.Security.API {
             while ( AV35GXV2 <= AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Count )
             {
                AV8PropertySimpleSDT = ((SdtPropertySimpleSDT)AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Item(AV35GXV2));
-               // Custom properties are compared against the lowercased key, but the configured
-               // value is not lowercased. A configured name with capital letters will therefore
-               // never match.
-               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( AV8PropertySimpleSDT.gxTpr_Value)) == 0 )
+               // Custom properties are compared against the lowercased key, and the configured
+               // value is lowercased and trimmed the same way.
+               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( StringUtil.Lower( AV8PropertySimpleSDT.gxTpr_Value))) == 0 )
                {
                   if ( AV11CacheRepository.gxTpr_Enabletracing > 0 )
                   {
