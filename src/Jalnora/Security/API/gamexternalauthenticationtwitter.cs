@@ -359,7 +359,10 @@ namespace Jalnora.Security.API {
 						// Reads only the first entry of the provider's error list (GeneXus
 						// collections start at 1). It formats it as "message - Code:n", with the
 						// code printed to at most 4 digits.
-						AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+						if ( AV33twitterError.gxTpr_Errors.Count > 0 )
+						{
+							AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+						}
 					}
 					AV11Error = new SdtErrorSDT(context);
 					AV11Error.gxTpr_Code = 97;
