@@ -50,9 +50,9 @@ namespace Jalnora.Security.API
       public String executeUdp( string aP0_GAMToken )
       {
          this.AV11GAMToken = aP0_GAMToken;
-         // This overload reads the field that last received a result, not a caller's value, so it
-         // starts from null on a fresh instance or from the previous result on a reused one.
-         this.AV8RedirURL = aP1_RedirURL;
+         // This overload takes no base address, so it starts from an empty one on every call and
+         // returns the callback path alone.
+         this.AV8RedirURL = "";
          initialize();
          executePrivate();
          aP1_RedirURL=this.AV8RedirURL;
