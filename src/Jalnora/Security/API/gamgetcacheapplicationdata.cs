@@ -68,6 +68,7 @@ public class gamgetcacheapplicationdata : GXProcedure
 	{
 		// Passes the instance field as the ref slot, so the returned object is whatever
 		// executePrivate left in AV8Application.
+		aP3_Application = new SdtApplicationSDT(context);
 		execute(aP0_CacheRepository, aP1_ApplicationId, aP2_ApplicationGUID, ref aP3_Application);
 		return AV8Application ;
 	}
