@@ -211,7 +211,7 @@ namespace Jalnora.Security.API
 				// Only the first message is compared; a missing-key result is reported as code 7,
 				// the same "user not found" error used for inactive accounts, so callers cannot
 				// tell the two apart.
-				if ( StringUtil.StrCmp(((SdtMessages_Message)AV11Messages.Item(1)).gxTpr_Id, "Data with the specified key could not be found.") == 0 )
+				if ( StringUtil.StrCmp(StringUtil.Lower( StringUtil.Trim( ((SdtMessages_Message)AV11Messages.Item(1)).gxTpr_Id)), "primarykeynotfound") == 0 )
 				{
 					AV21Error = new SdtErrorSDT(context);
 					AV21Error.gxTpr_Code = 7;
