@@ -156,7 +156,7 @@ namespace GeneXus.Security.API
 			{
 				AV8UserAutTypeName = StringUtil.Lower( AV22UserAutType);
 			}
-			AV14UserLogin = StringUtil.Trim( AV18CacheRepository.gxTpr_Namespace) + "\\" + StringUtil.Trim( AV22UserAutType) + "\\" + AV12UserName;
+			AV14UserLogin = StringUtil.Trim( AV18CacheRepository.gxTpr_Namespace) + "\\" + StringUtil.Trim( AV8UserAutTypeName) + "\\" + AV12UserName;
 			// Validates the composed login. This call overwrites AV12UserName and fills the
 			// authentication type, and both are used by the lookup below.
 			new gamvaliduserlogin(context ).execute(  AV18CacheRepository,  ref  AV14UserLogin, out  AV12UserName, out  AV16AuthenticationType, out  AV23Errors) ;
@@ -402,6 +402,7 @@ namespace GeneXus.Security.API
 			else if ( AV28isActivateUserNow )
 			{
 				AV38GXLvl123 = 0;
+				AV19Now = DateTimeUtil.Now( context);
 				/* Using cursor P00186 */
 				pr_default.execute(4, new Object[] {AV21UserGUID});
 				while ( (pr_default.getStatus(4) != 101) )
