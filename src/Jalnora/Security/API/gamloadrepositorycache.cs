@@ -737,11 +737,11 @@ namespace Jalnora.Security.API
 					{
 						AV29RepositoryAuth.gxTpr_Needusername = false;
 						AV29RepositoryAuth.gxTpr_Redirtoauthenticate = true;
-						// The authorize include list is reset for each OAuth type. The token and
-						// user-info lists (AV39, AV40) are not reset here, so when a later type
-						// lacks those rows the include checks below read the previous type's
-						// values.
+						// The authorize, token and user-info include lists are reset for each
+						// OAuth type, so a type that lacks those rows gets empty lists.
 						AV38AuthorizeIncludeParameters = "";
+						AV39TokenIncludeParameters = "";
+						AV40UserInfoIncludeParameters = "";
 						/* Using cursor P00CL10 */
 						pr_default.execute(8, new Object[] {A1RepId, AV29RepositoryAuth.gxTpr_Name, AV25RepAutTypePropToken});
 						// First OAuth pass. For most settings the row's token holds the parameter
