@@ -180,10 +180,13 @@ namespace Jalnora.Security.API {
 				{
 					AV12CacheConnectionCli.gxTpr_Expires = false;
 				}
-				// Errors from storing the client connection replace the whole error collection
-				// instead of being appended, so errors gathered from the two calls above are
-				// dropped here.
-				new gamsetconnectioncli(context ).execute(  AV12CacheConnectionCli, out  AV37Errors) ;
+				// Errors from storing the client connection are appended to the errors gathered
+				// from the two calls above.
+				new gamsetconnectioncli(context ).execute(  AV12CacheConnectionCli, out  AV39ErrorsSrv) ;
+				if ( AV39ErrorsSrv.Count > 0 )
+				{
+					new gamconcaterrors(context ).execute( ref  AV37Errors,  AV39ErrorsSrv) ;
+				}
 			}
 			else
 			{
