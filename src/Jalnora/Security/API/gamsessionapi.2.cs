@@ -165,9 +165,9 @@ namespace Jalnora.Security.API
 								new gamgeneratetoken(context ).execute( AV13CacheRepository, 15, ref  AV27Now, out  GXt_char2) ;
 								// The new token is the three-digit count followed by the generated
 								// token. Example: count 4 gives "004" plus the generated value.
-								// StringUtil.Str(...,4,0) gives " 4", and PadL to 3 with "0" gives
-								// "004".
-								AV39Session.gxTpr_Refreshtoken = StringUtil.PadL( StringUtil.Str( (decimal)(AV72CntRefresh), 4, 0), 3, "0") + GXt_char2;
+								// StringUtil.Str(...,4,0) gives "   4", Trim gives "4", and PadL to 3
+								// with "0" gives "004".
+								AV39Session.gxTpr_Refreshtoken = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV72CntRefresh), 4, 0)), 3, "0") + GXt_char2;
 							}
 							// The old row is deleted only later, at line 397, and only if no
 							// errors exist by then. This means a failure in S1312 or further on
@@ -440,8 +440,8 @@ namespace Jalnora.Security.API
 					AV14Error.gxTpr_Message = gxdomaingamerrormessages.getDescription( context, AV14Error.gxTpr_Code);
 					AV15Errors.Add(AV14Error, 0);
 				}
-				// Any error, including a refused renewal, skips both deletion and revocation. This
-				// means the revoke flag set alongside an error is not applied here.
+				// Any error skips deletion. A refused renewal, which sets the revoke flag alongside
+				// an error, revokes the old session in the branch below.
 				if ( AV15Errors.Count == 0 )
 				{
 					if ( AV110isDeleteSession )
@@ -486,6 +486,15 @@ namespace Jalnora.Security.API
 					if (returnInSub) return;
 					S151 ();
 					if (returnInSub) return;
+				}
+				else if ( AV109isRevokedSession )
+				{
+					AV133Sessions_1_Repositoryid = AV35RepositoryId;
+					AV134Sessions_2_Token = AV111SesToken;
+					/* Using cursor P000A22 */
+					pr_default.execute(20, new Object[] {AV27Now, AV100SesLastAcc, AV133Sessions_1_Repositoryid, AV134Sessions_2_Token});
+					pr_default.close(20);
+					dsDefault.SmartCacheProvider.SetUpdated("Session");
 				}
 			}
 			else
