@@ -115,6 +115,8 @@ namespace GeneXus.Security.API
 				if ( StringUtil.StrCmp(AV19ConnectionSrv.gxTpr_Name, AV17CacheConnectionSrv.gxTpr_Name) == 0 )
 				{
 					AV19ConnectionSrv = AV17CacheConnectionSrv;
+					AV18CacheRepository.gxTpr_Connections.RemoveElement(AV23GXV1);
+					AV18CacheRepository.gxTpr_Connections.Add(AV17CacheConnectionSrv, AV23GXV1);
 					AV20UpdateOK = true;
 					if (true) break;
 				}
