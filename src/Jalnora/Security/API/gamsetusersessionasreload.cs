@@ -97,14 +97,14 @@ namespace GeneXus.Security.API
 				pr_default.close(0);
 				// The "Session" table is marked updated so that cached reads of it are not served
 				// stale after the update.
-				dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+				dsGAM.SmartCacheProvider.SetUpdated("Session") ;
 			}
 			else
 			{
 				/* Using cursor P009Y3 */
 				pr_default.execute(1, new Object[] {AV12SesReload, AV11RepId});
 				pr_default.close(1);
-				dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+				dsGAM.SmartCacheProvider.SetUpdated("Session") ;
 			}
 			if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
 			{
