@@ -111,6 +111,7 @@ namespace Jalnora.Security.API
 		{
 			// aP1_WSLogin is passed as the login argument, so whatever that field holds becomes
 			// the object that is read or written.
+			aP1_WSLogin = new SdtWebSessionLoginSDT(context);
 			execute(aP0_WSMode, ref aP1_WSLogin);
 			return AV11WSLogin ;
 		}
