@@ -457,9 +457,10 @@ namespace Jalnora.Security.API
 			}
 			else
 			{
-				// With fewer than two backslashes the type is empty and the user name stays empty.
-				// For "ns\bob" the namespace is "ns" but no user name is returned.
+				// With fewer than two backslashes the type is empty and the user name is the text
+				// after the first backslash, if any. For "ns\bob" the namespace is "ns" and the user name is "bob".
 				AV28UserAuthTypeName = "";
+				AV11UserName = StringUtil.Trim( StringUtil.Substring( AV8UserLogin, AV23Index, StringUtil.Len( AV8UserLogin))) ;
 			}
 			if ( AV29Errors.Count == 0 )
 			{
