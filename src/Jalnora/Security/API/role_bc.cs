@@ -503,9 +503,9 @@ namespace GeneXus.Security.API
 					AnyError = 1;
 				}
 				pr_default.close(9);
-				// The role name is required. The null flag is read from the last primary-key read,
-				// not from the incoming data.
-				if ( String.IsNullOrEmpty(StringUtil.RTrim( A15RoleName)) || BC00017_n15RoleName[0] )
+				// The role name is required. The null flag is the current one, taken from the
+				// incoming data.
+				if ( String.IsNullOrEmpty(StringUtil.RTrim( A15RoleName)) || n15RoleName )
 				{
 					GX_msglist.addItem(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)176), 1, "");
 					AnyError = 1;
