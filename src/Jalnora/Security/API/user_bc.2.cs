@@ -475,14 +475,13 @@ namespace Jalnora.Security.API
          // Defaults and the current time must be in place before validation, because the
          // block-date stamp below reads AV25Now.
          standaloneModal( ) ;
-         // The BC00057 null flags come from the last primary-key read. A value that was null in
-         // storage is therefore rejected even if the in-memory string is filled.
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A437UserNameSpace)) || BC00057_n437UserNameSpace[0] )
+         // The required values are checked on their current in-memory strings.
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A437UserNameSpace)) )
          {
             GX_msglist.addItem(gxdomaingamerrormessages.getDescription(context,(long)(46)), 1, "");
             AnyError = 1;
          }
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A358UserAutTypeName)) || BC00057_n358UserAutTypeName[0] )
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A358UserAutTypeName)) )
          {
             GX_msglist.addItem(gxdomaingamerrormessages.getDescription(context,(long)(35)), 1, "");
             AnyError = 1;
@@ -495,7 +494,7 @@ namespace Jalnora.Security.API
          // "Local" and name "Ann " give "corp\local\ann". It is rebuilt on every check, so a
          // change to any of the three parts changes the login.
          A724UserLogin = StringUtil.Trim( StringUtil.Lower( A437UserNameSpace))+"\\"+StringUtil.Trim( StringUtil.Lower( A358UserAutTypeName))+"\\"+StringUtil.Trim( A40UserName);
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A40UserName)) || BC00057_n40UserName[0] )
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A40UserName)) )
          {
             GX_msglist.addItem(gxdomaingamerrormessages.getDescription(context,(long)(118)), 1, "");
             AnyError = 1;
