@@ -568,6 +568,7 @@ namespace GeneXus.Security.API
                      new userbc(context ).execute(  ref AV13UserBC, ref  GXt_char3, ref  AV8Messages, out  AV9StatusBC) ;
                      if ( AV9StatusBC )
                      {
+                        bool isMainRoleChanged = false;
                         AV16UserRepBC.gxTpr_Userguid = AV12User.gxTpr_Guid;
                         AV16UserRepBC.gxTpr_Repid = AV14CacheRepository.gxTpr_Id;
                         GXt_char3 = "Display";
@@ -587,12 +588,13 @@ namespace GeneXus.Security.API
                            {
                               AV16UserRepBC.gxTpr_Userrepmainroleid = AV12User.gxTpr_Defaultroleid;
                               AV75isChangeSecPolRole = true;
+                              isMainRoleChanged = true;
                            }
                            if ( AV75isChangeSecPolRole )
                            {
                               GXt_char3 = "Update";
                               new userrepositorybc(context ).execute(  ref AV16UserRepBC, ref  GXt_char3, ref  AV8Messages, out  AV74StatusBCRep) ;
-                              if ( ! ( AV16UserRepBC.gxTpr_Userrepmainroleid == AV12User.gxTpr_Defaultroleid ) )
+                              if ( isMainRoleChanged )
                               {
                                  /* Insert the first user-role link */
                                  AV34UserMemRoleBC.gxTpr_Userguid = AV12User.gxTpr_Guid;
@@ -641,10 +643,10 @@ namespace GeneXus.Security.API
                            AV85ExecuteEventSubscriptions_IN.gxTpr_Event = "user-update";
                            AV85ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV12User.ToJSonString(false, true);
                            new executeeventsubscriptions(context ).execute( AV14CacheRepository,  AV85ExecuteEventSubscriptions_IN, out  AV88EventOutput, out  AV86isEventOK) ;
-                           // This compares the main role stored on the link with the requested
-                           // one. The role event also needs a nonzero role and a membership row
+                           // This checks whether the requested main role differed from the one
+                           // stored on the link. The role event also needs a nonzero role and a membership row
                            // that was inserted.
-                           if ( AV16UserRepBC.gxTpr_Userrepmainroleid != AV12User.gxTpr_Defaultroleid )
+                           if ( isMainRoleChanged )
                            {
                               if ( ( 0 != AV12User.gxTpr_Defaultroleid ) && AV71StatusBCRole )
                               {
