@@ -506,9 +506,8 @@ namespace GeneXus.Security.API{
                               AV22User.gxTpr_Language = StringUtil.Trim( A1181UserLngId);
                               AV22User.gxTpr_Timezone = StringUtil.Trim( A512UserTimeZone);
                               AV22User.gxTpr_Dontreceiveinformation = A50UserNotRcvInf;
-                              // The profile reports the block flag as read from the database, not
-                              // the value the block check may have changed.
-                              AV22User.gxTpr_Isblocked = A59UserIsBlk;
+                              // The profile reports the block flag as the block check left it.
+                              AV22User.gxTpr_Isblocked = AV29UserIsBlk;
                               AV22User.gxTpr_Lastblockeddate = A546UserBlkLastDate;
                               AV22User.gxTpr_Isactive = A53UserIsAct;
                               AV22User.gxTpr_Activationdate = A55UserActDate;
