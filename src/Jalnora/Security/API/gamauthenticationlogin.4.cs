@@ -320,7 +320,7 @@ namespace Jalnora.Security.API {
                         AV60User.gxTpr_Language = StringUtil.Trim( A518UserLng);
                         AV60User.gxTpr_Timezone = StringUtil.Trim( A512UserTimeZone);
                         AV60User.gxTpr_Isactive = A53UserIsAct;
-                        AV60User.gxTpr_Isblocked = A59UserIsBlk;
+                        AV60User.gxTpr_Isblocked = AV93UserIsBlk;
                         AV60User.gxTpr_Isdeleted = A39UserIsDlt;
                         AV60User.gxTpr_Isautoregistereduser = A1040UserIsDevice;
                         AV60User.gxTpr_Cannotchangepassword = A57UserNotChgPwd;
