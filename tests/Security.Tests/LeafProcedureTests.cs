@@ -94,5 +94,18 @@ namespace Security.Tests
          new gamsearchjsonlabel(context).execute(repository, "", json, "missing", out value, out found);
          Assert.Equal("", value);
       }
+
+      [Fact]
+      public void SearchJsonLabelReadsFormattedJson()
+      {
+         SdtCacheRepository repository = new SdtCacheRepository(context);
+         string json = "{\n  \"name\": \"Ann, Lee\",\n  \"sub\": {\"a\": {\"b\": 1}, \"c\": 2}\n}";
+         string value;
+         bool found;
+         new gamsearchjsonlabel(context).execute(repository, "", json, "name", out value, out found);
+         Assert.Equal("Ann, Lee", value);
+         new gamsearchjsonlabel(context).execute(repository, "", json, "sub", out value, out found);
+         Assert.Equal("{\"a\": {\"b\": 1}, \"c\": 2}", value);
+      }
    }
 }
