@@ -126,6 +126,10 @@ namespace Jalnora.Security.API {
 				// example, in {"name":"abc"} the name "name" is found at 2, the pattern is 7 long,
 				// and the start becomes 9.
 				AV18StartJson = (short)(AV18StartJson+AV14jsonLabelNameLen);
+				while ( AV18StartJson <= AV12jsonIn.Length && char.IsWhiteSpace( AV12jsonIn[AV18StartJson-1]) )
+				{
+					AV18StartJson = (short)(AV18StartJson+1);
+				}
 				// An unquoted value such as a number or boolean runs up to the next comma, or up
 				// to the closing brace if no comma follows.
 				if ( StringUtil.StrCmp(StringUtil.Substring( AV12jsonIn, AV18StartJson, 1), "\"") != 0 )
@@ -134,7 +138,7 @@ namespace Jalnora.Security.API {
 					// With no later comma the search returns 0, so the difference is zero or
 					// negative and the brace is used instead. For example, in {"n":5} the value
 					// starts at 6 and the brace is at 7, giving a length of 1.
-					if ( ! ( AV10EndJson > 0 ) )
+					if ( ! ( AV10EndJson > 0 ) || ( StringUtil.StringSearch( AV12jsonIn, "}", AV18StartJson) > 0 && StringUtil.StringSearch( AV12jsonIn, "}", AV18StartJson)-AV18StartJson < AV10EndJson ) )
 					{
 						AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, "}", AV18StartJson)-AV18StartJson);
 					}
@@ -143,9 +147,13 @@ namespace Jalnora.Security.API {
 				{
 					// For a quoted value the opening quote is skipped and the value runs to the
 					// next quote. In the example above the start is 10, the quote is at 13, and
-					// the value is "abc". An escaped quote inside the value ends it early.
+					// the value is "abc". An escaped quote inside the value is skipped.
 					AV18StartJson = (short)(AV18StartJson+1);
 					AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, "\"", AV18StartJson)-AV18StartJson);
+					while ( AV10EndJson > 0 && AV12jsonIn[AV18StartJson+AV10EndJson-2] == '\\' )
+					{
+						AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, "\"", AV18StartJson+AV10EndJson+1)-AV18StartJson);
+					}
 				}
 				AV15jsonValueResponse = StringUtil.Substring( AV12jsonIn, AV18StartJson, AV10EndJson);
 				// Surrounding blanks are removed, which covers a space between the colon and an
