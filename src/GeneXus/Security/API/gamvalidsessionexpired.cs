@@ -92,13 +92,11 @@ namespace GeneXus.Security.API
          objgamvalidsessionexpired.context.SetSubmitInitialConfig(context);
          objgamvalidsessionexpired.initialize();
          Submit( executePrivateCatch,objgamvalidsessionexpired);
-         // These outputs are read from this instance, not the submitted one, so they reflect this
-         // object's state.
-         aP4_Session=this.AV9Session;
-         aP5_isExternalTokenUpdated=this.AV12isExternalTokenUpdated;
-         aP6_isExpired=this.AV15isExpired;
-         aP7_isExpiredNow=this.AV17isExpiredNow;
-         aP8_Errors=this.AV10Errors;
+         aP4_Session=objgamvalidsessionexpired.AV9Session;
+         aP5_isExternalTokenUpdated=objgamvalidsessionexpired.AV12isExternalTokenUpdated;
+         aP6_isExpired=objgamvalidsessionexpired.AV15isExpired;
+         aP7_isExpiredNow=objgamvalidsessionexpired.AV17isExpiredNow;
+         aP8_Errors=objgamvalidsessionexpired.AV10Errors;
       }
 
       private void executePrivateCatch( object stateInfo )
