@@ -95,10 +95,8 @@ namespace GeneXus.Security.API
          objusergetbylogin.context.SetSubmitInitialConfig(context);
          objusergetbylogin.initialize();
          Submit( new Action<object>(executePrivateCatch),objusergetbylogin);
-         // The user and errors are read from this instance, not from the submitted copy, so they
-         // do not reflect the asynchronous run.
-         aP2_User=this.AV18User;
-         aP3_Errors=this.AV13Errors;
+         aP2_User=objusergetbylogin.AV18User;
+         aP3_Errors=objusergetbylogin.AV13Errors;
       }
 
       private void executePrivateCatch(object stateInfo)
