@@ -68,16 +68,15 @@ namespace GeneXus.Security.API {
             // Closes the cursor here, so the close in CloseExtendedTableCursors05142 applies only
             // when this method did not reach this point.
             pr_default.close(6);
-            // The last-blocked date is cleared when a new user is inserted already blocked, or
-            // when an update flips the blocked flag. O59UserIsBlk holds the stored value captured
+            // The last-blocked date is set to the current time when a new user is inserted already
+            // blocked, or when an update flips the blocked flag. O59UserIsBlk holds the stored value captured
             // in getByPrimaryKey. If that capture is skipped, this comparison uses a stale value.
             if ( IsIns() && A59UserIsBlk )
             {
                 nIsDirty_142 = 1;
                 nIsDirty_142 = 1;
-                A546UserBlkLastDate = (DateTime)(DateTime.MinValue);
-                // The null flag is set to false, so the cleared date is stored as MinValue rather
-                // than as NULL.
+                A546UserBlkLastDate = DateTimeUtil.Now( context);
+                // The null flag is set to false, so the date is stored rather than NULL.
                 n546UserBlkLastDate = false;
                 n546UserBlkLastDate = false;
             }
@@ -87,13 +86,13 @@ namespace GeneXus.Security.API {
                 {
                     nIsDirty_142 = 1;
                     nIsDirty_142 = 1;
-                    A546UserBlkLastDate = (DateTime)(DateTime.MinValue);
+                    A546UserBlkLastDate = DateTimeUtil.Now( context);
                     n546UserBlkLastDate = false;
                     n546UserBlkLastDate = false;
                 }
             }
-            // This check runs after the reset above, so a freshly cleared block date (MinValue)
-            // always passes it.
+            // This check runs after the stamp above, so a freshly stamped block date always
+            // passes it.
             if ( ! (DateTime.MinValue==A546UserBlkLastDate) && ( A546UserBlkLastDate < context.localUtil.YMDHMSToT( 1753, 1, 1, 0, 0, 0) ) )
             {
                 GX_msglist.addItem(StringUtil.Format( context.GetMessage( "GXSPC_OutOfRange", ""), context.GetMessage( "Last Time Blocked", ""), "", "", "", "", "", "", "", ""), "OutOfRange", 1, "");
