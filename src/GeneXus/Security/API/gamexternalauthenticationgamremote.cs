@@ -788,9 +788,8 @@ protected void S151( )
       else
       {
          // Only the first error (index 1) is reported to the client, as query parameters. The else
-         // branch guarantees at least one error exists. The message is inserted as it is, without
-         // URL encoding.
-         AV30GoToURL = StringUtil.Format( "%1?state=%2&error_code=%3&error_message=%4", StringUtil.Trim( AV87LoginRemoteSDT.gxTpr_Clienturl), StringUtil.Trim( AV87LoginRemoteSDT.gxTpr_State), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Code), 12, 0)), StringUtil.Trim( ((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Message), "", "", "", "", "");
+         // branch guarantees at least one error exists. State and message are URL encoded.
+         AV30GoToURL = StringUtil.Format( "%1?state=%2&error_code=%3&error_message=%4", StringUtil.Trim( AV87LoginRemoteSDT.gxTpr_Clienturl), GXUtil.UrlEncode( StringUtil.Trim( AV87LoginRemoteSDT.gxTpr_State)), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Code), 12, 0)), GXUtil.UrlEncode( StringUtil.Trim( ((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Message)), "", "", "", "", "");
       }
    }
    AV47RedirToURL = AV30GoToURL;
