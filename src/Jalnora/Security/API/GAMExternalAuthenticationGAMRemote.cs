@@ -733,7 +733,7 @@ namespace Jalnora.Security.API
                }
                else
                {
-                  AV30GoToURL = StringUtil.Format( "%1?state=%2&error_code=%3&error_message=%4", StringUtil.Trim( AV65WSGAMRemote.gxTpr_Clienturl), StringUtil.Trim( AV65WSGAMRemote.gxTpr_State), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Code), 12, 0)), StringUtil.Trim( ((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Message), "", "", "", "", "");
+                  AV30GoToURL = StringUtil.Format( "%1?state=%2&error_code=%3&error_message=%4", StringUtil.Trim( AV65WSGAMRemote.gxTpr_Clienturl), GXUtil.UrlEncode( StringUtil.Trim( AV65WSGAMRemote.gxTpr_State)), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Code), 12, 0)), GXUtil.UrlEncode( StringUtil.Trim( ((SdtErrorSDT)AV20Errors.Item(1)).gxTpr_Message)), "", "", "", "", "");
                }
             }
             AV47RedirToURL = AV30GoToURL;
