@@ -83,6 +83,26 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void UserSavedBlockedRecordsWhenItWasBlocked()
+      {
+         string guid = new gamgenerateguid(context).executeUdp();
+         SdtUser user = NewUser(guid);
+         user.gxTpr_Username = "Blocked";
+         user.gxTpr_Userisblk = true;
+         user.Save();
+         Assert.True(user.Success(), Messages(user));
+         context.CommitDataStores("RecordTests");
+
+         SdtUser loaded = new SdtUser(context);
+         loaded.Load(guid);
+         Assert.True(loaded.gxTpr_Userisblk);
+         Assert.InRange(loaded.gxTpr_Userblklastdate, System.DateTime.Now.AddMinutes(-1), System.DateTime.Now.AddMinutes(1));
+         loaded.Delete();
+         Assert.True(loaded.Success(), Messages(loaded));
+         context.CommitDataStores("RecordTests");
+      }
+
+      [Fact]
       public void ExternalSignInCreatesUserWithMembership()
       {
          SdtCacheRepository repository = HostConnection.Repository(context);
