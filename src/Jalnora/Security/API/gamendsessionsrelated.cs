@@ -120,7 +120,7 @@ namespace GeneXus.Security.API
             // The session itself is closed first, matched by repository id and its own token,
             // whatever its current status.
             pr_default.close(0);
-            dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+            dsGAM.SmartCacheProvider.SetUpdated("Session") ;
             // The parent token is trimmed so a blank or all-space value counts as no parent.
             AV11ParentToken = StringUtil.Trim( AV16ParentTokenPar);
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV11ParentToken)) )
@@ -149,7 +149,7 @@ namespace GeneXus.Security.API
                /* Using cursor P00J14 */
                pr_default.execute(2, new Object[] {AV9Now, AV13SesSts, AV10ParentRepId, AV11ParentToken, AV15UserGUID});
                pr_default.close(2);
-               dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+               dsGAM.SmartCacheProvider.SetUpdated("Session") ;
                // The session and parent updates are committed before the child sessions are
                // touched, so a later failure does not undo them.
                context.CommitDataStores("gamendsessionsrelated",pr_default);
@@ -166,7 +166,7 @@ namespace GeneXus.Security.API
             /* Using cursor P00J15 */
             pr_default.execute(3, new Object[] {AV9Now, AV13SesSts, AV15UserGUID, AV11ParentToken});
             pr_default.close(3);
-            dsDefault.SmartCacheProvider.SetUpdated("Session") ;
+            dsGAM.SmartCacheProvider.SetUpdated("Session") ;
             if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
             {
                context.StatusMessage( "GAMTrace-==++-GAMEndSessionsRelated ====== END !!!");
