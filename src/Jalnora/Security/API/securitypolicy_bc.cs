@@ -602,9 +602,8 @@ namespace GeneXus.Security.API
             GX_msglist.addItem(StringUtil.Format( context.GetMessage( "GXSPC_OutOfRange", ""), context.GetMessage( "Allow multiple concurrent session (only web)", ""), "", "", "", "", "", "", "", ""), "OutOfRange", 1, "");
             AnyError = 1;
          }
-         // The name check also tests the null flag from the last primary-key read. That value
-         // comes from cursor BC00037, not from the current A value.
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A35SecPolName)) || BC00037_n35SecPolName[0] )
+         // The name check also tests the current null flag, taken from the incoming data.
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A35SecPolName)) || n35SecPolName )
          {
             GX_msglist.addItem(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)175), 1, "");
             AnyError = 1;
