@@ -131,7 +131,7 @@ namespace Jalnora.Security.API {
             AV9Token1 = (long)(AV8NumRandom*100000000);
             AV8NumRandom = SecureRandom( );
             AV10Token2 = (long)(AV8NumRandom*100000000);
-            AV12Token = StringUtil.Trim( StringUtil.Str( (decimal)(AV9Token1), 12, 0))+StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Month( AV14Now)), 10, 0), 2, "0")+StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Day( AV14Now)), 10, 0), 2, "0")+StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Hour( AV14Now)), 10, 0), 2, "0")+StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Minute( AV14Now)), 10, 0), 2, "0")+StringUtil.PadL( StringUtil.Str( (decimal)(DateTimeUtil.Second( AV14Now)), 10, 0), 2, "0")+StringUtil.Trim( StringUtil.Str( (decimal)(AV10Token2), 12, 0));
+            AV12Token = StringUtil.Trim( StringUtil.Str( (decimal)(AV9Token1), 12, 0))+StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Month( AV14Now)), 10, 0)), 2, "0")+StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Day( AV14Now)), 10, 0)), 2, "0")+StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Hour( AV14Now)), 10, 0)), 2, "0")+StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Minute( AV14Now)), 10, 0)), 2, "0")+StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(DateTimeUtil.Second( AV14Now)), 10, 0)), 2, "0")+StringUtil.Trim( StringUtil.Str( (decimal)(AV10Token2), 12, 0));
          }
          else if ( AV18TokenSize == 32 )
          {
