@@ -242,5 +242,41 @@ namespace Security.Tests
             HostConnection.Disconnect(context, repository);
          }
       }
+
+      [Fact]
+      public void UserApiUpdateToANewDefaultRoleAddsItsMembership()
+      {
+         SdtRole role = new SdtRole(context);
+         role.gxTpr_Repid = 1;
+         role.gxTpr_Rolename = "Tellers";
+         role.Save();
+         Assert.True(role.Success(), RecordTests.Messages(role));
+         context.CommitDataStores("RoleAndPolicyTests");
+
+         SdtCacheRepository repository = HostConnection.Connect(context);
+         try
+         {
+            SdtUserSDT user = new SdtUserSDT(context);
+            user.gxTpr_Name = "Dave";
+            user.gxTpr_Email = "dave@example.com";
+            user.gxTpr_Password = "secret12";
+            GXBaseCollection<SdtErrorSDT> errors;
+            new userapi(context).execute("Insert", user, out errors);
+            Assert.Equal(0, errors.Count);
+            context.CommitDataStores("RoleAndPolicyTests");
+
+            user.gxTpr_Defaultroleid = role.gxTpr_Roleid;
+            new userapi(context).execute("Update", user, out errors);
+            Assert.Equal(0, errors.Count);
+            context.CommitDataStores("RoleAndPolicyTests");
+            SdtUserMemRole member = new SdtUserMemRole(context);
+            member.Load(user.gxTpr_Guid, 1, role.gxTpr_Roleid);
+            Assert.True(member.Success(), RecordTests.Messages(member));
+         }
+         finally
+         {
+            HostConnection.Disconnect(context, repository);
+         }
+      }
    }
 }
