@@ -40,6 +40,37 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ServerConnectionSetAgainReplacesTheCachedOne()
+      {
+         SdtCacheRepository repository = HostConnection.Repository(context);
+         try
+         {
+            SdtCacheConnectionSrv first = new SdtCacheConnectionSrv(context);
+            first.gxTpr_Name = "spare";
+            first.gxTpr_Username = "first";
+            Assert.Equal(0, new gamsetconnectionsrv(context).executeUdp(repository, first).Count);
+            SdtCacheConnectionSrv second = new SdtCacheConnectionSrv(context);
+            second.gxTpr_Name = "spare";
+            second.gxTpr_Username = "second";
+            Assert.Equal(0, new gamsetconnectionsrv(context).executeUdp(repository, second).Count);
+
+            SdtCacheRepository cached = new SdtCacheRepository(context);
+            cached.gxTpr_Guid = AdminRepository;
+            Assert.Equal(0, SignInTests.Code(new gamapirepositorycache(context).executeUdp("GET", ref cached)));
+            SdtCacheConnectionCli client = new SdtCacheConnectionCli(context);
+            client.gxTpr_Repository = AdminRepository;
+            client.gxTpr_Name = "spare";
+            SdtCacheConnectionSrv found;
+            Assert.Equal(0, new gamgetconnectionsrv(context).executeUdp(cached, client, out found).Count);
+            Assert.Equal("second", found.gxTpr_Username);
+         }
+         finally
+         {
+            new gamclearcacheinternal(context).execute(repository);
+         }
+      }
+
+      [Fact]
       public void ConnectionFileIsWrittenAndItsConnectionReadBackDecrypted()
       {
          SdtCacheRepository repository = HostConnection.Repository(context);
