@@ -72,9 +72,7 @@ namespace GeneXus.Security.API
          objgamconcaterrorsmessagesbc.context.SetSubmitInitialConfig(context);
          objgamconcaterrorsmessagesbc.initialize();
          Submit( new Action<object>(executePrivateCatch),objgamconcaterrorsmessagesbc);
-         // The submitted copy fills its own collection on another worker, so the caller gets back
-         // this instance's errors, not the copy's.
-         aP0_Errors=this.AV9Errors;
+         aP0_Errors=objgamconcaterrorsmessagesbc.AV9Errors;
       }
 
       private void executePrivateCatch(object stateInfo)
