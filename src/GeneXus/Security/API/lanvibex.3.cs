@@ -492,6 +492,7 @@ namespace GeneXus.Security.API
 														 ref string aP2_String ,
 														 DateTime aP3_Date )
 		{
+			aP4_Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
 			execute(aP0_GAMCookieMode, aP1_GAMCookieName, ref aP2_String, aP3_Date, ref aP4_Errors);
 			return AV11Errors ;
 		}
