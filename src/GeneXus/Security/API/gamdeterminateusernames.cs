@@ -39,6 +39,7 @@ namespace GeneXus.Security.API
 		public SdtValidRequiredDataParSDT executeUdp( string aP0_FullName ,
                                                     ref SdtUserSDT aP1_User )
 		{
+			aP2_ValidRequiredDataPar = new SdtValidRequiredDataParSDT(context);
 			execute(aP0_FullName, ref aP1_User, ref aP2_ValidRequiredDataPar);
 			return AV12ValidRequiredDataPar ;
 		}
@@ -55,8 +56,8 @@ namespace GeneXus.Security.API
 			objgamdeterminateusernames.context.SetSubmitInitialConfig(context);
 			objgamdeterminateusernames.initialize();
 			Submit( executePrivateCatch,objgamdeterminateusernames);
-			aP1_User=this.AV10User;
-			aP2_ValidRequiredDataPar=this.AV12ValidRequiredDataPar;
+			aP1_User=objgamdeterminateusernames.AV10User;
+			aP2_ValidRequiredDataPar=objgamdeterminateusernames.AV12ValidRequiredDataPar;
 		}
 
 		private void executePrivateCatch( object stateInfo )
