@@ -361,9 +361,12 @@ namespace GeneXus.Security.API
                {
                   AV33twitterError.FromJSonString(AV26ResultHttpC, null);
                   // The error body is expected to hold an errors array, and Item(1) is its first
-                  // element, since the collection is 1-based. The code goes on to read that
-                  // element as soon as the body is non-empty.
-                  AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+                  // element, since the collection is 1-based. A body without that array leaves the
+                  // text empty.
+                  if ( AV33twitterError.gxTpr_Errors.Count > 0 )
+                  {
+                     AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+                  }
                }
                AV11Error = new SdtErrorSDT(context);
                AV11Error.gxTpr_Code = 97;
@@ -468,7 +471,10 @@ namespace GeneXus.Security.API
                AV33twitterError.FromJSonString(AV26ResultHttpC, null);
                // This message has a different shape from step 3, "%1 (Twitter:%2)". When present,
                // it is used as-is instead of being wrapped in the domain message for code 97.
-               AV32String = StringUtil.Format( context.GetMessage( "%1 (Twitter:%2)", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+               if ( AV33twitterError.gxTpr_Errors.Count > 0 )
+               {
+                  AV32String = StringUtil.Format( context.GetMessage( "%1 (Twitter:%2)", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+               }
             }
             AV11Error = new SdtErrorSDT(context);
             AV11Error.gxTpr_Code = 97;
