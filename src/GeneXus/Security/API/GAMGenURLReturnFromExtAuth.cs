@@ -38,7 +38,8 @@ namespace GeneXus.Security.API
 
       public string executeUdp( string aP0_GAMToken )
       {
-         // This passes the unused field aP1_RedirURL as the base address, not a caller value.
+         // This overload takes no base address, so it starts from an empty one on every call.
+         aP1_RedirURL = "";
          execute(aP0_GAMToken, ref aP1_RedirURL);
          return AV8RedirURL ;
       }
