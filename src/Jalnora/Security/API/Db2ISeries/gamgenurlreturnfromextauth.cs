@@ -47,6 +47,7 @@ namespace Jalnora.Security.API.Db2ISeries
 
 		public string executeUdp( string aP0_GAMToken )
 		{
+			aP1_RedirURL = "";
 			execute(aP0_GAMToken, ref aP1_RedirURL);
 			return AV8RedirURL ;
 		}
