@@ -43,7 +43,7 @@ namespace Jalnora.Security.API.Oracle {
 		public string executeUdp( string aP0_GAMToken )
 		{
 			this.AV11GAMToken = aP0_GAMToken;
-			this.AV8RedirURL = aP1_RedirURL;
+			this.AV8RedirURL = "";
 			initialize();
 			executePrivate();
 			aP1_RedirURL=this.AV8RedirURL;
