@@ -40,7 +40,7 @@ namespace GeneXus.Security.API
 		public SdtWebSessionLoginSDT executeUdp( string aP0_WSMode )
 		{
 			this.AV12WSMode = aP0_WSMode;
-			this.AV11WSLogin = aP1_WSLogin;
+			this.AV11WSLogin = new SdtWebSessionLoginSDT(context);
 			initialize();
 			executePrivate();
 			aP1_WSLogin=this.AV11WSLogin;
