@@ -123,8 +123,8 @@ public class gamvaliduserlogin : GeneXus.Procedure.GXProcedure
 		// Step past the first backslash. For "ns\local\bob" the search resumes at 4.
 		AV23Index = (short)(AV23Index+1);
 		AV26Index2 = (short)(StringUtil.StringSearch( AV8UserLogin, "\\", AV23Index));
-		// Without a second backslash, the authentication type name is empty and the user name
-		// stays empty. No missing-user-name error is raised in that case.
+		// Without a second backslash, the authentication type name is empty and the user name is
+		// the text after the first backslash, or the whole login when there is none.
 		if ( AV26Index2 > 0 )
 		{
 			// For "ns\local\bob" the second backslash is at 9, so the length is 9 - 4 = 5 and the
@@ -149,6 +149,7 @@ public class gamvaliduserlogin : GeneXus.Procedure.GXProcedure
 		else
 		{
 			AV28UserAuthTypeName = "";
+			AV11UserName = StringUtil.Trim( StringUtil.Substring( AV8UserLogin, AV23Index, StringUtil.Len( AV8UserLogin)));
 		}
 		// The repository lookup runs only when parsing added no error.
 		if ( AV29Errors.Count == 0 )
