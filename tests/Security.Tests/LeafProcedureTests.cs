@@ -63,6 +63,17 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void DetermineUserNamesSplitsAFullNameAndReturnsItsFlags()
+      {
+         SdtUserSDT user = new SdtUserSDT(context);
+         SdtValidRequiredDataParSDT found = new gamdeterminateusernames(context).executeUdp("Ana Lopez", ref user);
+         Assert.Equal("Ana", user.gxTpr_Firstname);
+         Assert.Equal("Lopez", user.gxTpr_Lastname.Trim());
+         Assert.True(found.gxTpr_Hasfirstname);
+         Assert.True(found.gxTpr_Haslastname);
+      }
+
+      [Fact]
       public void ConcatErrorsAppendsTheSecondList()
       {
          GXBaseCollection<SdtErrorSDT> errors = new GXBaseCollection<SdtErrorSDT>(context, "ErrorSDT", "genexus.security");
