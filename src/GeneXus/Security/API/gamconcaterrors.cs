@@ -43,7 +43,7 @@ namespace GeneXus.Security.API
 			objgamconcaterrors.context.SetSubmitInitialConfig(context);
 			objgamconcaterrors.initialize();
 			Submit( executePrivateCatch,objgamconcaterrors);
-			aP0_Errors=this.AV9Errors;
+			aP0_Errors=objgamconcaterrors.AV9Errors;
 		}
 
 		private void executePrivateCatch( object stateInfo )
