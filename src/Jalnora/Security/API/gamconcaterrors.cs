@@ -53,8 +53,8 @@ namespace Jalnora.Security.API {
          objgamconcaterrors.context.SetSubmitInitialConfig(context);
          objgamconcaterrors.initialize();
          Submit( executePrivateCatch,objgamconcaterrors);
-         // Returns this instance's list, not the one filled by the submitted copy.
-         aP0_Errors=this.AV9Errors;
+         // Returns the list filled by the submitted copy.
+         aP0_Errors=objgamconcaterrors.AV9Errors;
       }
 
       void executePrivateCatch( object stateInfo )
