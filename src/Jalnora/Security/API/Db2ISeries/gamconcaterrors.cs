@@ -57,10 +57,10 @@ namespace Jalnora.Security.API.Db2ISeries
          objgamconcaterrors.AV8Errors2 = aP1_Errors2;
          objgamconcaterrors.context.SetSubmitInitialConfig(context);
          objgamconcaterrors.initialize();
-         // On the submitted path the worker appends to the list that was passed in, but the ref
-         // value set here is this instance's own field.
+         // On the submitted path the worker appends to the list that was passed in, and the ref
+         // value set here is that same list.
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback( executePrivateCatch )), objgamconcaterrors);
-         aP0_Errors=this.AV9Errors;
+         aP0_Errors=objgamconcaterrors.AV9Errors;
       }
 
       private void executePrivateCatch( object stateInfo )
