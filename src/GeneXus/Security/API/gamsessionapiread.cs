@@ -470,6 +470,7 @@ namespace GeneXus.Security.API {
 			{
 				if ( AV10CacheRepository.gxTpr_Giveanonymoussession )
 				{
+					AV23SessionPar = AV29SessionParRead;
 					AV23SessionPar.gxTpr_Mode = "GETANOSES";
 					new gamsessionapi(context ).execute(  AV10CacheRepository, AV23SessionPar, ref  AV22Session, out  AV15Errors) ;
 					AV16Exit = true;
