@@ -51,7 +51,7 @@ namespace Jalnora.Security.API
       public SdtWebSessionGAMRemoteSDT executeUdp( string aP0_WSMode )
       {
          this.AV11WSMode = aP0_WSMode;
-         this.AV10WSGAMRemote = aP1_WSGAMRemote;
+         this.AV10WSGAMRemote = aP1_WSGAMRemote ?? new SdtWebSessionGAMRemoteSDT(context);
          initialize();
          executePrivate();
          aP1_WSGAMRemote=this.AV10WSGAMRemote;
@@ -68,7 +68,7 @@ namespace Jalnora.Security.API
          objgamwebsessiongamremoteapi.context.SetSubmitInitialConfig(context);
          objgamwebsessiongamremoteapi.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgamwebsessiongamremoteapi);
-         aP1_WSGAMRemote=this.AV10WSGAMRemote;
+         aP1_WSGAMRemote=objgamwebsessiongamremoteapi.AV10WSGAMRemote;
       }
 
       private void executePrivateCatch( object stateInfo )
