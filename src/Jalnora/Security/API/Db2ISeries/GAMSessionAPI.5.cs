@@ -126,6 +126,7 @@ namespace Jalnora.Security.API.Db2ISeries {
                                  // reactivation up to 10:03.
                                  AV48Timeout = 3;
                                  AV24LastAccessTime = A87SesLastAcc;
+                                 AV15Errors.Clear();
                                  S291 ();
                                  // If a subroutine signals an early return, both cursors are
                                  // closed before leaving, so the outer routine sees returnInSub
@@ -137,8 +138,9 @@ namespace Jalnora.Security.API.Db2ISeries {
                                     returnInSub = true;
                                     return;
                                  }
-                                 // Errors here come from the timeout check just above, or from any
-                                 // step that ran earlier in this loop.
+                                 // Errors here come from the timeout check just above. The list is
+                                 // cleared before each row's check, so an earlier expired row does
+                                 // not count against this one.
                                  if ( AV15Errors.Count == 0 )
                                  {
                                     // The last access and the "A" status are set before being
