@@ -508,9 +508,8 @@ namespace GeneXus.Security.API
 						pr_default.close(8);
 					}
 					// A revoked session is not deleted. Instead it is updated with the current
-					// time and AV100SesLastAcc. This branch runs only when the error list is
-					// empty, so it is not reached on the error paths shown above, which all add to
-					// AV15Errors.
+					// time and AV100SesLastAcc. A refused renewal, which sets the revoke flag
+					// alongside an error, is revoked in the branch below.
 					if ( AV109isRevokedSession )
 					{
 						AV158Sessions_1_repositoryid = AV35RepositoryId;
@@ -525,6 +524,15 @@ namespace GeneXus.Security.API
 					// Saving the web session replaces AV15Errors with the errors that the save
 					// call returns.
 					new gamsavewebsessionsession(context ).execute(  AV13CacheRepository,  AV137isSaveWebSession,  AV39Session, out  AV15Errors) ;
+				}
+				else if ( AV109isRevokedSession )
+				{
+					AV158Sessions_1_repositoryid = AV35RepositoryId;
+					AV159Sessions_2_token = AV111SesToken;
+					/* Using cursor P000A14 */
+					pr_default.execute(12, new Object[] {AV27Now, AV100SesLastAcc, AV158Sessions_1_repositoryid, AV159Sessions_2_token});
+					pr_default.close(12);
+					pr_default.SmartCacheProvider.SetUpdated("Session");
 				}
 			}
 			else
