@@ -98,7 +98,7 @@ namespace Jalnora.Security.API
 			pr_default.close(0);
 			// Marks the cached "User" table as changed so cached reads see the new timestamp. This
 			// is called even when no row matched the GUID.
-			dsDefault.SmartCacheProvider.SetUpdated("User") ;
+			dsGAM.SmartCacheProvider.SetUpdated("User") ;
 			/* End optimized UPDATE. */
 			cleanup();
 		}
@@ -481,10 +481,9 @@ namespace Jalnora.Security.API
 						// If nothing matches, the out parameter still holds the last entry
 						// examined, so error 35 is the only sign of failure.
 						AV20AuthenticationType = ((SdtCacheRepository_Authentication)AV14CacheRepository.gxTpr_Authentications.Item(AV32GXV1));
-						// Only surrounding spaces are trimmed here. Stored names are not
-						// lower-cased, so a name with capitals never matches a type taken from the
+						// Stored names are trimmed and lower-cased, like the type taken from the
 						// login.
-						if ( StringUtil.StrCmp(StringUtil.Trim( AV20AuthenticationType.gxTpr_Name), StringUtil.Trim( AV28UserAuthTypeName)) == 0 )
+						if ( StringUtil.StrCmp(StringUtil.Lower( StringUtil.Trim( AV20AuthenticationType.gxTpr_Name)), StringUtil.Trim( AV28UserAuthTypeName)) == 0 )
 						{
 							AV13AuthTypeOK = true;
 							if (true) break;
