@@ -255,7 +255,7 @@ namespace GeneXus.Security.API
       public Sdtgamwslogin_v10GAMWSLoginOutSDT execute( Sdtgamwslogin_v10GAMWSLoginInSDT input )
       {
          Sdtgamwslogin_v10GAMWSLoginOutSDT output = new Sdtgamwslogin_v10GAMWSLoginOutSDT(context);
-         string reply = WSLoginClient.Post(context, "gamwslogin_v10", (string)input.ToJSonString(false, true));
+         string reply = WSLoginClient.Post(context, "gamwslogin_v10", input.ToJSonString(false, true));
          if (!string.IsNullOrEmpty(reply))
             output.FromJSonString(reply);
          return output;
@@ -272,7 +272,7 @@ namespace GeneXus.Security.API
       public Sdtgamwslogin_v20GAMWSLoginOutSDT execute( Sdtgamwslogin_v20GAMWSLoginInSDT input )
       {
          Sdtgamwslogin_v20GAMWSLoginOutSDT output = new Sdtgamwslogin_v20GAMWSLoginOutSDT(context);
-         string reply = WSLoginClient.Post(context, "gamwslogin_v20", (string)input.ToJSonString(false, true));
+         string reply = WSLoginClient.Post(context, "gamwslogin_v20", input.ToJSonString(false, true));
          if (!string.IsNullOrEmpty(reply))
             output.FromJSonString(reply);
          return output;
