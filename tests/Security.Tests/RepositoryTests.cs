@@ -123,6 +123,33 @@ namespace Security.Tests
          }
       }
 
+      [Fact]
+      public void LegacyConnectionsEachKeepOnlyTheirOwnProperties()
+      {
+         // A key holds one connection per repository, so the second connection names another one.
+         File.WriteAllText(ConnectionFile, "<ConnectionCollection>" +
+            "<Connection><Repository>" + AdminRepository + "</Repository><Name>first</Name><UserName>sa</UserName><UserPassword>pw</UserPassword>" +
+            "<Type>LAN</Type><Properties><Property><Id>Host</Id><Value>one</Value></Property></Properties></Connection>" +
+            "<Connection><Repository>b5e1c8a0-4f3d-4c55-9a1e-7d2f6b3c9e10</Repository><Name>second</Name><UserName>sa</UserName><UserPassword>pw</UserPassword>" +
+            "<Type>LAN</Type><Properties><Property><Id>Port</Id><Value>two</Value></Property></Properties></Connection>" +
+            "</ConnectionCollection>");
+         try
+         {
+            new getconnectionkey(context).executeUdp();
+            GXBaseCollection<SdtConnection> connections = new gamgetfileconnectiongam(context).executeUdp();
+            Assert.Equal(2, connections.Count);
+            foreach ( SdtConnection connection in connections )
+            {
+               Assert.Equal(1, connection.gxTpr_Properties.Count);
+               Assert.Equal(connection.gxTpr_Name == "first" ? "Host" : "Port", ((SdtConnection_Property)connection.gxTpr_Properties.Item(1)).gxTpr_Id);
+            }
+         }
+         finally
+         {
+            File.Delete(ConnectionFile);
+         }
+      }
+
       // No program class writes applications: the test inserts the administration repository's
       // web application, its scope properties and its environment with plain SQL, after ending
       // the program's unit of work so that the file is free.
