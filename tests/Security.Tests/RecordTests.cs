@@ -229,6 +229,28 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ConnectionConfigWithLeadingBlankKeyDoesNotOverwriteTheStoredOne()
+      {
+         SdtSysConnectionConfigSDT config = new SdtSysConnectionConfigSDT(context);
+         config.gxTpr_Sysconncfgkey = "key2";
+         config.gxTpr_Sysconncfgrep = AdminRepository;
+         config.gxTpr_Sysconncfgname = "main";
+         config.gxTpr_Sysconncfguser = "svc";
+         bool ok;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new savesysconnectionconfig(context).execute(config, out ok, out errors);
+         Assert.True(ok);
+         context.CommitDataStores("RecordTests");
+         config.gxTpr_Sysconncfgkey = " key2";
+         config.gxTpr_Sysconncfguser = "other";
+         new savesysconnectionconfig(context).execute(config, out ok, out errors);
+         Assert.False(ok);
+         SdtSysConnectionConfig loaded = new SdtSysConnectionConfig(context);
+         loaded.Load("key2", AdminRepository, "main");
+         Assert.Equal("svc", loaded.gxTpr_Sysconncfguser.Trim());
+      }
+
+      [Fact]
       public void RecordsSavedTwiceWhileSignedInAreUpdated()
       {
          bool ok;
