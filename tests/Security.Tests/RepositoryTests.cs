@@ -71,6 +71,27 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ForcedConnectionFileReadReplacesTheCachedConnections()
+      {
+         SdtCacheRepository repository = HostConnection.Connect(context);
+         try
+         {
+            SdtGAMGeneralSettingSDT settings = new SdtGAMGeneralSettingSDT(context);
+            GXBaseCollection<SdtErrorSDT> errors;
+            Assert.Equal(1, new gamgetcacheconnectiongam(context).executeUdp(settings, false, out errors).Count);
+            // The host drops its connection key: the forced read finds no connection, and a later
+            // read through the cache must not bring back the old one.
+            Environment.SetEnvironmentVariable("GX_GAMCONNECTIONKEY", null);
+            Assert.Equal(0, new gamgetcacheconnectiongam(context).executeUdp(settings, true, out errors).Count);
+            Assert.Equal(0, new gamgetcacheconnectiongam(context).executeUdp(settings, false, out errors).Count);
+         }
+         finally
+         {
+            HostConnection.Disconnect(context, repository);
+         }
+      }
+
+      [Fact]
       public void ConnectionFileIsWrittenAndItsConnectionReadBackDecrypted()
       {
          SdtCacheRepository repository = HostConnection.Repository(context);
