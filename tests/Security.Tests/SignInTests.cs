@@ -224,22 +224,27 @@ namespace Security.Tests
          Assert.False(admin.gxTpr_Userisblk);
       }
 
-      [Fact]
-      public void ApiKeySignsInItsUser()
+      // The "apikey" type, and a key for the user's application 7 as the host passes it.
+      SdtGAMAuthenticationLoginParSDT ApiKeyLogin(string guid, out SdtCacheRepository repository)
       {
          SdtAuthenticationType type = new SdtAuthenticationType(context);
-         type.gxTpr_Repid = 1;
-         type.gxTpr_Auttypename = "apikey";
-         type.gxTpr_Auttypetype = "APIkey";
-         type.gxTpr_Auttypefunc = "AuthenticationAndRoles";
-         type.gxTpr_Auttypeisena = true;
-         type.Save();
-         SdtCacheRepository repository = HostConnection.Repository(context);
+         type.Load(1, "apikey");
+         if (!type.Success())
+         {
+            type = new SdtAuthenticationType(context);
+            type.gxTpr_Repid = 1;
+            type.gxTpr_Auttypename = "apikey";
+            type.gxTpr_Auttypetype = "APIkey";
+            type.gxTpr_Auttypefunc = "AuthenticationAndRoles";
+            type.gxTpr_Auttypeisena = true;
+            type.Save();
+         }
+         repository = HostConnection.Repository(context);
          // The key: the user's GUID and a secret, encrypted with the repository key; the row keeps
          // its hash. No class of the program issues keys, so the runtime's Encrypt64 makes it here.
-         string key = new gamurlencode(context).executeUdp(GeneXus.Encryption.Crypto.Encrypt64(AdminGuid + "!secret", repository.gxTpr_Key));
+         string key = new gamurlencode(context).executeUdp(GeneXus.Encryption.Crypto.Encrypt64(guid + "!secret", repository.gxTpr_Key));
          Insert("INSERT INTO UserApp (RepId, UserGUID, UserAppAppId, UserAppApiKeyStatus, UserAppApiKey) VALUES (1, ?, 7, 1, ?)",
-            AdminGuid, new gamhash(context).executeUdp("sh5", AdminGuid + AdminGuid + "!secret"));
+            guid, new gamhash(context).executeUdp("sh5", guid + guid + "!secret"));
 
          SdtGAMAuthenticationLoginParSDT par = new SdtGAMAuthenticationLoginParSDT(context);
          par.gxTpr_Userauthtypename = "apikey";
@@ -247,10 +252,48 @@ namespace Security.Tests
          par.gxTpr_Restauthentication = true;
          par.gxTpr_Application.gxTpr_Id = 7;
          par.gxTpr_Application.gxTpr_Apikeyenable = true;
+         return par;
+      }
+
+      [Fact]
+      public void ApiKeySignsInItsUser()
+      {
+         SdtCacheRepository repository;
+         SdtGAMAuthenticationLoginParSDT par = ApiKeyLogin(AdminGuid, out repository);
          SdtUserSDT user;
          SdtGAMExternalAuthenticationOutputSDT output;
          Assert.Equal(0, SignIn(repository, par, out user, out output).Count);
          Assert.Equal("admin", user.gxTpr_Name);
+      }
+
+      [Fact]
+      public void BlockedUserSigningInWithItsApiKeyStaysBlocked()
+      {
+         SdtUser blocked = new SdtUser(context);
+         blocked.gxTpr_Userguid = new gamgenerateguid(context).executeUdp();
+         blocked.gxTpr_Username = "keyholder";
+         blocked.gxTpr_Usernamespace = "gamadmin";
+         blocked.gxTpr_Userauttypename = "local";
+         blocked.gxTpr_Userisact = true;
+         blocked.gxTpr_Userisblk = true;
+         blocked.Save();
+         SdtUserRepository membership = new SdtUserRepository(context);
+         membership.gxTpr_Userguid = blocked.gxTpr_Userguid;
+         membership.gxTpr_Repid = 1;
+         membership.gxTpr_Userrepsecpolid = 1;
+         membership.Save();
+         context.CommitDataStores("SignInTests");
+         blocked.Load(blocked.gxTpr_Userguid);
+         DateTime since = blocked.gxTpr_Userblklastdate;
+
+         SdtCacheRepository repository;
+         SdtGAMAuthenticationLoginParSDT par = ApiKeyLogin(blocked.gxTpr_Userguid, out repository);
+         SdtUserSDT user;
+         SdtGAMExternalAuthenticationOutputSDT output;
+         Assert.Equal(10, Code(SignIn(repository, par, out user, out output)));
+         blocked.Load(blocked.gxTpr_Userguid);
+         Assert.True(blocked.gxTpr_Userisblk);
+         Assert.Equal(since, blocked.gxTpr_Userblklastdate);
       }
 
       // One-time passwords of the type "otp" (for local users), sent through the event subscription
