@@ -220,6 +220,7 @@ namespace Security.Tests
          admin.Save();
          context.CommitDataStores("SignInTests");
          Assert.Equal(0, SignInLocal(repository, "admin", "admin123", out user).Count);
+         Assert.False(user.gxTpr_Isblocked);
          admin.Load(AdminGuid);
          Assert.False(admin.gxTpr_Userisblk);
       }
