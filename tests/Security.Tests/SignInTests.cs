@@ -121,6 +121,56 @@ namespace Security.Tests
          Assert.Equal(21, Code(ReadByToken(token, out session)));
       }
 
+      // An OAuth session (type 3) of the administrator for the host's application 7, under a
+      // policy that allows one renewal and gives tokens the given lifetime in minutes.
+      SdtSessionSDT OAuthSession(int tokenExpire, out SdtCacheRepository repository)
+      {
+         SdtSecurityPolicy record = new SdtSecurityPolicy(context);
+         record.Load(1, 1);
+         record.gxTpr_Secpoloauthtokenexpire = tokenExpire;
+         record.gxTpr_Secpoloauthtokenmaxrenew = 1;
+         record.Save();
+         repository = HostConnection.Repository(context);
+         repository.gxTpr_Allowoauthaccess = true;
+         SdtUserSDT user;
+         SignInLocal(repository, "admin", "admin123", out user);
+         SdtAPISessionParSDT par = new SdtAPISessionParSDT(context);
+         par.gxTpr_Mode = "LOGIN";
+         par.gxTpr_Type = 3;
+         par.gxTpr_Applicationid = 7;
+         par.gxTpr_Loginoauthonestep = true;
+         par.gxTpr_User = user;
+         SdtSessionSDT session = new SdtSessionSDT(context);
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamsessionapi(context).execute(repository, par, ref session, out errors);
+         Assert.Equal(0, errors.Count);
+         return session;
+      }
+
+      // Renews the session with its refresh token (gamsessionapi REFRESHTOK).
+      GXBaseCollection<SdtErrorSDT> Refresh(SdtCacheRepository repository, ref SdtSessionSDT session)
+      {
+         SdtAPISessionParSDT par = new SdtAPISessionParSDT(context);
+         par.gxTpr_Mode = "REFRESHTOK";
+         par.gxTpr_Type = 3;
+         par.gxTpr_Applicationid = 7;
+         par.gxTpr_Refreshtoken = session.gxTpr_Refreshtoken;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamsessionapi(context).execute(repository, par, ref session, out errors);
+         return errors;
+      }
+
+      [Fact]
+      public void RefusedTokenRenewalRevokesTheOldSession()
+      {
+         // No token lifetime: the token has no expiry, so its renewal is refused.
+         SdtCacheRepository repository;
+         SdtSessionSDT session = OAuthSession(0, out repository);
+         string token = session.gxTpr_Token;
+         Assert.Equal(103, Code(Refresh(repository, ref session)));
+         Assert.Equal(102, Code(ReadByToken(token, out session)));
+      }
+
       // A host's web request from the given address (context.GetRemoteAddress).
       class Request : SimpleWorkerRequest
       {
