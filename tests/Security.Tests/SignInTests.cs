@@ -161,6 +161,15 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void RenewedTokenSessionIsNotEnded()
+      {
+         SdtCacheRepository repository;
+         SdtSessionSDT session = OAuthSession(60, out repository);
+         Assert.Equal(0, Refresh(repository, ref session).Count);
+         Assert.False(session.gxTpr_Isended);
+      }
+
+      [Fact]
       public void RefusedTokenRenewalRevokesTheOldSession()
       {
          // No token lifetime: the token has no expiry, so its renewal is refused.
