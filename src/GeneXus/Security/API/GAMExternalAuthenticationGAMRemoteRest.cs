@@ -158,13 +158,25 @@ namespace GeneXus.Security.API
 		void executePrivate( )
 		{
 			// When tracing is enabled, every input is written to the status messages as JSON
-			// before any work starts.
+			// before any work starts, with the client secret and the server key left blank.
 			if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationGAMRemoteRest ====== START ---") ;
 				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV15GAMAuthenticationStep), 4, 0));
-				context.StatusMessage( "GAMTrace-Parm2:"+AV10CacheRepository.ToJSonString(false, true));
-				context.StatusMessage( "GAMTrace-Parm3:"+AV9AuthenticationType.ToJSonString(false, true));
+				string traceClientSecret = AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Clientsecret;
+				string traceServerKey = AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoteserverkey;
+				AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Clientsecret = "";
+				AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoteserverkey = "";
+				try
+				{
+					context.StatusMessage( "GAMTrace-Parm2:"+AV10CacheRepository.ToJSonString(false, true));
+					context.StatusMessage( "GAMTrace-Parm3:"+AV9AuthenticationType.ToJSonString(false, true));
+				}
+				finally
+				{
+					AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Clientsecret = traceClientSecret;
+					AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoteserverkey = traceServerKey;
+				}
 				context.StatusMessage( "GAMTrace-Parm4:"+AV24LoginTmpPar.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-Parm5:"+AV16GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-Parm6:"+AV36ValidRequiredDataPar.ToJSonString(false, true));
