@@ -162,14 +162,20 @@ namespace GeneXus.Security.API {
 			{
 				 context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationWebService ====== START ---") ;
 				 context.StatusMessage( "GAMTrace-Parm1:" + StringUtil.Str( (decimal)(AV13GAMAuthenticationStep), 4, 0)) ;
-				 context.StatusMessage( "GAMTrace-Parm2:" + AV9CacheRepository.ToJSonString(false, true)) ;
-				 // The private encryption key is blanked only while the authentication type is
-				 // serialized for the trace, then put back, so the key never reaches the status
-				 // log but the call below still uses it.
+				 // The private encryption key is blanked only while the cache repository and the
+				 // authentication type are serialized for the trace, then put back, so the key never
+				 // reaches the status log but the call below still uses it.
 				 string traceEncryptKey = AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Privateencryptkey;
 				 AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Privateencryptkey = "";
-				 context.StatusMessage( "GAMTrace-Parm3:" + AV8AuthenticationType.ToJSonString(false, true)) ;
-				 AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Privateencryptkey = traceEncryptKey;
+				 try
+				 {
+					 context.StatusMessage( "GAMTrace-Parm2:" + AV9CacheRepository.ToJSonString(false, true)) ;
+					 context.StatusMessage( "GAMTrace-Parm3:" + AV8AuthenticationType.ToJSonString(false, true)) ;
+				 }
+				 finally
+				 {
+					 AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Privateencryptkey = traceEncryptKey;
+				 }
 				 context.StatusMessage( "GAMTrace-Parm4:" + AV35LoginTmpPar.ToJSonString(false, true)) ;
 				 // The password is blanked the same way while the input is traced and restored
 				 // before the web service call, which still needs it.
