@@ -145,8 +145,17 @@ namespace GeneXus.Security.API
 			{
 				context.StatusMessage( "GAMTrace-" + "==+++GAMExternalAuthenticationApple ====== START ---" );
 				context.StatusMessage( "GAMTrace-" + "Parm1:" + StringUtil.Str( (decimal)(AV44GAMAuthenticationStep), 4, 0));
-				context.StatusMessage( "GAMTrace-" + "Parm2:" + AV9CacheRepository.ToJSonString(false, true));
-				context.StatusMessage( "GAMTrace-" + "Parm3:" + AV8AuthenticationType.ToJSonString(false, true));
+				string traceClientSecret = AV8AuthenticationType.gxTpr_Apple.gxTpr_Clientsecret;
+				AV8AuthenticationType.gxTpr_Apple.gxTpr_Clientsecret = "";
+				try
+				{
+					context.StatusMessage( "GAMTrace-" + "Parm2:" + AV9CacheRepository.ToJSonString(false, true));
+					context.StatusMessage( "GAMTrace-" + "Parm3:" + AV8AuthenticationType.ToJSonString(false, true));
+				}
+				finally
+				{
+					AV8AuthenticationType.gxTpr_Apple.gxTpr_Clientsecret = traceClientSecret;
+				}
 				context.StatusMessage( "GAMTrace-" + "Parm4:" + AV21LoginTmpPar.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-" + "Parm5:" + AV13GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-" + "Parm6:" + AV32ValidRequiredDataPar.ToJSonString(false, true));
