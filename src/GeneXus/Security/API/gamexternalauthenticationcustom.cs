@@ -161,8 +161,17 @@ namespace GeneXus.Security.API
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationCustom ====== START ---");
 				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV16GAMAuthenticationStep), 4, 0));
-				context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false, true));
-				context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false, true));
+				string traceEncryptKey = AV8AuthenticationType.gxTpr_Custom.gxTpr_Privateencryptkey;
+				AV8AuthenticationType.gxTpr_Custom.gxTpr_Privateencryptkey = "";
+				try
+				{
+					context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false, true));
+					context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false, true));
+				}
+				finally
+				{
+					AV8AuthenticationType.gxTpr_Custom.gxTpr_Privateencryptkey = traceEncryptKey;
+				}
 				context.StatusMessage( "GAMTrace-Parm4:"+AV29LoginTmpPar.ToJSonString(false, true));
 				AV43ParmPassword = AV17GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password;
 				// The password is blanked only for the trace line so it never reaches the status
