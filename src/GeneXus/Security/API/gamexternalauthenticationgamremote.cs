@@ -144,8 +144,20 @@ void executePrivate( )
    {
       context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationGAMRemote ====== START ---");
       context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV75GAMAuthenticationStep), 4, 0));
-      context.StatusMessage( "GAMTrace-Parm2:"+AV15CacheRepository.ToJSonString(false, true));
-      context.StatusMessage( "GAMTrace-Parm3:"+AV14AuthenticationType.ToJSonString(false, true));
+      string traceClientSecret = AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientsecret;
+      string traceServerKey = AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey;
+      AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientsecret = "";
+      AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey = "";
+      try
+      {
+         context.StatusMessage( "GAMTrace-Parm2:"+AV15CacheRepository.ToJSonString(false, true));
+         context.StatusMessage( "GAMTrace-Parm3:"+AV14AuthenticationType.ToJSonString(false, true));
+      }
+      finally
+      {
+         AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientsecret = traceClientSecret;
+         AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey = traceServerKey;
+      }
       context.StatusMessage( "GAMTrace-Parm4:"+AV42LoginTmpPar.ToJSonString(false, true));
       context.StatusMessage( "GAMTrace-Parm5:"+AV24GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
       context.StatusMessage( "GAMTrace-Parm6:"+AV62ValidRequiredDataPar.ToJSonString(false, true));
