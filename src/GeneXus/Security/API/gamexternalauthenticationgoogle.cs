@@ -149,14 +149,23 @@ namespace GeneXus.Security.API
 
 		void executePrivate( )
 		{
-			// Tracing writes the full parameters, including the session and the login data, to the
-			// status output.
+			// Tracing writes the parameters, including the session and the login data, to the
+			// status output, with the client secret left blank.
 			if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationGoogle ====== START ---");
 				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV34GAMAuthenticationStep), 4, 0));
-				context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false, true));
-				context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false, true));
+				string traceClientSecret = AV8AuthenticationType.gxTpr_Google.gxTpr_Clientsecret;
+				AV8AuthenticationType.gxTpr_Google.gxTpr_Clientsecret = "";
+				try
+				{
+					context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false, true));
+					context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false, true));
+				}
+				finally
+				{
+					AV8AuthenticationType.gxTpr_Google.gxTpr_Clientsecret = traceClientSecret;
+				}
 				context.StatusMessage( "GAMTrace-Parm4:"+AV20LoginTmpPar.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-Parm5:"+AV13GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-Parm6:"+AV32ValidRequiredDataPar.ToJSonString(false, true));
