@@ -155,14 +155,23 @@ namespace GeneXus.Security.API
 
       private void executePrivate( )
       {
-         // The full inputs, including the configuration, are written to the status trace only when
-         // tracing is on.
+         // The inputs, including the configuration with the client secret left blank, are written
+         // to the status trace only when tracing is on.
          if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "GAMTrace-"+"==+++"+"GAMExternalAuthenticationOauth20"+" ====== "+"START"+" ---") ;
             context.StatusMessage( "GAMTrace-"+"Parm1:"+StringUtil.Str( (decimal)(AV57GAMAuthenticationStep), 4, 0)) ;
-            context.StatusMessage( "GAMTrace-"+"Parm2:"+AV10CacheRepository.ToJSonString(false, true)) ;
-            context.StatusMessage( "GAMTrace-"+"Parm3:"+AV9AuthenticationType.ToJSonString(false, true)) ;
+            string traceClientSecret = AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value;
+            AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value = "";
+            try
+            {
+               context.StatusMessage( "GAMTrace-"+"Parm2:"+AV10CacheRepository.ToJSonString(false, true)) ;
+               context.StatusMessage( "GAMTrace-"+"Parm3:"+AV9AuthenticationType.ToJSonString(false, true)) ;
+            }
+            finally
+            {
+               AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value = traceClientSecret;
+            }
             context.StatusMessage( "GAMTrace-"+"Parm4:"+AV30LoginTmpPar.ToJSonString(false, true)) ;
             context.StatusMessage( "GAMTrace-"+"Parm5:"+AV21GAMExternalAuthenticatinInputSDT.ToJSonString(false, true)) ;
             context.StatusMessage( "GAMTrace-"+"Parm6:"+AV48ValidRequiredDataPar.ToJSonString(false, true)) ;
