@@ -149,8 +149,17 @@ namespace GeneXus.Security.API
          {
             context.StatusMessage( "GAMTrace-"+"==+++GAMExternalAuthenticationTwitter ====== START ---");
             context.StatusMessage( "GAMTrace-"+"Parm1:" + StringUtil.Str( (decimal)(AV40GAMAuthenticationStep), 4, 0));
-            context.StatusMessage( "GAMTrace-"+"Parm2:" + AV9CacheRepository.ToJSonString(false, true));
-            context.StatusMessage( "GAMTrace-"+"Parm3:" + AV8AuthenticationType.ToJSonString(false, true));
+            string traceConsumerSecret = AV8AuthenticationType.gxTpr_Twitter.gxTpr_Consumersecret;
+            AV8AuthenticationType.gxTpr_Twitter.gxTpr_Consumersecret = "";
+            try
+            {
+               context.StatusMessage( "GAMTrace-"+"Parm2:" + AV9CacheRepository.ToJSonString(false, true));
+               context.StatusMessage( "GAMTrace-"+"Parm3:" + AV8AuthenticationType.ToJSonString(false, true));
+            }
+            finally
+            {
+               AV8AuthenticationType.gxTpr_Twitter.gxTpr_Consumersecret = traceConsumerSecret;
+            }
             context.StatusMessage( "GAMTrace-"+"Parm4:" + AV20LoginTmpPar.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-"+"Parm5:" + AV15GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-"+"Parm6:" + AV36ValidRequiredDataPar.ToJSonString(false, true));
