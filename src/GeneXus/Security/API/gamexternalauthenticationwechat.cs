@@ -166,14 +166,23 @@ namespace GeneXus.Security.API
 		/// </summary>
 		private void executePrivate( )
 		{
-			// Tracing writes whole parameter objects as JSON to the status output, so it should
-			// only be turned on while diagnosing.
+			// Tracing writes the parameter objects as JSON to the status output, with the client
+			// secret left blank, so it should only be turned on while diagnosing.
 			if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationWeChat ====== START ---") ;
 				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV13GAMAuthenticationStep), 4, 0)) ;
-				context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false, true)) ;
-				context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false, true)) ;
+				string traceClientSecret = AV8AuthenticationType.gxTpr_Wechat.gxTpr_Clientsecret;
+				AV8AuthenticationType.gxTpr_Wechat.gxTpr_Clientsecret = "";
+				try
+				{
+					context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false, true)) ;
+					context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false, true)) ;
+				}
+				finally
+				{
+					AV8AuthenticationType.gxTpr_Wechat.gxTpr_Clientsecret = traceClientSecret;
+				}
 				context.StatusMessage( "GAMTrace-Parm4:"+AV22LoginTmpPar.ToJSonString(false, true)) ;
 				context.StatusMessage( "GAMTrace-Parm5:"+AV14GAMExternalAuthenticatinInputSDT.ToJSonString(false, true)) ;
 				context.StatusMessage( "GAMTrace-Parm6:"+AV32ValidRequiredDataPar.ToJSonString(false, true)) ;
