@@ -161,8 +161,20 @@ namespace Jalnora.Security.API
             {
                context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationGAMRemote ====== START ---") ;
                context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV56Step), 4, 0)) ;
-               context.StatusMessage( "GAMTrace-Parm2:"+((SdtCacheRepository)AV15CacheRepository).ToJSonString(false)) ;
-               context.StatusMessage( "GAMTrace-Parm3:"+((SdtCacheRepository_Authentication)AV14AuthenticationType).ToJSonString(false)) ;
+               string traceClientSecret = AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientsecret;
+               string traceServerKey = AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey;
+               AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientsecret = "";
+               AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey = "";
+               try
+               {
+                  context.StatusMessage( "GAMTrace-Parm2:"+((SdtCacheRepository)AV15CacheRepository).ToJSonString(false)) ;
+                  context.StatusMessage( "GAMTrace-Parm3:"+((SdtCacheRepository_Authentication)AV14AuthenticationType).ToJSonString(false)) ;
+               }
+               finally
+               {
+                  AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientsecret = traceClientSecret;
+                  AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey = traceServerKey;
+               }
                context.StatusMessage( "GAMTrace-Parm4:"+((SdtLoginTmpParSDT)AV42LoginTmpPar).ToJSonString(false)) ;
                context.StatusMessage( "GAMTrace-Parm5:"+((SdtGAMExternalAuthenticatinInputSDT)AV24GAMExternalAuthenticatinInputSDT).ToJSonString(false)) ;
                context.StatusMessage( "GAMTrace-Parm6:"+((SdtValidRequiredDataParSDT)AV62ValidRequiredDataPar).ToJSonString(false)) ;

@@ -177,13 +177,22 @@ namespace Jalnora.Security.API
 		void executePrivate( )
 		{
 			// When tracing is on, every input parameter is written out as JSON, including the
-			// whole cache repository and authentication configuration.
+			// cache repository and authentication configuration with the client secret left blank.
 			if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationFacebook ====== START ---") ;
 				context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV29Step), 4, 0)) ;
-				context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false)) ;
-				context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false)) ;
+				string traceClientSecret = AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret;
+				AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret = "";
+				try
+				{
+					context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false)) ;
+					context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false)) ;
+				}
+				finally
+				{
+					AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret = traceClientSecret;
+				}
 				context.StatusMessage( "GAMTrace-Parm4:"+AV21LoginTmpPar.ToJSonString(false)) ;
 				context.StatusMessage( "GAMTrace-Parm5:"+AV17GAMExternalAuthenticatinInputSDT.ToJSonString(false)) ;
 				context.StatusMessage( "GAMTrace-Parm6:"+AV33ValidRequiredDataPar.ToJSonString(false)) ;

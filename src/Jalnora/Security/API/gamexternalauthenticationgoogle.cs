@@ -161,14 +161,23 @@ namespace Jalnora.Security.API
 
       void executePrivate( )
       {
-         // Tracing writes every input as JSON, including user and session data, so it is meant
-         // only when Enabletracing is positive.
+         // Tracing writes every input as JSON, including user and session data, with the client
+         // secret left blank, so it is meant only when Enabletracing is positive.
          if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationGoogle ====== START ---");
             context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV28Step), 4, 0));
-            context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false));
-            context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false));
+            string traceClientSecret = AV8AuthenticationType.gxTpr_Google.gxTpr_Clientsecret;
+            AV8AuthenticationType.gxTpr_Google.gxTpr_Clientsecret = "";
+            try
+            {
+               context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false));
+               context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false));
+            }
+            finally
+            {
+               AV8AuthenticationType.gxTpr_Google.gxTpr_Clientsecret = traceClientSecret;
+            }
             context.StatusMessage( "GAMTrace-Parm4:"+AV20LoginTmpPar.ToJSonString(false));
             context.StatusMessage( "GAMTrace-Parm5:"+AV13GAMExternalAuthenticatinInputSDT.ToJSonString(false));
             context.StatusMessage( "GAMTrace-Parm6:"+AV32ValidRequiredDataPar.ToJSonString(false));

@@ -178,13 +178,22 @@ namespace Jalnora.Security.API
       private void executePrivate( )
       {
          // With tracing on, every input is written to the status messages as JSON, including the
-         // configuration and the session.
+         // configuration (with the client secret left blank) and the session.
          if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationOauth20 ====== START ---") ;
             context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV43Step), 4, 0)) ;
-            context.StatusMessage( "GAMTrace-Parm2:"+AV10CacheRepository.ToJSonString(false)) ;
-            context.StatusMessage( "GAMTrace-Parm3:"+AV9AuthenticationType.ToJSonString(false)) ;
+            string traceClientSecret = AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value;
+            AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value = "";
+            try
+            {
+               context.StatusMessage( "GAMTrace-Parm2:"+AV10CacheRepository.ToJSonString(false)) ;
+               context.StatusMessage( "GAMTrace-Parm3:"+AV9AuthenticationType.ToJSonString(false)) ;
+            }
+            finally
+            {
+               AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value = traceClientSecret;
+            }
             context.StatusMessage( "GAMTrace-Parm4:"+AV30LoginTmpPar.ToJSonString(false)) ;
             context.StatusMessage( "GAMTrace-Parm5:"+AV21GAMExternalAuthenticatinInputSDT.ToJSonString(false)) ;
             context.StatusMessage( "GAMTrace-Parm6:"+AV48ValidRequiredDataPar.ToJSonString(false)) ;

@@ -167,14 +167,23 @@ namespace Jalnora.Security.API {
 
 		void executePrivate( )
 		{
-			// Tracing writes every input parameter as JSON to the status messages. Inputs that
-			// include consumer keys or secrets appear there in full.
+			// Tracing writes every input parameter as JSON to the status messages, with the
+			// consumer secret left blank.
 			if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-"+"==+++"+"GAMExternalAuthenticationTwitter"+" ====== START ---");
 				context.StatusMessage( "GAMTrace-"+"Parm1:"+StringUtil.Str( (decimal)(AV29Step), 4, 0));
-				context.StatusMessage( "GAMTrace-"+"Parm2:"+AV9CacheRepository.ToJSonString(false));
-				context.StatusMessage( "GAMTrace-"+"Parm3:"+AV8AuthenticationType.ToJSonString(false));
+				string traceConsumerSecret = AV8AuthenticationType.gxTpr_Twitter.gxTpr_Consumersecret;
+				AV8AuthenticationType.gxTpr_Twitter.gxTpr_Consumersecret = "";
+				try
+				{
+					context.StatusMessage( "GAMTrace-"+"Parm2:"+AV9CacheRepository.ToJSonString(false));
+					context.StatusMessage( "GAMTrace-"+"Parm3:"+AV8AuthenticationType.ToJSonString(false));
+				}
+				finally
+				{
+					AV8AuthenticationType.gxTpr_Twitter.gxTpr_Consumersecret = traceConsumerSecret;
+				}
 				context.StatusMessage( "GAMTrace-"+"Parm4:"+AV20LoginTmpPar.ToJSonString(false));
 				context.StatusMessage( "GAMTrace-"+"Parm5:"+AV15GAMExternalAuthenticatinInputSDT.ToJSonString(false));
 				context.StatusMessage( "GAMTrace-"+"Parm6:"+AV36ValidRequiredDataPar.ToJSonString(false));
