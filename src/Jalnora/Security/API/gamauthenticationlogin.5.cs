@@ -354,6 +354,7 @@ namespace Jalnora.Security.API
 								while ( AV231GXV10 <= AV157GAMWS_v10LoginOutSDT.gxTpr_User.gxTpr_Roles.Count )
 								{
 									AV164Role_Txt_v10 = ((SdtGAMWS_v10LoginOutUserSDT_RoleItem)AV157GAMWS_v10LoginOutSDT.gxTpr_User.gxTpr_Roles.Item(AV231GXV10));
+									AV163Role_Txt = AV164Role_Txt_v10.gxTpr_Rolecode;
 									AV161GAMWS_v20LoginOutSDT.gxTpr_User.gxTpr_Roles.Add(AV163Role_Txt, 0);
 									AV231GXV10 = (int)(AV231GXV10+1);
 								}

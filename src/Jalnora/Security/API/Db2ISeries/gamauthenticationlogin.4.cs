@@ -147,6 +147,7 @@ namespace Jalnora.Security.API.Db2ISeries{
 								while ( AV198GXV10 <= AV157GAMWS_v10LoginOutSDT.gxTpr_User.gxTpr_Roles.Count )
 								{
 									AV164Role_Txt_v10 = (SdtGAMWS_v10LoginOutUserSDT_RoleItem)((SdtGAMWS_v10LoginOutUserSDT_RoleItem)AV157GAMWS_v10LoginOutSDT.gxTpr_User.gxTpr_Roles.Item(AV198GXV10));
+									AV163Role_Txt = AV164Role_Txt_v10.gxTpr_Rolecode;
 									// Each pass adds one entry to the converted user's roles, so
 									// the converted list ends with as many entries as the GAM10
 									// reply had roles.
