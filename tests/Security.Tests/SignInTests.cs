@@ -219,6 +219,33 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void SessionKeptOnlyOnItsAddressIsGotThereAndRefusedElsewhere()
+      {
+         SdtCacheRepository repository = HostConnection.Repository(context);
+         repository.gxTpr_Sessionexpiresonipchange = true;
+         SdtUserSDT user;
+         SignInLocal(repository, "admin", "admin123", out user);
+         SdtAPISessionParSDT par = new SdtAPISessionParSDT(context);
+         par.gxTpr_Mode = "GET";
+         SdtSessionSDT session = new SdtSessionSDT(context);
+         GXBaseCollection<SdtErrorSDT> errors;
+         try
+         {
+            HttpContext.Current = new HttpContext(new Request("127.0.0.2"));
+            StartSession(repository, user);
+            new gamsessionapi(context).execute(repository, par, ref session, out errors);
+            Assert.Equal(0, Code(errors));
+            HttpContext.Current = new HttpContext(new Request("127.0.0.3"));
+            new gamsessionapi(context).execute(repository, par, ref session, out errors);
+            Assert.Equal(119, Code(errors));
+         }
+         finally
+         {
+            HttpContext.Current = null;
+         }
+      }
+
+      [Fact]
       public void IdleSessionExpiresAndIsEnded()
       {
          SdtCacheRepository repository = HostConnection.Repository(context);

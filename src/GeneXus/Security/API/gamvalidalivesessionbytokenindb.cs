@@ -282,7 +282,7 @@ namespace GeneXus.Security.API {
                   // type 1 sessions.
                   if ( AV8CacheRepository.gxTpr_Sessionexpiresonipchange )
                   {
-                     if ( StringUtil.StrCmp(A84SesIPAdd, AV16IPAddress) != 0 )
+                     if ( StringUtil.StrCmp(AV23Session.gxTpr_Initialipaddress, AV16IPAddress) != 0 )
                      {
                         AV10Error = new SdtErrorSDT(context);
                         AV10Error.gxTpr_Code = 119;
