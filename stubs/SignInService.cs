@@ -6,7 +6,8 @@
 // Url in their settings.
 // It keeps no accounts: an authorization code, an OAuth verifier or a user name names the user, the
 // access token is "token-<user>", and the user's data are made from the name. The code, verifier or
-// password "denied" is refused with the error body the providers send.
+// password "denied" is refused with the error body the providers send. The id token of the user
+// "unverified" marks the e-mail as not verified.
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -24,6 +25,7 @@ namespace Security.StandIn
    public class SignInService : IDisposable
    {
       const string Refused = "denied";
+      const string Unverified = "unverified";
       readonly HttpListener listener = new HttpListener();
 
       // The address to point settings at, e.g. "http://127.0.0.1:40123".
@@ -171,7 +173,8 @@ namespace Security.StandIn
       static string IdToken( string user )
       {
          Func<JObject, string> part = o => Convert.ToBase64String(Encoding.UTF8.GetBytes(o.ToString(Formatting.None))).TrimEnd('=');
-         return part(new JObject { { "alg", "none" } }) + "." + part(new JObject { { "sub", "ext-" + user }, { "email", user + "@example.com" } }) + ".";
+         return part(new JObject { { "alg", "none" } }) + "." + part(new JObject { { "sub", "ext-" + user }, { "email", user + "@example.com" },
+            { "email_verified", user != Unverified } }) + ".";
       }
    }
 }

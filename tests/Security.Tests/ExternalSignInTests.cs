@@ -340,13 +340,23 @@ namespace Security.Tests
          Assert.Equal(11, First(SignIn("webservice", "gus", "denied", out user)).gxTpr_Code);
       }
 
-      // Apple sends the user's name and e-mail only in the form it posts to the site's return
-      // address, which no test makes: the user is known by the id token's subject alone.
+      // Apple sends the user's name only in the form it posts to the site's return address, which
+      // no test makes: the user is known by the id token's subject and e-mail.
       [Fact]
       public void AppleSignsInThroughTheRedirect()
       {
          SdtUserSDT user = RedirectAndReturnTwice("apple", new gamexternalauthenticationapple(context).execute, "client_id", "apple-client", "hal");
          Assert.Equal("ext-hal", user.gxTpr_Externalid);
+         Assert.Equal("hal@example.com", user.gxTpr_Email);
+      }
+
+      [Fact]
+      public void AppleReturnWithAnUnverifiedEmailEndsInError206()
+      {
+         SdtUserSDT user;
+         bool existed;
+         SdtErrorSDT error = First(Callback(new gamexternalauthenticationapple(context).execute, Query(Redirect("apple"), "state"), "unverified", out user, out existed));
+         Assert.Equal(206, error.gxTpr_Code);
       }
 
       // The redirect carries the request token, which the stand-in makes from the state in the

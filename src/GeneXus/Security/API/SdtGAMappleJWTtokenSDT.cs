@@ -16,8 +16,11 @@ namespace GeneXus.Security.API
       private void initialize( )
       {
          gxTpr_Sub = "";
+         gxTpr_Email = "";
       }
 
       public string gxTpr_Sub { get; set; }
+      public string gxTpr_Email { get; set; }
+      public bool gxTpr_Email_verified { get; set; }
    }
 }

@@ -550,7 +550,8 @@ namespace GeneXus.Security.API
 				}
 			}
 			AV17appleUser.gxTpr_Id = AV35appleJWTtoken.gxTpr_Sub;
-			AV17appleUser.gxTpr_Email_verified = true;
+			AV17appleUser.gxTpr_Email = AV35appleJWTtoken.gxTpr_Email;
+			AV17appleUser.gxTpr_Email_verified = AV35appleJWTtoken.gxTpr_Email_verified;
 			if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )
 			{
 				context.StatusMessage( "GAMTrace-" + AV45TraceTXT + " " + "User:" + AV17appleUser.ToJSonString(false, true));
