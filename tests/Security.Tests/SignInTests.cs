@@ -83,6 +83,15 @@ namespace Security.Tests
          }
       }
 
+      // An active subscription of a handler of this assembly to a repository event. Subscriptions
+      // are cached per event, so the cache is dropped for the new row to be read.
+      void Subscribe(string id, string eventName, Type handler, string method)
+      {
+         Insert("INSERT INTO EventSuscription (RepId, EveSusId, EveSusStatus, EveSusEntity, EveSusFileName, EveSusClassName, EveSusMethodName, EveSusDsc) " +
+            "VALUES (1, ?, 's', ?, 'Security.Tests', ?, ?, ?)", id, eventName, handler.FullName, method, id + " by test");
+         new gamclearcacheinternal(context).execute(HostConnection.Repository(context));
+      }
+
       internal static long Code(GXBaseCollection<SdtErrorSDT> errors)
       {
          return errors.Count == 0 ? 0 : ((SdtErrorSDT)errors.Item(1)).gxTpr_Code;
@@ -97,6 +106,26 @@ namespace Security.Tests
          Assert.Equal("gamadmin\\local\\admin", user.gxTpr_Login);
          Assert.Equal(1, policy.gxTpr_Id);
          Assert.Equal(1800, policy.gxTpr_Websessiontimeout);
+      }
+
+      [Fact]
+      public void FailedSignInIsReportedToItsSubscriptionWithTheTypeAndUser()
+      {
+         SdtCacheRepository repository = HostConnection.Connect(context);
+         try
+         {
+            Subscribe("loginfailed", "repository-loginfailed", typeof(FailedSignIn), "Keep");
+            SdtUserSDT user;
+            Assert.Equal(11, Code(SignInLocal(repository, "admin", "wrong", out user)));
+            SdtSessionSDT session = new SdtSessionSDT(context);
+            session.FromJSonString(FailedSignIn.Input, null);
+            Assert.Equal("local", session.gxTpr_Authenticationtypename);
+            Assert.Equal(AdminGuid, session.gxTpr_User.gxTpr_Guid);
+         }
+         finally
+         {
+            HostConnection.Disconnect(context, repository);
+         }
       }
 
       [Fact]
@@ -381,8 +410,7 @@ namespace Security.Tests
                type.gxTpr_Prop.Add(property, 0);
             }
             type.Save();
-            Insert("INSERT INTO EventSuscription (RepId, EveSusId, EveSusStatus, EveSusEntity, EveSusFileName, EveSusClassName, EveSusMethodName, EveSusDsc) " +
-               "VALUES (1, 'otp-send', 's', 'user-otp-sendcode', 'Security.Tests', ?, 'Send', 'OTP by test mail')", typeof(OtpMail).FullName);
+            Subscribe("otp-send", "user-otp-sendcode", typeof(OtpMail), "Send");
          }
          return HostConnection.Connect(context);
       }
@@ -476,6 +504,18 @@ namespace Security.Tests
          {
             HostConnection.Disconnect(context, repository);
          }
+      }
+   }
+
+   // The handler of the "repository-loginfailed" subscription: keeps the session record it is given.
+   public static class FailedSignIn
+   {
+      public static string Input = "";
+
+      public static string Keep(string eventName, string input)
+      {
+         Input = input;
+         return "";
       }
    }
 

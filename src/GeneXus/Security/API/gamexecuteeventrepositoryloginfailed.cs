@@ -178,6 +178,12 @@ namespace GeneXus.Security.API
                AV14FailedSession.gxTpr_Loginretrycount = 0;
                AV14FailedSession.gxTpr_Status = "R";
                AV14FailedSession.gxTpr_Type = AV19LoginTmpPar.gxTpr_Sessiontype;
+               // GXt_char1 is passed by ref. Any value the validation call writes back replaces
+               // the authentication type name in LoginTmpPar, and the login composed below uses
+               // that replaced name.
+               GXt_char1 = AV19LoginTmpPar.gxTpr_Authenticationtypename;
+               new gamvalidrepositoryauthenticationtype(context ).execute(  AV10CacheRepository,  false, out  AV31MasterAuthRepositoryGUID, ref  GXt_char1, out  AV8AuthenticationType, out  AV17isValidAuthType) ;
+               AV19LoginTmpPar.gxTpr_Authenticationtypename = GXt_char1;
                if ( StringUtil.Len( StringUtil.RTrim( AV19LoginTmpPar.gxTpr_Authenticationimpersonate)) > 0 )
                {
                   AV16isImpersonate = true;
@@ -188,12 +194,6 @@ namespace GeneXus.Security.API
                   AV9AuthenticationTypeName = AV8AuthenticationType.gxTpr_Name;
                }
                AV14FailedSession.gxTpr_Authenticationtypename = AV9AuthenticationTypeName;
-               // GXt_char1 is passed by ref. Any value the validation call writes back replaces
-               // the authentication type name in LoginTmpPar, and the login composed below uses
-               // that replaced name.
-               GXt_char1 = AV19LoginTmpPar.gxTpr_Authenticationtypename;
-               new gamvalidrepositoryauthenticationtype(context ).execute(  AV10CacheRepository,  false, out  AV31MasterAuthRepositoryGUID, ref  GXt_char1, out  AV8AuthenticationType, out  AV17isValidAuthType) ;
-               AV19LoginTmpPar.gxTpr_Authenticationtypename = GXt_char1;
                AV14FailedSession.gxTpr_Authenticationtype = AV8AuthenticationType.gxTpr_Type;
                GXt_char1 = "";
                // GXt_char1 is reset first so that no value left from the validation call flows
