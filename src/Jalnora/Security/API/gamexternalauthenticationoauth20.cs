@@ -449,7 +449,7 @@ namespace Jalnora.Security.API
             {
                if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
                {
-                  context.StatusMessage( "GAMTrace-Oauth20 AddVariable: " + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + ":" + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value) ;
+                  context.StatusMessage( "GAMTrace-Oauth20 AddVariable: " + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + ":" + "******") ;
                }
                AV23httpClient.AddVariable(AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name, AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value);
             }
@@ -918,7 +918,7 @@ namespace Jalnora.Security.API
             {
                if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
                {
-                  context.StatusMessage( "GAMTrace-Oauth20 AddVariable: " + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + ":" + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value) ;
+                  context.StatusMessage( "GAMTrace-Oauth20 AddVariable: " + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + ":" + "******") ;
                }
                AV23httpClient.AddVariable(AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Userinfo.gxTpr_Clientsecret_name, AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value);
             }
@@ -1688,7 +1688,7 @@ namespace Jalnora.Security.API
          {
             if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
             {
-               context.StatusMessage( "GAMTrace-Oauth20 AddVariable: " + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + ":" + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value) ;
+               context.StatusMessage( "GAMTrace-Oauth20 AddVariable: " + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + ":" + "******") ;
             }
             AV23httpClient.AddVariable(AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name, AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value);
          }
